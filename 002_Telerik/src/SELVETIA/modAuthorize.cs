@@ -1,0 +1,43 @@
+using Microsoft.VisualBasic;
+
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace SELVETIA
+{
+    [Microsoft.VisualBasic.CompilerServices.StandardModule()]
+    internal sealed class modAuthorize
+    {
+        private static Authorizer _oAuthorize;
+
+        public static Authorizer oAuthorize
+        {
+            get
+            {
+                return _oAuthorize;
+            }
+
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            set
+            {
+                _oAuthorize = value;
+            }
+        }
+
+        internal static void ShowAuthorizeForm()
+        {
+            oAuthorize = new Authorizer();
+            oAuthorize.CloseClicked += CloseAuthorizeForm;
+            oAuthorize.ShowDialog();
+            if (oAuthorize is object)
+                modClassInitization.oBELNELIXHelper.GetCompanyName(false);
+        }
+
+        private static void CloseAuthorizeForm()
+        {
+            oAuthorize.Close();
+            oAuthorize = null;
+            Application.DoEvents();
+        }
+    }
+}

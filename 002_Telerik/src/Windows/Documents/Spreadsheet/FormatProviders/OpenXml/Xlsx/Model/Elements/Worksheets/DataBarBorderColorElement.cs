@@ -1,0 +1,31 @@
+using Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Core;
+using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Model.Elements.Common;
+
+namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Model.Elements.Worksheets
+{
+    /// <summary>
+    /// The x14 borderColor of a data bar; colour handling comes from ColorElementBase.
+    /// </summary>
+    class DataBarBorderColorElement : ColorElementBase
+    {
+        public DataBarBorderColorElement(XlsxPartsManager partsManager)
+            : base(partsManager)
+        {
+        }
+
+        public override string ElementName
+        {
+            get { return "borderColor"; }
+        }
+
+        public override OpenXmlNamespace Namespace
+        {
+            get
+            {
+                return new OpenXmlNamespace("xmlns", "x14", "http://schemas.microsoft.com/office/spreadsheetml/2009/9/main");
+            }
+        }
+
+        public override bool AlwaysExport => true;
+    }
+}
