@@ -476,7 +476,7 @@ namespace QRemoteInstallSetup
                     {
                         key.SetValue("Driver", path, RegistryValueKind.String);
 
-                        if (appendedKey.StartsWith("BELNELIX"))
+                        if (driverName.StartsWith("BELNELIX"))
                         {
                             key.SetValue("OptimizerAllowDirtyReads", "N", RegistryValueKind.String);
                             key.SetValue("SyncFromOtherTables", "No", RegistryValueKind.String);
