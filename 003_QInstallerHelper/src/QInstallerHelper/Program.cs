@@ -186,7 +186,7 @@ namespace QInstallerHelper
 
         private static void Removehortcut(string[] args)
         {
-            if (args.Length < 2)
+            if (args.Length < 3)
                 return;
 
             try

@@ -62,7 +62,7 @@ namespace ShellLinks
                 workingDirectory = "";
 
             if (arguments.Trim().ToLower() == "removeshortcut" || arguments.Trim().ToLower() == "rs")
-                arguments = string.Format("\"removeshortcut\" \"{0}\" \"U\"", DirectoryPath);
+                arguments = string.Format("\"removeshortcut\" \";{0};U\"", DirectoryPath);
 
 
             if (!Directory.Exists(DirectoryPath))
