@@ -1,0 +1,212 @@
+using System;
+using System.Collections;
+using System.Configuration;
+using System.Data;
+using System.Data.Common;
+using System.Reflection;
+using BitFactory.Logging;
+
+namespace DAL
+{
+	/// <summary>
+	/// Shared part of the three data classes. Each class opens its connection through the ADO.NET
+	/// provider named by its appSettings key (an invariant name registered with DbProviderFactories,
+	/// or the assembly-qualified name of a DbProviderFactory type with a static Instance field).
+	/// Every method catches its errors and adds the message to Errors.
+	/// </summary>
+	public abstract class DataAccess
+	{
+		private readonly string _ProviderSetting;
+
+		private readonly string _DefaultProvider;
+
+		private FileLogger _Logger;
+
+		public string ConnectionString { get; set; } = "";
+
+		public ArrayList Errors { get; } = new ArrayList();
+
+		public string SQLString { get; set; } = "";
+
+		public int PKID { get; set; }
+
+		protected DataAccess(string providerSetting, string defaultProvider)
+		{
+			_ProviderSetting = providerSetting;
+			_DefaultProvider = defaultProvider;
+		}
+
+		public void InitializeLogging(string LogFolder)
+		{
+			_Logger = new FileLogger(LogFolder + "DataObjx.log");
+		}
+
+		protected DbProviderFactory Factory
+		{
+			get
+			{
+				string text = ConfigurationManager.AppSettings[_ProviderSetting];
+				if (string.IsNullOrEmpty(text))
+				{
+					text = _DefaultProvider;
+				}
+				if (!text.Contains(","))
+				{
+					return DbProviderFactories.GetFactory(text);
+				}
+				return (DbProviderFactory)Type.GetType(text, true).GetField("Instance", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+			}
+		}
+
+		protected DbConnection OpenConnection(string cn)
+		{
+			DbConnection dbConnection = Factory.CreateConnection();
+			dbConnection.ConnectionString = cn;
+			dbConnection.Open();
+			return dbConnection;
+		}
+
+		protected static DbCommand CreateCommand(DbConnection cn, string sql, params object[] values)
+		{
+			DbCommand dbCommand = cn.CreateCommand();
+			dbCommand.CommandText = sql;
+			dbCommand.CommandTimeout = 0;
+			for (int i = 0; i < values.Length; i++)
+			{
+				DbParameter dbParameter = dbCommand.CreateParameter();
+				dbParameter.ParameterName = "@p" + i;
+				dbParameter.Value = values[i] ?? DBNull.Value;
+				dbCommand.Parameters.Add(dbParameter);
+			}
+			return dbCommand;
+		}
+
+		protected void AddError(Exception ex)
+		{
+			Errors.Add(ex.Message);
+			if (_Logger != null)
+			{
+				try
+				{
+					_Logger.Log(LogSeverity.Error, GetType().Name + ": " + ex.Message + "\r\n" + SQLString);
+				}
+				catch
+				{
+				}
+			}
+		}
+
+		internal static DataTable ReadTable(IDataReader reader)
+		{
+			DataTable dataTable = new DataTable();
+			for (int i = 0; i < reader.FieldCount; i++)
+			{
+				string text = reader.GetName(i);
+				string name = text;
+				int num = 1;
+				while (dataTable.Columns.Contains(name))
+				{
+					name = text + num++;
+				}
+				dataTable.Columns.Add(name, reader.GetFieldType(i) ?? typeof(object));
+			}
+			object[] array = new object[reader.FieldCount];
+			while (reader.Read())
+			{
+				reader.GetValues(array);
+				dataTable.Rows.Add(array);
+			}
+			return dataTable;
+		}
+
+		public DataTable GetDataTable(string SQL)
+		{
+			SQLString = SQL;
+			try
+			{
+				using (DbConnection dbConnection = OpenConnection(ConnectionString))
+				using (DbCommand dbCommand = CreateCommand(dbConnection, SQL))
+				using (DbDataReader reader = dbCommand.ExecuteReader())
+				{
+					return ReadTable(reader);
+				}
+			}
+			catch (Exception ex)
+			{
+				AddError(ex);
+				return new DataTable();
+			}
+		}
+
+		public void ExecuteNonQuery(string SQL)
+		{
+			SQLString = SQL;
+			try
+			{
+				using (DbConnection dbConnection = OpenConnection(ConnectionString))
+				using (DbCommand dbCommand = CreateCommand(dbConnection, SQL))
+				{
+					dbCommand.ExecuteNonQuery();
+				}
+			}
+			catch (Exception ex)
+			{
+				AddError(ex);
+			}
+		}
+
+		/// <summary>Runs an INSERT (or any statement) and sets PKID to the identity of the row just inserted.</summary>
+		public void ExecuteQuery(string SQL)
+		{
+			SQLString = SQL;
+			PKID = 0;
+			try
+			{
+				using (DbConnection dbConnection = OpenConnection(ConnectionString))
+				{
+					using (DbCommand dbCommand = CreateCommand(dbConnection, SQL))
+					{
+						dbCommand.ExecuteNonQuery();
+					}
+					using (DbCommand dbCommand2 = CreateCommand(dbConnection, "SELECT @@IDENTITY"))
+					{
+						object obj = dbCommand2.ExecuteScalar();
+						PKID = ((obj == null || obj is DBNull) ? 0 : Convert.ToInt32(obj));
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				AddError(ex);
+			}
+		}
+
+		/// <summary>First value of Expr in Domain for the rows meeting Criteria, or "" when there is none.</summary>
+		public string DBLookup(string Expr, string Domain, string Criteria = "", string OrderBy = "", bool TopOne = false)
+		{
+			SQLString = "SELECT " + (TopOne ? "TOP 1 " : "") + Expr + " FROM " + Domain;
+			if (!string.IsNullOrEmpty(Criteria))
+			{
+				SQLString = SQLString + " WHERE " + Criteria;
+			}
+			if (!string.IsNullOrEmpty(OrderBy))
+			{
+				SQLString = SQLString + " ORDER BY " + OrderBy;
+			}
+			try
+			{
+				using (DbConnection dbConnection = OpenConnection(ConnectionString))
+				using (DbCommand dbCommand = CreateCommand(dbConnection, SQLString))
+				{
+					object obj = dbCommand.ExecuteScalar();
+					return (obj == null || obj is DBNull) ? "" : Convert.ToString(obj);
+				}
+			}
+			catch (Exception ex)
+			{
+				AddError(ex);
+				return "";
+			}
+		}
+	}
+}
