@@ -138,13 +138,14 @@ namespace DAL
 			}
 		}
 
-		public void ExecuteNonQuery(string SQL)
+		/// <summary>Runs a statement; Values, if any, are bound in order to the parameters @p0, @p1, ...</summary>
+		public void ExecuteNonQuery(string SQL, params object[] Values)
 		{
 			SQLString = SQL;
 			try
 			{
 				using (DbConnection dbConnection = OpenConnection(ConnectionString))
-				using (DbCommand dbCommand = CreateCommand(dbConnection, SQL))
+				using (DbCommand dbCommand = CreateCommand(dbConnection, SQL, Values))
 				{
 					dbCommand.ExecuteNonQuery();
 				}
