@@ -21,7 +21,8 @@ namespace SELVETIA
         public enum BeginingOrEndingOfDay
         {
             BeginningOfDay,
-            EndOfDay
+            EndOfDay,
+            ExactTimeDate
         }
         private enum GridFields
         {
@@ -93,7 +94,7 @@ namespace SELVETIA
             CreatedDateFieldName = "TimeCreated";
 
 
-            SELVETIA.DAL.SQLServer sqlServer = new SELVETIA.DAL.SQLServer();
+            DAL.SQLServer sqlServer = new DAL.SQLServer();
             sqlServer.ConnectionString = _SQLConnectionString;
             sqlServer.InitializeLogging(_BitFactoryLogFilePath);
 

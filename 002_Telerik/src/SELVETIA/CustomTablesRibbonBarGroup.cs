@@ -67,7 +67,7 @@ namespace SELVETIA
             modUI.ButtonElementDeselectAllTables.Click += (sender, e) => DeslectAllTables_Click();
 
 
-            Items.AddRange(new RadItem[]
+            Items.AddRange(new Telerik.WinControls.RadItem[]
             {
             modUI.ButtonElementSaveSelectedTables,
             modUI.ButtonElementRestoreSavedTables,

@@ -18,7 +18,7 @@ namespace SELVETIA
             int vFieldErrors = 0;
             DAL.SQLServer mObjSQLServer = new DAL.SQLServer();
             mObjSQLServer.ConnectionString = _SQLConnectionString;
-            mObjSQLServer.InitializeLogging(_BriraTroLogFilePath);
+            mObjSQLServer.InitializeLogging(_BitFactoryLogFilePath);
             
             try
             {
@@ -393,7 +393,7 @@ namespace SELVETIA
 
             DAL.SQLServer mObjSQLServer = new DAL.SQLServer();
             mObjSQLServer.ConnectionString = _SQLConnectionString;
-            mObjSQLServer.InitializeLogging(_BriraTroLogFilePath);
+            mObjSQLServer.InitializeLogging(_BitFactoryLogFilePath);
             
             vSQLText = "INSERT INTO SELVETIA_RecordsSyncAuditTrail (NameOfTable, Action, PrimaryKey, KeyValue) VALUES (";
             vSQLText = vSQLText + SQLText(_NameOfTable);

@@ -1,4 +1,3 @@
-using EDIDAL;
 
 using System;
 using System.Data;

@@ -5,7 +5,7 @@ namespace SELVETIA
 {
     public partial class Customer : IDisposable
     {
-        public enum BeginingOrEndingOfDay { BeginningOfDay, EndOfDay }
+        public enum BeginingOrEndingOfDay { BeginningOfDay, EndOfDay, NoOption }
         public enum DateFormatStyle { StandardDate, DateTimeStamp }
         /// <summary>
         /// Values are used as column positions in the progress grid, so their order must match the

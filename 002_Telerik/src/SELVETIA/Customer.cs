@@ -6,7 +6,6 @@ using System.Data;
 using Telerik.WinControls.Enumerations;
 using DAL;
 using BitFactory.Logging;
-using SyncODBC;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 

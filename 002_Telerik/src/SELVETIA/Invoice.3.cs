@@ -1,6 +1,6 @@
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using SELVETIA.DAL;
+using DAL;
 using System;
 using System.Data;
 using System.Diagnostics;

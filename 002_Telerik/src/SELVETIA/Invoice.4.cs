@@ -27,7 +27,7 @@ namespace SELVETIA
             var oSQLServer = new SQLServer();
             oSQLServer.ConnectionString = _SQLConnectionString;
             var argDBType = oSQLServer;
-            argDBType.InitializeLogging(_BriraTroLogFilePath);
+            argDBType.InitializeLogging(_BitFactoryLogFilePath);
             int j = 0;
             try
             {
@@ -343,7 +343,7 @@ namespace SELVETIA
             var oSQLServer = new SQLServer();
             oSQLServer.ConnectionString = _SQLConnectionString;
             var argDBType = oSQLServer;
-            argDBType.InitializeLogging(_BriraTroLogFilePath);
+            argDBType.InitializeLogging(_BitFactoryLogFilePath);
             sql = "INSERT INTO SELVETIA_RecordsSyncAuditTrail (NameOfTable, Action, PrimaryKey, KeyValue) VALUES (";
             sql = sql + SQLText(_NameOfTable);
             sql = sql + "," + SQLText(InsertedDeleted);
@@ -365,7 +365,7 @@ namespace SELVETIA
             var oSQLServer = new SQLServer();
             oSQLServer.ConnectionString = _SQLConnectionString;
             var argDBType = oSQLServer;
-            argDBType.InitializeLogging(_BriraTroLogFilePath);
+            argDBType.InitializeLogging(_BitFactoryLogFilePath);
             if (oDataTable is null)
                 return functionReturnValue;
             try

@@ -15,7 +15,8 @@ namespace SELVETIA
         public enum BeginingOrEndingOfDay
         {
             BeginningOfDay,
-            EndOfDay
+            EndOfDay,
+            None
         }
 
         public enum DateFormatStyle

@@ -10,7 +10,6 @@ namespace SELVETIA
     using System.Windows.Forms;
     using System.Reflection;
     using DAL;
-    using ListView;
     using Microsoft.CSharp.RuntimeBinder;
 
     public partial class Invoice : IDisposable

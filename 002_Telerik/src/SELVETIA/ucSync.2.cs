@@ -12,29 +12,6 @@ using System.Windows.Forms;
 using Telerik.WinControls.UI;
 namespace SELVETIA {
     public partial class ucSync : System.Windows.Forms.UserControl {
-        public delegate void GetNextScheduledRunTimeEventHandler(object sender, GetNextScheduledRunTimeEventArgs e);
-
-        public delegate void RebuildIndexesEventHandler(object sender, RebuildIndexesEventArgs e);
-
-        public delegate void SyncFinalizationEventHandler(object sender, SyncFinalizationEventArgs e);
-
-        public delegate void ProgressChangedEventHandler(object sender, ProgressChangedEventArgs e);
-
-        public delegate void ProgressResetEventHandler(object sender, EventArgs e);
-
-        public delegate void LogFileTruncatingEventHandler(object sender, LogFileTruncatingEventArgs e);
-
-        public delegate void CircularSyncCompletedEventHandler(object sender, CircularSyncCompletedEventArgs e);
-
-        public delegate void GridLoadingEventHandler(object sender, object e);
-
-        public delegate void GridLoadedEventHandler(object sender, GridLoadedEventArgs e);
-
-        public delegate void GridDataChangedEventHandler(object sender, MyCustomEventArgs e);
-
-        public delegate void GridSelectedRowChangedEventHandler(object sender, object e);
-
-        public delegate void GridErrorEventHandler(object sender, GridErrorEventArgs e);
 
         /// <summary>
         /// Event accessors add and remove handlers with a compare-and-swap loop. If another thread

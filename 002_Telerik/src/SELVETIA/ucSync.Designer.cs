@@ -560,7 +560,7 @@ namespace SELVETIA
             modClassInitization.oBELNELIXHelper.ActiveCompanyNameChanged += this.ActiveCompanyNameChanged;
         }
 
-        private void ActiveCompanyNameChanged()
+        private void ActiveCompanyNameChanged(object Sender, QuickBooksEventArgs e)
         {
             if (string.IsNullOrEmpty(modClassInitization.oBELNELIXHelper.ActiveCompanyName))
             {

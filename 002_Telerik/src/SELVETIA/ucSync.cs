@@ -12,7 +12,6 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls.Themes;
 
 
-using Interop.QBFC16;
 
 
 using Microsoft.VisualBasic;

@@ -12,7 +12,7 @@ namespace SELVETIA
 {
     public partial class ucSync : System.Windows.Forms.UserControl
     {
-        private void GetBackOrders()
+        internal void GetBackOrders()
         {
             string SQL = "";
             string LastUsedCNFile = My.MyProject.Forms.MainForm.UsCircularSyncInfo1.ConnectionFileName;

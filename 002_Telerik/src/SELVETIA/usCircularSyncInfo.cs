@@ -958,7 +958,7 @@ namespace SELVETIA
             try
             {
                 modClassInitization.InitializeVistaDB();
-                DialogResult dialogResult = modTelerikHelper.ShowMessageBox((IWin32Window)MyProject.Forms.MainForm, "Confirm Reset", "<html><span style=color:#0000FF;font-family:Arial;><size=10>Are You Certain You Want To Reset Sync Info For This Connection?</span></html>", 400, 10, MessageBoxButtons.YesNo, RadMessageIcon.Question);
+                DialogResult dialogResult = modTelerikHelper.ShowMessageBox(MyProject.Forms.MainForm, "Confirm Reset", "<html><span style=color:#0000FF;font-family:Arial;><size=10>Are You Certain You Want To Reset Sync Info For This Connection?</span></html>", 400, 10, MessageBoxButtons.YesNo, RadMessageIcon.Question);
                 if (dialogResult != DialogResult.Yes)
                     return;
                 // Only an existing CircularSyncStats row is updated. A connection with no stats

@@ -1,0 +1,77 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.CompilerServices;
+using Telerik.WinControls.UI;
+
+namespace SELVETIA
+{
+    /// <summary>
+    /// Pause, in minutes, between two circular sync passes of the current connection file
+    /// (settings table CircularSyncPauseTime).
+    /// </summary>
+    public partial class CircularSync : UserControl
+    {
+        internal RadLabel lblPauseTime;
+        internal NumericUpDown txtPauseTime;
+        internal RadButton btnSavePauseTime;
+
+        public CircularSync()
+        {
+            lblPauseTime = new RadLabel();
+            txtPauseTime = new NumericUpDown();
+            btnSavePauseTime = new RadButton();
+            lblPauseTime.Text = "Pause Between Circular Syncs (Minutes):";
+            lblPauseTime.Dock = DockStyle.Left;
+            txtPauseTime.Dock = DockStyle.Left;
+            txtPauseTime.Maximum = 1440;
+            txtPauseTime.Width = 80;
+            btnSavePauseTime.Text = "Save";
+            btnSavePauseTime.Dock = DockStyle.Left;
+            btnSavePauseTime.Click += (sender, e) => SaveCircularSyncPauseTime();
+            Controls.Add(btnSavePauseTime);
+            Controls.Add(txtPauseTime);
+            Controls.Add(lblPauseTime);
+            Height = 32;
+        }
+
+        private string ConnectionFileCriteria
+        {
+            get
+            {
+                return "ConnectionFileName = " + modDatabase.SQLText(modClassInitization.oBELNELIXHelper.ConnectionFileName);
+            }
+        }
+
+        /// <summary>
+        /// Loads the pause of the current connection file into the sync control; no row means no
+        /// pause.
+        /// </summary>
+        internal void GetCircularSyncPauseTime()
+        {
+            modClassInitization.InitializeVistaDB();
+            string PauseTime = modDatabase.oVDB.DBLookup("PauseTime", "CircularSyncPauseTime", ConnectionFileCriteria, "");
+            int Minutes = ToMinutes(PauseTime);
+            txtPauseTime.Value = Math.Min(txtPauseTime.Maximum, Minutes);
+            My.MyProject.Forms.MainForm.UcSync1.PauseTime = Minutes;
+        }
+
+        private static int ToMinutes(string Value)
+        {
+            int Minutes = 0;
+            int.TryParse(Value, out Minutes);
+            return Minutes;
+        }
+
+        private void SaveCircularSyncPauseTime()
+        {
+            modClassInitization.InitializeVistaDB();
+            int Minutes = Convert.ToInt32(txtPauseTime.Value);
+            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "CircularSyncPauseTime", ConnectionFileCriteria, "")))
+                modDatabase.oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (" + modDatabase.SQLText(modClassInitization.oBELNELIXHelper.ConnectionFileName) + ", " + Minutes + ")");
+            else
+                modDatabase.oVDB.ExecuteNonQuery("UPDATE CircularSyncPauseTime SET PauseTime = " + Minutes + " WHERE " + ConnectionFileCriteria);
+            My.MyProject.Forms.MainForm.UcSync1.PauseTime = Minutes;
+        }
+    }
+}

@@ -1,0 +1,398 @@
+// Stands in for the ribbon, its items, menus, context menus and the page view of Telerik UI for WinForms:
+// ribbon tabs become tab pages, groups become captioned panels, button elements become real buttons, menus
+// become ContextMenuStrips, the page view a strip of buttons over panels of which one shows.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Telerik.WinControls;
+using Telerik.WinControls.Enumerations;
+
+namespace Telerik.WinControls.UI
+{
+    public partial class RadScreenTipElement : RadItem { }
+
+    public partial class LightVisualElement : RadItem
+    {
+        public static readonly RadProperty DrawFillProperty = new RadProperty("DrawFill", false);
+        public static readonly RadProperty DrawBorderProperty = new RadProperty("DrawBorder", false);
+        public static readonly RadProperty NumberOfColorsProperty = new RadProperty("NumberOfColors", 2);
+        public static readonly RadProperty GradientStyleProperty = new RadProperty("GradientStyle", GradientStyles.Linear);
+        public static readonly RadProperty ImageProperty = new RadProperty("Image", null);
+        public bool DrawFill { get { return (bool)GetValue(DrawFillProperty); } set { SetValue(DrawFillProperty, value); } }
+        public bool DrawBorder { get { return (bool)GetValue(DrawBorderProperty); } set { SetValue(DrawBorderProperty, value); } }
+        public int NumberOfColors { get { return (int)GetValue(NumberOfColorsProperty); } set { SetValue(NumberOfColorsProperty, value); } }
+        public GradientStyles GradientStyle { get { return (GradientStyles)GetValue(GradientStyleProperty); } set { SetValue(GradientStyleProperty, value); } }
+        public Image Image { get { return (Image)GetValue(ImageProperty); } set { SetValue(ImageProperty, value); } }
+        public ContentAlignment ImageAlignment { get; set; }
+        public ContentAlignment TextAlignment { get; set; }
+        public TextImageRelation TextImageRelation { get; set; }
+        public ImageLayout ImageLayout { get; set; }
+        public RadScreenTipElement ScreenTip { get; set; }
+    }
+
+    /// <summary>Items of a group, menu or strip; tells its owner when it changes.</summary>
+    public partial class RadItemOwnerCollection : Collection<RadItem>
+    {
+        public event EventHandler Changed;
+        public void AddRange(params RadItem[] items) { foreach (var i in items) Add(i); }
+        protected override void InsertItem(int index, RadItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void SetItem(int index, RadItem item) { base.SetItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
+    }
+
+    /// <summary>A button element; each place it is shown gets a real Button kept in step with its values.</summary>
+    public partial class RadButtonElement : LightVisualElement
+    {
+        private readonly List<ButtonBase> views = new List<ButtonBase>();
+        protected virtual ButtonBase CreateButton() { return new Button(); }
+        internal Control CreateView()
+        {
+            var b = CreateButton();
+            b.AutoSize = true; b.MinimumSize = new Size(60, 70); b.Margin = new Padding(2); b.FlatStyle = FlatStyle.Flat; b.FlatAppearance.BorderSize = 0;
+            b.Click += (s, e) => OnViewClick((ButtonBase)s);
+            b.Disposed += (s, e) => views.Remove((ButtonBase)s);
+            views.Add(b); Sync(b);
+            return b;
+        }
+        protected virtual void OnViewClick(ButtonBase view) { PerformClick(); }
+        protected IEnumerable<ButtonBase> Views { get { return views; } }
+        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); foreach (var v in views.ToArray()) Sync(v); }
+        protected virtual void Sync(ButtonBase b)
+        {
+            b.Text = Markup.Strip(Text); b.Image = Image; b.Enabled = Enabled; b.Visible = Visibility == ElementVisibility.Visible;
+            b.TextImageRelation = TextImageRelation == 0 ? TextImageRelation.ImageAboveText : TextImageRelation;
+            if (BackColor != Color.Empty) b.BackColor = BackColor;
+        }
+    }
+
+    public partial class RadImageButtonElement : RadButtonElement { }
+
+    public partial class RadToggleButtonElement : RadButtonElement
+    {
+        public static readonly RadProperty ToggleStateProperty = new RadProperty("ToggleState", ToggleState.Off);
+        public ToggleState ToggleState
+        {
+            get { return (ToggleState)GetValue(ToggleStateProperty); }
+            set { if (value == ToggleState) return; SetValue(ToggleStateProperty, value); ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(value)); }
+        }
+        public bool IsChecked { get { return ToggleState == ToggleState.On; } set { ToggleState = value ? ToggleState.On : ToggleState.Off; } }
+        public event StateChangedEventHandler ToggleStateChanged;
+        protected override ButtonBase CreateButton() { return new CheckBox { Appearance = Appearance.Button, AutoCheck = false }; }
+        protected override void OnViewClick(ButtonBase view) { ToggleState = ToggleState == ToggleState.On ? ToggleState.Off : ToggleState.On; PerformClick(); }
+        protected override void Sync(ButtonBase b) { base.Sync(b); ((CheckBox)b).Checked = ToggleState == ToggleState.On; }
+    }
+
+    public partial class RadCheckBoxElement : RadToggleButtonElement
+    {
+        protected override ButtonBase CreateButton() { return new CheckBox { AutoCheck = false }; }
+    }
+
+    /// <summary>Raises Click, then DropDownOpening, then drops its Items down under the button.</summary>
+    public partial class RadDropDownButtonElement : RadButtonElement
+    {
+        public RadDropDownButtonElement() { Items = new RadItemOwnerCollection(); }
+        public RadItemOwnerCollection Items { get; }
+        public event CancelEventHandler DropDownOpening;
+        protected override void OnViewClick(ButtonBase view) { PerformClick(); ShowDropDown(view); }
+        public void ShowDropDown() { ShowDropDown(Views.FirstOrDefault(v => v.IsHandleCreated && v.Visible)); }
+        private void ShowDropDown(Control at)
+        {
+            var e = new CancelEventArgs();
+            DropDownOpening?.Invoke(this, e);
+            if (e.Cancel || Items.Count == 0) return;
+            var strip = RadMenuItemBase.BuildStrip(Items);
+            if (at != null) strip.Show(at, new Point(0, at.Height)); else strip.Show(Cursor.Position);
+        }
+    }
+
+    public partial class RadMenuItemBase : LightVisualElement
+    {
+        internal static ContextMenuStrip BuildStrip(IEnumerable<RadItem> items)
+        {
+            var strip = new ContextMenuStrip();
+            Fill(strip.Items, items);
+            return strip;
+        }
+        internal static void Fill(ToolStripItemCollection target, IEnumerable<RadItem> items)
+        {
+            target.Clear();
+            foreach (var item in items)
+            {
+                if (item.Visibility != ElementVisibility.Visible) continue;
+                if (item is RadMenuSeparatorItem) { target.Add(new ToolStripSeparator()); continue; }
+                var m = item as RadMenuItem;
+                var t = new ToolStripMenuItem(Markup.Strip(item.Text), m?.Image) { Enabled = item.Enabled, ToolTipText = m?.DescriptionText ?? item.ToolTipText };
+                if (item.Font != null) t.Font = item.Font;
+                t.Click += (s, e) => item.PerformClick();
+                target.Add(t);
+            }
+        }
+    }
+    public partial class RadMenuItem : RadMenuItemBase
+    {
+        public RadMenuItem() { }
+        public RadMenuItem(string text) { Text = text; }
+        public string DescriptionText { get; set; }
+        public int ImageIndex { get; set; }
+        public bool UseCompatibleTextRendering { get; set; }
+    }
+    public partial class RadMenuSeparatorItem : RadMenuItemBase { }
+
+    public partial class RadContextMenu : Component
+    {
+        public RadContextMenu() { Items = new RadItemOwnerCollection(); }
+        public RadContextMenu(IContainer container) : this() { container?.Add(this); }
+        public RadItemOwnerCollection Items { get; }
+        public bool EnableAnalytics { get; set; }
+        public string ThemeName { get; set; }
+        public void Show(Control control, Point location) { RadMenuItemBase.BuildStrip(Items).Show(control, location); }
+        public void Show(Point screenLocation) { RadMenuItemBase.BuildStrip(Items).Show(screenLocation); }
+    }
+
+    public partial class RadContextMenuManager : Component
+    {
+        public void SetRadContextMenu(Control control, RadContextMenu menu)
+        {
+            var strip = new ContextMenuStrip();
+            strip.Opening += (s, e) => { RadMenuItemBase.Fill(strip.Items, menu.Items); e.Cancel = strip.Items.Count == 0; };
+            strip.Items.Add(new ToolStripSeparator());
+            control.ContextMenuStrip = strip;
+        }
+    }
+
+    /// <summary>A captioned group of buttons on a ribbon tab.</summary>
+    public partial class RadRibbonBarGroup : RadItem
+    {
+        private readonly List<Panel> views = new List<Panel>();
+        public RadRibbonBarGroup() { Items = new RadItemOwnerCollection(); Items.Changed += (s, e) => Rebuild(); ScreenTip = new RadScreenTipElement(); }
+        public RadItemOwnerCollection Items { get; }
+        public RadScreenTipElement ScreenTip { get; set; }
+        internal Control CreateView()
+        {
+            var p = new Panel { Width = 10, Dock = DockStyle.Left, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(2, 0, 6, 0) };
+            p.Disposed += (s, e) => views.Remove(p);
+            views.Add(p); Build(p);
+            return p;
+        }
+        private void Rebuild() { foreach (var p in views.ToArray()) Build(p); }
+        private void Build(Panel p)
+        {
+            p.SuspendLayout();
+            foreach (Control c in p.Controls.Cast<Control>().ToArray()) c.Dispose();
+            var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+            foreach (var item in Items)
+            {
+                var b = item as RadButtonElement;
+                if (b != null) flow.Controls.Add(b.CreateView());
+            }
+            p.Controls.Add(flow);
+            p.Controls.Add(new Label { Dock = DockStyle.Bottom, Text = Markup.Strip(Text), TextAlign = ContentAlignment.MiddleCenter, Height = 18, ForeColor = SystemColors.GrayText });
+            p.ResumeLayout();
+        }
+        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); if (property == TextProperty) Rebuild(); }
+    }
+
+    public partial class RadPageViewItem : LightVisualElement
+    {
+        internal Action Changed;
+        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+    }
+
+    /// <summary>One ribbon tab: its groups side by side on a tab page.</summary>
+    public partial class RibbonTab : RadPageViewItem
+    {
+        public RibbonTab() { Items = new RadItemOwnerCollection(); }
+        public RibbonTab(string text) : this() { Text = text; }
+        public RadItemOwnerCollection Items { get; }
+    }
+
+    public partial class StripViewItemContainer : RadElement
+    {
+        internal Action Changed;
+        public SizeF PositionOffset { get; set; }
+        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+    }
+    public partial class RadPageViewLabelElement : LightVisualElement
+    {
+        internal Action Changed;
+        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+    }
+    public partial class RadTabStripElement : RadElement
+    {
+        internal Action<RadPageViewItem> Select; internal Action Changed;
+        public RadTabStripElement() { ContentArea = new RadPageViewLabelElement(); ItemContainer = new StripViewItemContainer(); }
+        public RadPageViewLabelElement ContentArea { get; }
+        public StripViewItemContainer ItemContainer { get; }
+        private RadPageViewItem selected;
+        public RadPageViewItem SelectedItem { get { return selected; } set { selected = value; Select?.Invoke(value); } }
+        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+    }
+    public partial class RadDropDownMenuElement : RadElement { public RadDropDownMenuElement() { LeftColumnElement = new RadElement(); } public RadElement LeftColumnElement { get; } }
+    public partial class RadApplicationMenuDropDownElement : RadElement
+    {
+        public RadApplicationMenuDropDownElement() { BottomContentElement = new RadElement(); MenuElement = new RadDropDownMenuElement(); }
+        public RadElement BottomContentElement { get; }
+        public RadDropDownMenuElement MenuElement { get; }
+    }
+    public partial class RadApplicationMenuDropDown { public RadApplicationMenuDropDown() { PopupElement = new RadApplicationMenuDropDownElement(); } public RadElement PopupElement { get; } }
+    public partial class RadApplicationMenuButtonElement : RadButtonElement
+    {
+        public RadApplicationMenuButtonElement() { DropDownMenu = new RadApplicationMenuDropDown(); }
+        public object DropDownMenu { get; }
+        public bool ShowTwoColumnDropDownMenu { get; set; }
+    }
+    public partial class RadQuickAccessToolBar : RadElement
+    {
+        public RadQuickAccessToolBar() { ToolbarPositionMenuItem = new RadMenuItem(); MinimizeRibonMenuItem = new RadMenuItem(); }
+        public RadMenuItem ToolbarPositionMenuItem { get; }
+        public RadMenuItem MinimizeRibonMenuItem { get; }
+    }
+    public partial class RibbonBarCaption : RadElement { public RibbonBarCaption() { HelpButton = new RadImageButtonElement(); } public RadImageButtonElement HelpButton { get; } }
+    public partial class RadRibbonBarElement : RadElement
+    {
+        public RadRibbonBarElement()
+        {
+            ApplicationButtonElement = new RadApplicationMenuButtonElement(); TabStripElement = new RadTabStripElement(); QuickAccessToolBar = new RadQuickAccessToolBar();
+            RibbonCaption = new RibbonBarCaption(); OptionsButton = new RadButtonElement(); ExitButton = new RadButtonElement();
+        }
+        public RadApplicationMenuButtonElement ApplicationButtonElement { get; }
+        public RadTabStripElement TabStripElement { get; }
+        public RadQuickAccessToolBar QuickAccessToolBar { get; }
+        public RibbonBarCaption RibbonCaption { get; }
+        public RadButtonElement OptionsButton { get; }
+        public RadButtonElement ExitButton { get; }
+        public int ApplicationMenuRightColumnWidth { get; set; }
+    }
+
+    /// <summary>Ribbon: a header line (application name/icon on the right) over a TabControl, one page per command tab.</summary>
+    public partial class RadRibbonBar : UserControl, ISupportInitialize
+    {
+        private readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
+        private readonly Label header = new Label { Dock = DockStyle.Top, Height = 22, TextAlign = ContentAlignment.MiddleRight, ImageAlign = ContentAlignment.MiddleRight };
+        private readonly Dictionary<RibbonTab, TabPage> pages = new Dictionary<RibbonTab, TabPage>();
+        public RadRibbonBar()
+        {
+            Dock = DockStyle.Top; Height = 150;
+            CommandTabs = new RadItemOwnerCollection(); CommandTabs.Changed += (s, e) => Rebuild();
+            RibbonBarElement = new RadRibbonBarElement();
+            var strip = RibbonBarElement.TabStripElement;
+            strip.Select = item => { var t = item as RibbonTab; if (t != null && pages.ContainsKey(t) && t.Enabled) tabs.SelectedTab = pages[t]; };
+            strip.Changed = () => tabs.Visible = strip.Visibility == ElementVisibility.Visible;
+            strip.ContentArea.Changed = () => { header.Text = Markup.Strip(strip.ContentArea.Text); header.Image = strip.ContentArea.Image; };
+            tabs.Selecting += (s, e) => { var t = pages.FirstOrDefault(p => p.Value == e.TabPage).Key; if (t != null && !t.Enabled) e.Cancel = true; };
+            Controls.Add(tabs); Controls.Add(header);
+        }
+        public RadItemOwnerCollection CommandTabs { get; }
+        public RadRibbonBarElement RibbonBarElement { get; }
+        public RadImageButtonElement HelpButton { get { return RibbonBarElement.RibbonCaption.HelpButton; } }
+        public RadButtonElement OptionsButton { get { return RibbonBarElement.OptionsButton; } }
+        public RadButtonElement ExitButton { get { return RibbonBarElement.ExitButton; } }
+        public string ThemeName { get; set; }
+        public bool EnableAnalytics { get; set; }
+        public RootRadElement RootElement { get; } = new RootRadElement();
+        private void Rebuild()
+        {
+            foreach (RibbonTab t in CommandTabs.OfType<RibbonTab>())
+            {
+                if (pages.ContainsKey(t)) continue;
+                var page = new TabPage(Markup.Strip(t.Text));
+                pages[t] = page;
+                var tab = t;
+                t.Items.Changed += (s, e) => BuildPage(tab);
+                t.Changed = () => SyncTab(tab);
+                BuildPage(t);
+            }
+            foreach (RibbonTab t in CommandTabs.OfType<RibbonTab>()) SyncTab(t);
+        }
+        private void BuildPage(RibbonTab t)
+        {
+            var page = pages[t];
+            foreach (Control c in page.Controls.Cast<Control>().ToArray()) c.Dispose();
+            foreach (var g in t.Items.OfType<RadRibbonBarGroup>().Reverse()) page.Controls.Add(g.CreateView());
+        }
+        private void SyncTab(RibbonTab t)
+        {
+            var page = pages[t];
+            page.Text = Markup.Strip(t.Text);
+            foreach (Control c in page.Controls) c.Enabled = t.Enabled;
+            bool show = t.Visibility == ElementVisibility.Visible;
+            if (show && !tabs.TabPages.Contains(page))
+            {
+                int index = 0;
+                foreach (RibbonTab other in CommandTabs.OfType<RibbonTab>()) { if (other == t) break; if (tabs.TabPages.Contains(pages[other])) index++; }
+                tabs.TabPages.Insert(index, page);
+            }
+            else if (!show && tabs.TabPages.Contains(page)) tabs.TabPages.Remove(page);
+        }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+
+    public partial class RadPageViewPage : Panel
+    {
+        public RadPageViewPage() { Item = new RadPageViewItem(); Dock = DockStyle.Fill; }
+        public RadPageViewPage(string text) : this() { Text = text; }
+        public RadPageViewItem Item { get; }
+        public override string Text { get { return base.Text; } set { base.Text = value; Item.Text = value; } }
+    }
+
+    public partial class RadPageViewPageCollection : Collection<RadPageViewPage>
+    {
+        internal Action Changed;
+        public RadPageViewPage this[string name] { get { return this.FirstOrDefault(p => p.Name == name); } }
+        protected override void InsertItem(int index, RadPageViewPage item) { base.InsertItem(index, item); Changed?.Invoke(); }
+        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
+    }
+
+    public partial class RadPageViewStripElement : RadElement
+    {
+        public RadPageViewStripElement() { ItemContainer = new StripViewItemContainer(); }
+        public StripViewItemContainer ItemContainer { get; }
+    }
+
+    /// <summary>A strip of page buttons over a content area showing the selected page only.</summary>
+    public partial class RadPageView : Control, ISupportInitialize
+    {
+        private readonly FlowLayoutPanel strip = new FlowLayoutPanel { Dock = DockStyle.Top, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
+        private readonly Panel content = new Panel { Dock = DockStyle.Fill };
+        private RadPageViewPage selected;
+        public RadPageView()
+        {
+            Pages = new RadPageViewPageCollection(); Pages.Changed = Rebuild;
+            var view = new RadPageViewStripElement(); ViewElement = view;
+            view.ItemContainer.Changed = () => strip.Visible = view.ItemContainer.Visibility == ElementVisibility.Visible;
+            Controls.Add(content); Controls.Add(strip);
+        }
+        public RadPageViewPageCollection Pages { get; }
+        public RadElement ViewElement { get; }
+        public string ThemeName { get; set; }
+        public RadPageViewPage SelectedPage
+        {
+            get { return selected; }
+            set { selected = value; foreach (var p in Pages) p.Visible = p == value; SelectedPageChanged?.Invoke(this, EventArgs.Empty); }
+        }
+        public event EventHandler SelectedPageChanged;
+        private void Rebuild()
+        {
+            strip.Controls.Clear();
+            foreach (var p in Pages)
+            {
+                var page = p;
+                if (!content.Controls.Contains(page)) content.Controls.Add(page);
+                var b = new Button { Text = Markup.Strip(page.Text), AutoSize = true, Visible = page.Item.Visibility == ElementVisibility.Visible };
+                b.Click += (s, e) => SelectedPage = page;
+                page.Item.Changed = () => b.Visible = page.Item.Visibility == ElementVisibility.Visible;
+                strip.Controls.Add(b);
+                page.Visible = page == selected;
+            }
+            if (selected == null && Pages.Count > 0) SelectedPage = Pages[0];
+        }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+    }
+}
