@@ -142,7 +142,7 @@ namespace Telerik.Windows.Zip
             if (this.encryptorSettings == null && this.decryptorSettings != null)
             {
                 string password = this.decryptorSettings.GetPassword();
-                this.encryptorSettings = new PasswordEncryptionSettings(this.decryptorSettings.EncryptionAlgorithm, password);
+                this.encryptorSettings = new PasswordEncryptionSettings(this.decryptorSettings.EncryptionAlgorithm) { Password = password };
                 this.encryptorSettings.FileTime = this.decryptorSettings.FileTime;
             }
         }

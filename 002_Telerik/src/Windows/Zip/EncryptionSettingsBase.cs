@@ -82,7 +82,7 @@ namespace Telerik.Windows.Zip
         /// </summary>
         public static PasswordEncryptionSettings CreateAesPasswordEncryptionSettings()
         {
-            return CreateAesPasswordEncryptionSettings(EncryptionStrength.Aes256);
+            return CreateAesPasswordEncryptionSettings(Zip.EncryptionStrength.Aes256);
         }
 
         /// <summary>

@@ -131,8 +131,7 @@ namespace Telerik.Windows.Zip
             {
                 string password = this.decryptorSettings.GetPassword();
                 encryptorSettings = new PasswordEncryptionSettings(
-                    this.decryptorSettings.EncryptionAlgorithm,
-                    password);
+                    this.decryptorSettings.EncryptionAlgorithm) { Password = password };
                 encryptorSettings.FileTime = this.decryptorSettings.FileTime;
             }
         }

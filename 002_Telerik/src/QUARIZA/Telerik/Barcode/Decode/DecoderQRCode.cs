@@ -832,7 +832,7 @@ namespace QUARIZA.Telerik.Barcode.Decode
             {
                 // Pairs of characters take 11 bits and a trailing odd character takes 6. Example:
                 // 5 characters need 2 * 11 + 6 = 28 bits.
-                base45Length = ((dataLength - 1) / 2) * 11;
+                base45Length = (dataLength / 2) * 11;
                 if (oddEncode)
                 {
                     base45Length = base45Length + 6;
@@ -930,7 +930,7 @@ namespace QUARIZA.Telerik.Barcode.Decode
                     currentOrder = RemoveZeros(currentOrder);
                     if (currentOrder.Length > 0)
                     {
-                        result = result + Convert.ToInt32(currentOrder, 2).ToString();
+                        result = result + Convert.ToInt32(currentOrder, 2).ToString("D3");
                     }
 
                     remainingData = remainingData - 3;
@@ -942,7 +942,7 @@ namespace QUARIZA.Telerik.Barcode.Decode
                     currentOrder = RemoveZeros(currentOrder);
                     if (currentOrder.Length > 0)
                     {
-                        result = result + Convert.ToInt32(currentOrder, 2).ToString();
+                        result = result + Convert.ToInt32(currentOrder, 2).ToString("D2");
                     }
 
                     remainingData = remainingData - 2;

@@ -1,9 +1,10 @@
+extern alias PresentationCore;
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows;
-using System.Windows.Media.Imaging;
+using PresentationCore::System.Windows.Media.Imaging;
 
 namespace Telerik.Windows.Documents.Core.Imaging
 {

@@ -10,7 +10,7 @@ namespace Telerik.Windows.Documents.Fixed.Model
     /// <summary>
     /// Provides functionality to use and alter the inherent geometry properties of an owner.
     /// </summary>
-    internal class InherentGeometryPropertiesOwner : PropertiesOwnerBase<IGeometryPropertiesOwner>, IGeometryPropertiesOwner, IApplyGeometryPropertiesParent, IApplyParent<IGeometryPropertiesOwner>, IDefaultValueGeometryPropertiesOwner
+    internal partial class InherentGeometryPropertiesOwner : PropertiesOwnerBase<IGeometryPropertiesOwner>, IGeometryPropertiesOwner, IApplyGeometryPropertiesParent, IApplyParent<IGeometryPropertiesOwner>, IDefaultValueGeometryPropertiesOwner
     {
         #region Fields
 

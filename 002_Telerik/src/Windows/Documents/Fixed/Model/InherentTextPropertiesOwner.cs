@@ -14,7 +14,7 @@ namespace Telerik.Windows.Documents.Fixed.Model
 	/// parent's value when not set locally. Font and all geometry settings are not kept here but
 	/// forwarded to the text collection and geometry properties.
 	/// </summary>
-	class InherentTextPropertiesOwner : PropertiesOwnerBase<ITextPropertiesOwner>, ITextPropertiesOwner
+	partial class InherentTextPropertiesOwner : PropertiesOwnerBase<ITextPropertiesOwner>, ITextPropertiesOwner
 	{
 		#region Fields
 

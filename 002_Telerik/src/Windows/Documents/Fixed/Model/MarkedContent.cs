@@ -70,7 +70,7 @@ namespace Telerik.Windows.Documents.Fixed.Model
         /// </summary>
         internal StructureElement AddStructureElement(string tag)
         {
-            RadFixedPage radFixedPage = this.GetPageRecursive();
+            RadFixedPage radFixedPage = FixedDocumentElementBase.GetPageRecursive(this);
             return ((IStructuralElement)this).StructureElement = new StructureElement(tag, radFixedPage);
         }
     }

@@ -46,7 +46,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Annotations
         internal override void ConsumeImportedAppearances(AnnotationAppearances appearances)
         {
             // Only Normal appearances are imported. Other kinds are ignored here.
-            if (appearances.AppearancesType == AnnotationAppearancesType.Normal)
+            if (appearances.AppearancesType == AnnotationAppearancesType.SingleStateAppearances)
             {
                 var singleStateAppearance = (SingleStateAppearances)appearances;
                 this.Content.Initialize(singleStateAppearance);

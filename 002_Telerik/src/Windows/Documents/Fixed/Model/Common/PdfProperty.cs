@@ -6,9 +6,9 @@ namespace Telerik.Windows.Documents.Fixed.Model.Common
     {
         private System.Func<T> getDefaultValue;
 
-        public PdfProperty(System.Func<T> getDefaultValue)
+        public PdfProperty(System.Func<T> getDefaultValue = null)
         {
-            this.getDefaultValue = getDefaultValue;
+            this.getDefaultValue = getDefaultValue ?? (() => default(T));
         }
 
         public void SetDefaultValueFunc(System.Func<T> getDefautValue)

@@ -3,6 +3,7 @@ using QUARIZA.Telerik.Barcode;
 using QUARIZA.Telerik.Barcode.Primitives;
 using Telerik.Windows.Documents.Fixed.Model.Editing;
 using Telerik.Windows.Documents.Fixed.Model.Fonts;
+using Telerik.Windows.Documents.Fixed.Model.Editing.Flow;
 
 namespace Telerik.Windows.Documents.Fixed.Model.Resources
 {

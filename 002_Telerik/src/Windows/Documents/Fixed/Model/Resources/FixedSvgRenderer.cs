@@ -1,3 +1,4 @@
+extern alias PresentationCore;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -11,8 +12,11 @@ using Telerik.Windows.Documents.Fixed.Model.Graphics;
 using Telerik.Windows.Documents.Fixed.Model.Objects;
 using Telerik.Windows.Documents.Utilities;
 using Color = System.Drawing.Color;
-using FontStyle = System.Windows.FontStyle;
+using PresentationCore::System.Windows;
+using FontStyle = PresentationCore::System.Windows.FontStyle;
+using Matrix = System.Windows.Media.Matrix;
 using Region = Telerik.Windows.Documents.Common.Model.Graphics.Region;
+using Rect = System.Windows.Rect;
 
 namespace Telerik.Windows.Documents.Fixed.Model.Resources
 {

@@ -3,6 +3,8 @@ namespace Telerik.Windows.Documents.Core.Fonts.Type1.Type1Format
     using Telerik.Windows.Documents.Core.PostScript;
     using Telerik.Windows.Documents.Core.PostScript.Converters;
     using Telerik.Windows.Documents.Core.PostScript.Data;
+    using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import.Parser;
+    using Telerik.Windows.Documents.Core.Fonts.Type1.Type1Format.Pfb;
 
     internal class Type1FontReader : PostScriptReader
     {

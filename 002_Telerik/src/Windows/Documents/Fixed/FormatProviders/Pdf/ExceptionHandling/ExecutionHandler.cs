@@ -3,7 +3,7 @@ using Telerik.Windows.Documents.Fixed.Model;
 
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.ExceptionHandling
 {
-    internal class ExecutionHandler : IExecutionHandler
+    internal partial class ExecutionHandler : IExecutionHandler
     {
         private readonly IOnExceptionEventRaiser exceptionEventRaiser;
 

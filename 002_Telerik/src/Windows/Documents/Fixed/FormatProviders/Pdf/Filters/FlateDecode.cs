@@ -171,6 +171,16 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Filters
                     deflateOutputStream.Write(inputData, 0, inputData.Length);
                 }
 
+                // The zlib stream ends with the big-endian Adler-32 checksum of the input.
+                uint a = 1, b = 0;
+                foreach (byte value in inputData)
+                {
+                    a = (a + value) % 65521;
+                    b = (b + a) % 65521;
+                }
+
+                outputStream.Write(new byte[] { (byte)(b >> 8), (byte)b, (byte)(a >> 8), (byte)a }, 0, 4);
+
                 // ToArray runs only after the deflate stream is disposed, which writes the final
                 // block; leaveOpen keeps outputStream usable for this read.
                 byte[] resultData = outputStream.ToArray();

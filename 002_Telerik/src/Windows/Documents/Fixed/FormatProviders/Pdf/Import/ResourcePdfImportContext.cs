@@ -20,7 +20,7 @@ using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Data;
 using Telerik.Windows.Documents.Fixed.Model;
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import
 {
-    internal class ResourcePdfImportContext : IResourceContext, IPdfImportContext
+    internal partial class ResourcePdfImportContext : IResourceContext, IPdfImportContext
     {
         private readonly IPdfImportContext context;
         private readonly IResourceHolder resourceHolder;

@@ -152,7 +152,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Utilities
 
             do
             {
-                Byte readByte;
+                Byte readByte = 0;
                 bool success = streamReader.Stream.Position > 0 && streamReader.TryReadPrevious(out readByte);
 
                 if (!success)

@@ -6,11 +6,6 @@ namespace Telerik.Windows.Documents.Fixed.Model.Fonts.Encoding
 {
     internal static partial class AdobeGlyphList
     {
-        /// <summary>
-        /// Keys are lists of glyph names and values are single characters.
-        /// </summary>
-        private static readonly AdobeGlyphListValueMapper<List<string>, char> mapper;
-
         static AdobeGlyphList()
         {
             // Created before Initialize runs, so the mapper already exists when Initialize uses

@@ -15,6 +15,7 @@ using Telerik.Windows.Documents.Fixed.Model.Text;
 using Telerik.Windows.Documents.Fixed.Model.Common;
 using Telerik.Windows.Documents.Fixed.Utilities.Rendering.Fonts;
 using Telerik.Windows.Documents.Utilities;
+using Telerik.Windows.Documents.Fixed.Model.Data;
 using Path = Telerik.Windows.Documents.Fixed.Model.Graphics.Path;
 
 namespace Telerik.Windows.Documents.Fixed.Utilities.Rendering.Helpers

@@ -1,6 +1,7 @@
 using Telerik.Windows.Documents.Core.Fonts.Type1.CharStrings;
 using Telerik.Windows.Documents.Core.Fonts.Type1.CharStrings.Operators;
 using Telerik.Windows.Documents.Core.PostScript.Data;
+using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import;
 
 namespace Telerik.Windows.Documents.Core.Fonts.Type1.CharStrings.Operators
 {

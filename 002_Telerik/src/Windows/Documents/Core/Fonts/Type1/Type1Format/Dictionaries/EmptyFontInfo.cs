@@ -1,6 +1,7 @@
+extern alias PresentationCore;
 namespace Telerik.Windows.Documents.Core.Fonts.Type1.Type1Format.Dictionaries
 {
-    using System.Windows;
+    using PresentationCore::System.Windows;
 
     /// <summary>
     /// Fallback FontInfo with fixed values: no family name, zero italic angle and underline

@@ -102,7 +102,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption
         {
             // Side effect: EncryptionKey is overwritten even when the check below fails, and it
             // can be null when no password or the Perms check does not match.
-            this.EncryptionKey = StandardEncryptRevision5.CalculateEncryptionKey(
+            this.EncryptionKey = this.CalculateEncryptionKey(
                 password,
                 this.User.Value,
                 this.UserEncryptionKey.Value,
@@ -137,7 +137,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption
         /// <returns>True if the owner password is authenticated, otherwise false.</returns>
         public override bool AuthenticateOwnerPassword(byte[] id, string password)
         {
-            this.EncryptionKey = StandardEncryptRevision5.CalculateEncryptionKey(
+            this.EncryptionKey = this.CalculateEncryptionKey(
                 password,
                 this.User.Value,
                 this.UserEncryptionKey.Value,

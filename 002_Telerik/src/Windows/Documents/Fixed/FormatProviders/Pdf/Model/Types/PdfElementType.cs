@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types
 {
-    enum PdfElementType
+    public enum PdfElementType
     {
         Null,
 

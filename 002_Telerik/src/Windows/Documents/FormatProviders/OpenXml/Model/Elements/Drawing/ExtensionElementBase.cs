@@ -3,6 +3,7 @@ using Telerik.Windows.Documents.FormatProviders.OpenXml.Import;
 using Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Core;
 using Telerik.Windows.Documents.Media;
 using Telerik.Windows.Documents.Model.Drawing.Shapes;
+using Telerik.Windows.Documents.Fixed.Model.Objects;
 
 namespace Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Elements.Drawing
 {

@@ -1,3 +1,4 @@
+extern alias PresentationCore;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Media;
@@ -52,7 +53,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.Pdf.Export.Layer
         {
             Fixed.Model.Graphics.PathGeometry result = new Fixed.Model.Graphics.PathGeometry();
 
-            foreach (System.Windows.Media.PathFigure path in gradientBox.Clip.Figures)
+            foreach (PresentationCore::System.Windows.Media.PathFigure path in gradientBox.Clip.Figures)
             {
                 Fixed.Model.Graphics.PathFigure resultFigure = result.Figures.AddPathFigure();
 
@@ -61,7 +62,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.Pdf.Export.Layer
 
                 foreach (var segment in path.Segments)
                 {
-                    if (segment is System.Windows.Media.LineSegment line)
+                    if (segment is PresentationCore::System.Windows.Media.LineSegment line)
                     {
                         resultFigure.Segments.AddLineSegment().Point = line.Point;
                     }

@@ -6,6 +6,7 @@ using Telerik.Windows.Documents.Fixed.Model;
 using Telerik.Windows.Documents.Fixed.Model.Annotations;
 using Telerik.Windows.Documents.Utilities;
 using Telerik.Windows.Documents.Fixed.Exceptions;
+using Telerik.Windows.Documents.Fixed.Model.InteractiveForms;
 
 namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Annotations
 {

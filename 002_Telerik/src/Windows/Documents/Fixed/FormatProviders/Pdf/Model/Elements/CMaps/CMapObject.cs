@@ -1,6 +1,6 @@
 using System.IO;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export;
-using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export.Writers.PdfElementWriters;
+using static Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Export.Writers.PdfElementWriters;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import.Parser;
 using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Common;

@@ -4,6 +4,7 @@ using Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Core;
 using Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Elements;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Export;
 using Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings;
+using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Model.Elements.Common;
 
 namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Model.Elements.Worksheets
 {

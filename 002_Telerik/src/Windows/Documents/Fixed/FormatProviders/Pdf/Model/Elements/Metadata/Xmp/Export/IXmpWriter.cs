@@ -5,7 +5,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Met
     /// <summary>
     /// Adds raw and plain value output to IXmlWriter for writing XMP.
     /// </summary>
-    interface IXmpWriter : IXmlWriter
+    interface IXmpWriter : IXmlWriter, System.IDisposable
     {
         void WriteRaw(string data);
 
