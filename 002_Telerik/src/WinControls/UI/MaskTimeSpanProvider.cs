@@ -1567,7 +1567,7 @@ namespace Telerik.WinControls.UI
                         }
                         part.Type = TimeSpanPartType.Character;
                         part.MaskPart = temp.Substring(1, 1);
-                        groupLength = 1;
+                        groupLength = 2;
                         break;
                     default:
                         {

@@ -307,7 +307,7 @@ namespace Telerik.WinControls.UI
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public HeatMap.HeatMapDataItem SelectedDataItem
+        public HeatMapDataItem SelectedDataItem
         {
             get
             {

@@ -367,7 +367,7 @@ namespace Telerik.WinControls.UI {
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         [Category("Data")]
         [Description("Gets or sets a collection of HeatMapDataItem objects which represent the items in RadHeatMap.")]
-        public Telerik.WinControls.UI.HeatMap.HeatMapDataItemCollection Items {
+        public Telerik.WinControls.UI.HeatMapDataItemCollection Items {
             get {
                 Telerik.WinControls.UI.HeatMap.HeatMapDefinition definition = this.Definition;
                 if (definition == null) {
@@ -719,7 +719,7 @@ namespace Telerik.WinControls.UI {
         /// </value>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public Telerik.WinControls.UI.HeatMap.HeatMapDataItem SelectedDataItem {
+        public Telerik.WinControls.UI.HeatMapDataItem SelectedDataItem {
             get {
                 if (this.selectedCellIndex.IsEmpty) {
                     return null;

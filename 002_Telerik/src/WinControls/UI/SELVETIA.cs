@@ -965,9 +965,11 @@ namespace Telerik.WinControls.UI {
         Selecting = 4,
     }
     
+    namespace Data {
     public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
     
     public delegate void PositionChangingEventHandler(object sender, PositionChangingEventArgs e);
+    }
     
     public delegate void PrintCellFormattingEventHandler(object sender, PrintCellFormattingEventArgs e);
     

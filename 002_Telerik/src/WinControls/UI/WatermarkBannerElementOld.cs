@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using SvgImage = Telerik.WinControls.RadSvgImage;
 using System.Drawing.Drawing2D;
 using System;
+using Telerik.WinControls.UI.SplashScreen;
 
 namespace Telerik.WinControls.UI
 {

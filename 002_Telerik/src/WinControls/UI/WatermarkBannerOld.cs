@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Web;
 using System.Windows.Forms;
+using Telerik.WinControls.UI.SplashScreen;
 
 namespace Telerik.WinControls.UI
 {

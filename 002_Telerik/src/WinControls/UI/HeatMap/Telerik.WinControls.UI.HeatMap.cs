@@ -752,7 +752,7 @@ namespace Telerik.WinControls.UI.HeatMap
 
         protected override Telerik.WinControls.UI.HeatMapDataItem CreateDataItem()
         {
-            return new Telerik.WinControls.UI.HeatMapItem();
+            return new Telerik.WinControls.UI.HeatMap.HeatMapItem();
         }
 
         protected internal override IHeatMapSource Source
@@ -1028,7 +1028,7 @@ namespace Telerik.WinControls.UI.HeatMap
     /// The collection holding the mappings.
     /// </summary>
     [Serializable]
-    public sealed class MemberMappingsCollection : ObservableCollection<MemberMapping>
+    public sealed class MemberMappingsCollection : System.Collections.ObjectModel.ObservableCollection<MemberMapping>
     {
         private List<MemberMapping> collectionCopy;
 

@@ -54,7 +54,7 @@ namespace Telerik.WinControls.UI.SlideView.Accessibility
         {
             // Must agree with GetChild. A count of 1 means only the template. A count of 3 means
             // previous button, template and next button at indices 0, 1 and 2.
-            if (this.slideView.ButtonsVisibility == SlideViewButtonsVisibility.None)
+            if (this.slideView.ButtonsVisibility == ButtonsVisibility.None)
             {
                 return 1;
             }
@@ -64,7 +64,7 @@ namespace Telerik.WinControls.UI.SlideView.Accessibility
         public override AccessibleObject GetChild(int index)
         {
             // Index 1 is always the template; with no buttons every index maps to the template.
-            if (this.slideView.ButtonsVisibility == SlideViewButtonsVisibility.None || index == 1)
+            if (this.slideView.ButtonsVisibility == ButtonsVisibility.None || index == 1)
             {
                 return new TemplateAccessibleObject(this.slideView.TemplateElement);
             }

@@ -1,0 +1,77 @@
+// Stands in for page view and application menu parts of Telerik UI for WinForms that the fragments name: page
+// items and pages, page view event arguments, separator element, drop-down button accessibility, the office
+// navigation bar's options dialog. Partial: the SELVETIA page view and ribbon parts live beside them.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Telerik.WinControls.UI
+{
+    public partial class RadPageViewItem : LightVisualElement { }
+
+    public partial class RadPageViewPage : Panel
+    {
+        // Item overlaps the SELVETIA part of RadPageViewPage until both parts are compiled together.
+        private RadPageViewItem item;
+        public RadPageViewItem Item { get { return this.item ?? (this.item = new RadPageViewItem()); } }
+
+        /// <summary>The control shown when the page is peeked at.</summary>
+        public Control PeekPopupContent { get; set; }
+    }
+
+    public partial class RadPageViewEventArgs : EventArgs
+    {
+        public RadPageViewEventArgs(RadPageViewPage page) { this.Page = page; }
+        public RadPageViewPage Page { get; private set; }
+    }
+
+    public partial class RadPageViewCancelEventArgs : CancelEventArgs
+    {
+        public RadPageViewCancelEventArgs(RadPageViewPage page) { this.Page = page; }
+        public RadPageViewPage Page { get; private set; }
+    }
+
+    /// <summary>A thin line that separates neighbouring elements.</summary>
+    public partial class SeparatorElement : LightVisualElement
+    {
+        public SeparatorElement()
+        {
+            this.MinSize = new Size(1, 1);
+            this.DrawFill = true;
+            this.BackColor = SystemColors.ControlDark;
+        }
+    }
+
+    /// <summary>The dialog in which the office navigation bar's visible items and their order are chosen.</summary>
+    public partial class OfficeNavigationBarOptionsDialog : Form { }
+
+    public partial class RadMenuItemBase
+    {
+        private AccessibleObject accessibleObject;
+        public AccessibleObject AccessibleObject { get { return this.accessibleObject ?? (this.accessibleObject = new CodedUI.RadItemAccessibleObject(this)); } }
+    }
+
+    public partial class RadApplicationMenuButtonElement : RadButtonElement
+    {
+        // DropDownMenu overlaps the SELVETIA part until both parts are compiled together.
+        private RadApplicationMenuDropDown dropDownMenu;
+        public object DropDownMenu { get { return this.dropDownMenu ?? (this.dropDownMenu = new RadApplicationMenuDropDown()); } }
+    }
+
+    public partial class RadApplicationMenuDropDown
+    {
+        private readonly RadItemOwnerCollection rightColumnItems = new RadItemOwnerCollection();
+        private readonly RadItemOwnerCollection buttonItems = new RadItemOwnerCollection();
+        public RadItemOwnerCollection RightColumnItems { get { return this.rightColumnItems; } }
+        public RadItemOwnerCollection ButtonItems { get { return this.buttonItems; } }
+    }
+
+    public partial class RadDropDownButtonElementAccessibleObject : CodedUI.RadItemAccessibleObject
+    {
+        private readonly string name;
+        public RadDropDownButtonElementAccessibleObject(RadItem owner, string name) : base(owner) { this.name = name; }
+        public override string Name { get { return this.name; } set { base.Name = value; } }
+        public override AccessibleRole Role { get { return AccessibleRole.ButtonDropDown; } }
+    }
+}

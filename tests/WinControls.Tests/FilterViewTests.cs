@@ -1,0 +1,49 @@
+using System.Data;
+using System.Linq;
+using Telerik.WinControls.Data;
+using Telerik.WinControls.UI;
+using Telerik.WinControls.UI.FilterView;
+using Xunit;
+
+namespace WinControls.Tests
+{
+    public class FilterViewTests
+    {
+        private class Target : IFilterable
+        {
+            public object DataSource { get; set; }
+            public FilterDescriptorCollection FilterDescriptors { get; } = new FilterDescriptorCollection();
+        }
+
+        [Fact]
+        public void CategoriesFromFieldsWriteFiltersIntoTheBoundSource()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Name", typeof(string));
+            table.Columns.Add("Price", typeof(decimal));
+            table.Columns.Add("InStock", typeof(bool));
+            table.Rows.Add("pen", 2m, true);
+            table.Rows.Add("book", 12m, false);
+            table.Rows.Add("lamp", 30m, true);
+            Target target = new Target { DataSource = table };
+
+            using (RadFilterView view = new RadFilterView { LoadCategoriesAsync = false })
+            {
+                view.AssociatedControl = target;
+                Assert.Equal(new[] { "Name", "Price", "InStock" }, view.Categories.Select(c => c.PropertyName).ToArray());
+                Assert.IsType<FilterViewTextCategoryElement>(view.Categories[0]);
+                Assert.IsType<FilterViewNumericCategoryElement>(view.Categories[1]);
+                Assert.IsType<FilterViewBooleanCategoryElement>(view.Categories[2]);
+
+                view.FilterDescriptors.Add(new FilterDescriptor("InStock", FilterOperator.IsEqualTo, true));
+                Assert.Equal("[InStock] = True", view.Expression);
+                Assert.Equal("[InStock] = True", target.FilterDescriptors.Expression);
+
+                FilterViewNumericCategoryElement price = (FilterViewNumericCategoryElement)view.Categories[1];
+                price.MinValueSpinEditor.Value = 10m;
+                Assert.Contains("[Price] >= 10", target.FilterDescriptors.Expression);
+                Assert.Contains("[InStock] = True", target.FilterDescriptors.Expression);
+            }
+        }
+    }
+}
