@@ -668,7 +668,7 @@ namespace BELNELIXSupportWizard
                     MessageBox.Show(UiStrings.GetText8().Replace(StringTable.StringAt898(), cboOptimizerDSNSource.Text),UiStrings.GetText6(),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 } 
 
-                CloseConnection();
+                CloseOdbcConnection();
 
                 Application.DoEvents();
             }
@@ -726,9 +726,9 @@ namespace BELNELIXSupportWizard
             try
             {
                 OpenOdbcConnection(strConnection, pnlOdbcConnectionStatus);
-                if (cnn != null && cnn.State == ConnectionState.Open)
+                if (conn1 != null && conn1.State == ConnectionState.Open)
                 {
-                    using (OdbcCommand cmd = new OdbcCommand(StringTable.StringAt784(), cnn))
+                    using (OdbcCommand cmd = new OdbcCommand(StringTable.StringAt784(), conn1))
                     {
                         OdbcDataReader dreader = cmd.ExecuteReader();
                         //Load DataReader into our DataTable:
@@ -770,9 +770,9 @@ namespace BELNELIXSupportWizard
                 {
                     OpenOdbcConnection(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
 
-                    if (cnn != null && cnn.State == ConnectionState.Open)
+                    if (conn1 != null && conn1.State == ConnectionState.Open)
                     {
-                        using (OdbcCommand cmd = new OdbcCommand(StringTable.StringAt899(), cnn))
+                        using (OdbcCommand cmd = new OdbcCommand(StringTable.StringAt899(), conn1))
                         {
 
                             OdbcDataReader dreader = null;
@@ -858,7 +858,7 @@ namespace BELNELIXSupportWizard
         {
             try
             {
-                CloseConnection();
+                CloseOdbcConnection();
                 this.EnableDisableButtonControl(true, pnlOptimizerFileCurruptionWait, lblOptimizerFileCurruptionWaitMessage);
 
                 int iInconsistenceCount = 0;
@@ -923,7 +923,7 @@ namespace BELNELIXSupportWizard
 
         private void ResetFlaggedSelection(object sender, EventArgs e)
         {
-            ResetFlaggedSelection(null, null);
+            ClearAllChecks(null, null);
         }
         private void ForwardMarkFlagged(object sender, EventArgs e)
         {
@@ -936,9 +936,9 @@ namespace BELNELIXSupportWizard
                 if (EnabledFrequentlyUsedButtonFunctionality())
                 {
                     OpenOdbcConnection(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
-                    if (cnn != null && cnn.State == ConnectionState.Open)
+                    if (conn1 != null && conn1.State == ConnectionState.Open)
                     {
-                        using (OdbcCommand cmd = new OdbcCommand(StringTable.GetString681(), cnn))
+                        using (OdbcCommand cmd = new OdbcCommand(StringTable.GetString681(), conn1))
                         {
                             OdbcDataReader dreader = cmd.ExecuteReader();
                             //Load DataReader into our DataTable:

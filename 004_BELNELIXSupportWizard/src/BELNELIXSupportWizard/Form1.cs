@@ -264,7 +264,7 @@ namespace BELNELIXSupportWizard
                 // the UI thread.
                 Application.DoEvents();
 
-                var odbcCommand =  new OdbcCommand(sqlTextBox.Text, odbcConnection);
+                var odbcCommand =  new OdbcCommand(sqlTextBox.Text, conn1);
 
                 // The prefix tests run on the lower-cased text, so the strings in the table are
                 // expected in lower case.
@@ -679,9 +679,9 @@ namespace BELNELIXSupportWizard
             XmlDocument xmlDoc = null;
             HttpWebResponse response = null;
             Stream responseStream = null;
-            var request = (HttpWebRequest)WebRequest.Create(address);
             try
             {
+                var request = (HttpWebRequest)WebRequest.Create(address);
                 request.Method = StringTable.GetString529();
                 response = (HttpWebResponse)request.GetResponse();
                 if (response.StatusCode == HttpStatusCode.OK)
@@ -941,7 +941,7 @@ namespace BELNELIXSupportWizard
 
                 var key = Registry.LocalMachine.OpenSubKey(StringTable.GetString551());
                 if (key != null)
-                    AppendReportLine(StringTable.GetString552(), key.GetValue(StringTable.GetString553()).ToString(), ref returnMessage);
+                    AppendReportLine(StringTable.GetString552(), Convert.ToString(key.GetValue(StringTable.GetString553())), ref returnMessage);
                 else
                     AppendReportLine(StringTable.GetString552(), string.Empty, ref returnMessage);
 
