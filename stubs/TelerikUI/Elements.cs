@@ -11,109 +11,44 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls
 {
-    public enum ElementVisibility { Visible, Hidden, Collapsed }
-    public enum GradientStyles { Solid, Linear, Radial, Glass, OfficeGlass, OfficeGlassRect, Vista, Gel }
     [Flags] public enum ValueResetFlags { None = 0, Local = 1, Style = 2, Animation = 4, All = 7 }
     public enum RadMessageIcon { None, Info, Question, Exclamation, Error }
 
-    public partial class RadProperty
-    {
-        public RadProperty(string name, object defaultValue) { Name = name; DefaultValue = defaultValue; }
-        public string Name { get; }
-        public object DefaultValue { get; }
-    }
-
-    /// <summary>Holds locally set property values; ResetValue drops a local value so the default shows again.</summary>
     public partial class RadObject
     {
-        private readonly Dictionary<RadProperty, object> values = new Dictionary<RadProperty, object>();
-        public object GetValue(RadProperty property) { object v; return values.TryGetValue(property, out v) ? v : property.DefaultValue; }
-        public void SetValue(RadProperty property, object value) { values[property] = value; OnPropertyChanged(property); }
-        public bool IsLocal(RadProperty property) { return values.ContainsKey(property); }
-        public void ResetValue(RadProperty property) { ResetValue(property, ValueResetFlags.Local); }
-        public void ResetValue(RadProperty property, ValueResetFlags flags) { if (values.Remove(property)) OnPropertyChanged(property); }
-        protected virtual void OnPropertyChanged(RadProperty property) { }
+        public ValueUpdateResult ResetValue(RadProperty property, ValueResetFlags flags) { return ResetValue(property); }
     }
 
-    public partial class RadElement : RadObject
+    public partial class RadElement
     {
-        public static readonly RadProperty VisibilityProperty = new RadProperty("Visibility", ElementVisibility.Visible);
-        public static readonly RadProperty EnabledProperty = new RadProperty("Enabled", true);
-        public RadElement() { Children = new Collection<RadElement>(); }
-        public Collection<RadElement> Children { get; }
         public RadElement GetChildAt(int index) { return Children[index]; }
-        public string Name { get; set; }
-        public object Tag { get; set; }
-        public Padding Margin { get; set; }
-        public Padding Padding { get; set; }
-        public Size Size { get; set; }
-        public ContentAlignment Alignment { get; set; }
-        public ElementVisibility Visibility { get { return (ElementVisibility)GetValue(VisibilityProperty); } set { SetValue(VisibilityProperty, value); } }
-        public bool Enabled { get { return (bool)GetValue(EnabledProperty); } set { SetValue(EnabledProperty, value); } }
-        public event EventHandler Click;
-        public virtual void PerformClick() { OnClick(EventArgs.Empty); }
-        protected virtual void OnClick(EventArgs e) { Click?.Invoke(this, e); }
-        protected virtual Type ThemeEffectiveType { get { return GetType(); } }
         public void SetThemeValueOverride(RadProperty property, object value, string state, Type elementType) { }
     }
 
-    public partial class VisualElement : RadElement
-    {
-        public static readonly RadProperty BackColorProperty = new RadProperty("BackColor", Color.Empty);
-        public static readonly RadProperty ForeColorProperty = new RadProperty("ForeColor", Color.Empty);
-        public static readonly RadProperty FontProperty = new RadProperty("Font", null);
-        public Color BackColor { get { return (Color)GetValue(BackColorProperty); } set { SetValue(BackColorProperty, value); } }
-        public Color ForeColor { get { return (Color)GetValue(ForeColorProperty); } set { SetValue(ForeColorProperty, value); } }
-        public Font Font { get { return (Font)GetValue(FontProperty); } set { SetValue(FontProperty, value); } }
-    }
-
-    public partial class RadItem : VisualElement
-    {
-        public static readonly RadProperty TextProperty = new RadProperty("Text", "");
-        public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
-        public string ToolTipText { get; set; }
-        public string AccessibleName { get; set; }
-        public string AccessibleDescription { get; set; }
-    }
-
-    public partial class RootRadElement : VisualElement
+    /// <summary>Root element of a Windows Forms based control: its size and screen points are the control's.</summary>
+    public partial class RootRadElement
     {
         internal Control Owner;
-        public Rectangle ControlBounds { get; set; }
         public bool ApplyShapeToControl { get; set; }
-        public Size MinSize { get; set; }
-        public bool StretchVertically { get; set; }
-        public bool StretchHorizontally { get; set; }
         public new Size Size { get { return Owner != null ? Owner.Size : base.Size; } }
-        public Point PointToScreen(Point p) { return Owner != null ? Owner.PointToScreen(p) : p; }
+        public new Point PointToScreen(Point p) { return Owner != null ? Owner.PointToScreen(p) : p; }
     }
 
     public partial class ComponentThemableElementTree
     {
         private readonly Func<Point, RadElement> hitTest;
         public ComponentThemableElementTree(Func<Point, RadElement> hitTest) { this.hitTest = hitTest; }
-        public RadElement GetElementAtPoint(Point point) { return hitTest(point); }
     }
 
-    public abstract partial class ElementShape { public abstract GraphicsPath CreatePath(Rectangle bounds); }
     public partial class CircleShape : ElementShape
     {
         public override GraphicsPath CreatePath(Rectangle bounds) { var p = new GraphicsPath(); p.AddEllipse(bounds); return p; }
     }
 
-    public partial class ScreenTipNeededEventArgs : EventArgs
-    {
-        public ScreenTipNeededEventArgs(RadItem item) { Item = item; }
-        public RadItem Item { get; }
-    }
-    public delegate void ScreenTipNeededEventHandler(object sender, ScreenTipNeededEventArgs e);
-
-    public partial class ToolTipTextNeededEventArgs : EventArgs
+    public partial class ToolTipTextNeededEventArgs
     {
         public ToolTipTextNeededEventArgs(string toolTipText) { ToolTipText = toolTipText; }
-        public string ToolTipText { get; set; }
     }
-    public delegate void ToolTipTextNeededEventHandler(object sender, ToolTipTextNeededEventArgs e);
 
     /// <summary>Message box form with the named label and buttons the callers colour before Show.</summary>
     public partial class RadMessageBoxForm : Form
@@ -121,13 +56,13 @@ namespace Telerik.WinControls
         internal readonly Label Label1 = new Label { Name = "radLabel1", AutoSize = true, Location = new Point(60, 12) };
         internal readonly Button[] Buttons = new Button[3];
         internal readonly PictureBox Icon1 = new PictureBox { Location = new Point(12, 12), Size = new Size(36, 36), SizeMode = PictureBoxSizeMode.StretchImage };
-        private readonly FlowLayoutPanel buttonPanel = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, Height = 40 };
         public RadMessageBoxForm()
         {
             FormBorderStyle = FormBorderStyle.FixedDialog; MaximizeBox = false; MinimizeBox = false; StartPosition = FormStartPosition.CenterParent;
             AutoSize = true; AutoSizeMode = AutoSizeMode.GrowAndShrink; ShowInTaskbar = false;
-            for (int i = 2; i >= 0; i--) { Buttons[i] = new Button { Name = "radButton" + (i + 1), Width = 90 }; buttonPanel.Controls.Add(Buttons[i]); }
-            Controls.Add(Label1); Controls.Add(Icon1); Controls.Add(buttonPanel);
+            // The label and buttons are the form's own children: callers reach them as Controls["radLabel1"/"radButton1"...].
+            for (int i = 2; i >= 0; i--) { Buttons[i] = new Button { Name = "radButton" + (i + 1), Width = 90 }; Controls.Add(Buttons[i]); }
+            Controls.Add(Label1); Controls.Add(Icon1);
         }
     }
 
@@ -157,6 +92,8 @@ namespace Telerik.WinControls
                 if (i < results.Length) { f.Buttons[i].DialogResult = results[i]; f.Buttons[i].Text = results[i].ToString(); }
             }
             f.Text = caption; f.Label1.Text = Markup.Strip(text);
+            int x = Math.Max(f.Label1.Right, 300), top = Math.Max(f.Label1.Bottom, f.Icon1.Bottom) + 12;
+            for (int i = results.Length - 1; i >= 0; i--) { x -= 96; f.Buttons[i].Location = new Point(x, top); }
             SystemIconFor(f.Icon1, icon);
             return f.ShowDialog(parent);
         }
@@ -180,16 +117,11 @@ namespace Telerik.WinControls
     }
 }
 
-namespace Telerik.WinControls.Enumerations
-{
-    public enum ToggleState { Off, On, Indeterminate }
-}
-
 namespace Telerik.WinControls.Primitives
 {
     public partial class FillPrimitive : VisualElement
     {
-        public static readonly RadProperty GradientStyleProperty = new RadProperty("GradientStyle", GradientStyles.Linear);
+        public static readonly RadProperty GradientStyleProperty = RadProperty.Register("GradientStyle", typeof(GradientStyles), typeof(FillPrimitive), new RadElementPropertyMetadata(GradientStyles.Linear));
     }
 }
 

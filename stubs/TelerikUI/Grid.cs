@@ -47,8 +47,6 @@ namespace Telerik.WinControls.UI
         public int Index { get { return Row.Index; } }
         public object DataBoundItem { get { return Row.DataBoundItem; } }
         public object Tag { get { return Row.Tag; } set { Row.Tag = value; } }
-        public bool IsVisible { get { return Row.Visible; } set { Row.Visible = value; } }
-        public bool IsSelected { get { return Row.Selected; } set { Row.Selected = value; } }
         public bool IsPinned { get { return Row.Frozen; } set { Row.Frozen = value; } }
         public bool IsCurrent
         {
@@ -131,9 +129,7 @@ namespace Telerik.WinControls.UI
 
     public partial class GridCellElement : LightVisualElement
     {
-        public GridViewRowInfo RowInfo { get; internal set; }
-        public GridViewColumn ColumnInfo { get; internal set; }
-        public object Value { get; internal set; }
+        internal GridCellElement() { }
         public int RowIndex { get; internal set; }
         public int ColumnIndex { get; internal set; }
     }
@@ -143,8 +139,6 @@ namespace Telerik.WinControls.UI
     public partial class GridSearchCellElement : GridCellElement { }
     public partial class GridRowElement : LightVisualElement
     {
-        public GridViewRowInfo RowInfo { get; internal set; }
-        public bool IsSelected { get; internal set; }
         public bool IsCurrent { get; internal set; }
     }
 
@@ -182,7 +176,7 @@ namespace Telerik.WinControls.UI
         public object OldValue { get; internal set; }
     }
     public delegate void CellValidatingEventHandler(object sender, CellValidatingEventArgs e);
-    public partial class RadDropDownMenu { public RadDropDownMenu() { Items = new RadItemOwnerCollection(); } public RadItemOwnerCollection Items { get; } }
+
     public partial class ContextMenuOpeningEventArgs : CancelEventArgs
     {
         public ContextMenuOpeningEventArgs(object provider, RadDropDownMenu menu) { ContextMenuProvider = provider; ContextMenu = menu; }
@@ -227,17 +221,23 @@ namespace Telerik.WinControls.UI
     public partial class GridDataView { public bool BypassFilter { get; set; } }
     public partial class MasterGridViewTemplate : GridViewTemplate, ISupportInitialize
     {
-        internal MasterGridViewTemplate(RadGridView grid) : base(grid) { DataView = new GridDataView(); }
+        public MasterGridViewTemplate() : this(null) { }
+        internal MasterGridViewTemplate(RadGridView grid) : base(grid) { }
         public GridViewAutoSizeColumnsMode AutoSizeColumnsMode { get { return Grid.AutoSizeColumnsMode; } set { Grid.AutoSizeColumnsMode = value; } }
         public void BestFitColumns() { Grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
-        public GridDataView DataView { get; }
+        public new GridDataView DataView { get { return (GridDataView)base.DataView; } }
         public ViewDefinitionBase ViewDefinition { get; set; }
         public bool EnableFiltering { get; set; }
         public bool AllowAddNewRow { get { return Grid.AllowAddNewRow; } set { Grid.AllowAddNewRow = value; } }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }
-    public partial class GridViewInfo { internal GridViewInfo(RadGridView grid) { TableHeaderRow = new GridViewTableHeaderRowInfo(grid); } public GridViewTableHeaderRowInfo TableHeaderRow { get; } }
+    public partial class GridViewInfo
+    {
+        public GridViewInfo() : this(null) { }
+        internal GridViewInfo(RadGridView grid) { TableHeaderRow = new GridViewTableHeaderRowInfo(grid); }
+        public GridViewTableHeaderRowInfo TableHeaderRow { get; }
+    }
     public partial class GridTableElement
     {
         private readonly RadGridView grid;
@@ -367,7 +367,7 @@ namespace Telerik.WinControls.UI
             var row = base.Rows[e.RowIndex];
             if (ViewRowFormatting != null)
             {
-                var re = new GridRowElement { RowInfo = GridViewRowInfo.For(row), IsSelected = row.Selected, IsCurrent = base.CurrentRow == row };
+                var re = new GridRowElement { RowInfo = GridViewRowInfo.For(row), IsCurrent = base.CurrentRow == row };
                 ViewRowFormatting(this, new RowFormattingEventArgs(re));
                 ApplyTo(re, e.CellStyle);
             }
@@ -381,9 +381,9 @@ namespace Telerik.WinControls.UI
         }
         private static void ApplyTo(LightVisualElement el, DataGridViewCellStyle style)
         {
-            if (el.IsLocal(VisualElement.BackColorProperty) && (el.DrawFill || !el.IsLocal(LightVisualElement.DrawFillProperty))) style.BackColor = el.BackColor;
-            if (el.IsLocal(VisualElement.ForeColorProperty)) style.ForeColor = el.ForeColor;
-            if (el.IsLocal(VisualElement.FontProperty) && el.Font != null) style.Font = el.Font;
+            if (el.IsLocalValue(VisualElement.BackColorProperty) && (el.DrawFill || !el.IsLocalValue(LightVisualElement.DrawFillProperty))) style.BackColor = el.BackColor;
+            if (el.IsLocalValue(VisualElement.ForeColorProperty)) style.ForeColor = el.ForeColor;
+            if (el.IsLocalValue(VisualElement.FontProperty) && el.Font != null) style.Font = el.Font;
         }
 
         protected override void OnCellToolTipTextNeeded(DataGridViewCellToolTipTextNeededEventArgs e)
@@ -413,24 +413,5 @@ namespace Telerik.WinControls.UI
         }
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-    }
-}
-
-namespace Telerik.WinControls.Export
-{
-    /// <summary>Renderer the export takes.</summary>
-    public partial class SpreadExportRenderer { }
-}
-
-namespace Telerik.WinControls.UI.Export
-{
-    public partial class GridViewSpreadExport
-    {
-        private readonly RadGridView grid;
-        public GridViewSpreadExport(RadGridView grid) { this.grid = grid; SheetName = "Sheet1"; }
-        public HiddenOption HiddenColumnOption { get; set; }
-        public HiddenOption HiddenRowOption { get; set; }
-        public string SheetName { get; set; }
-        public void RunExport(string fileName, Telerik.WinControls.Export.SpreadExportRenderer renderer) { throw new NotSupportedException("Spreadsheet export is not written yet in this stand-in."); }
     }
 }

@@ -13,25 +13,12 @@ using Telerik.WinControls.Enumerations;
 
 namespace Telerik.WinControls.UI
 {
-    public partial class RadScreenTipElement : RadItem { }
-
     public partial class LightVisualElement : RadItem
     {
-        public static readonly RadProperty DrawFillProperty = new RadProperty("DrawFill", false);
-        public static readonly RadProperty DrawBorderProperty = new RadProperty("DrawBorder", false);
-        public static readonly RadProperty NumberOfColorsProperty = new RadProperty("NumberOfColors", 2);
-        public static readonly RadProperty GradientStyleProperty = new RadProperty("GradientStyle", GradientStyles.Linear);
-        public static readonly RadProperty ImageProperty = new RadProperty("Image", null);
-        public bool DrawFill { get { return (bool)GetValue(DrawFillProperty); } set { SetValue(DrawFillProperty, value); } }
-        public bool DrawBorder { get { return (bool)GetValue(DrawBorderProperty); } set { SetValue(DrawBorderProperty, value); } }
+        public static readonly RadProperty NumberOfColorsProperty = RadProperty.Register("NumberOfColors", typeof(int), typeof(LightVisualElement), new RadElementPropertyMetadata(2, ElementPropertyOptions.AffectsDisplay));
+        public static readonly RadProperty GradientStyleProperty = RadProperty.Register("GradientStyle", typeof(GradientStyles), typeof(LightVisualElement), new RadElementPropertyMetadata(GradientStyles.Linear, ElementPropertyOptions.AffectsDisplay));
         public int NumberOfColors { get { return (int)GetValue(NumberOfColorsProperty); } set { SetValue(NumberOfColorsProperty, value); } }
         public GradientStyles GradientStyle { get { return (GradientStyles)GetValue(GradientStyleProperty); } set { SetValue(GradientStyleProperty, value); } }
-        public Image Image { get { return (Image)GetValue(ImageProperty); } set { SetValue(ImageProperty, value); } }
-        public ContentAlignment ImageAlignment { get; set; }
-        public ContentAlignment TextAlignment { get; set; }
-        public TextImageRelation TextImageRelation { get; set; }
-        public ImageLayout ImageLayout { get; set; }
-        public RadScreenTipElement ScreenTip { get; set; }
     }
 
     /// <summary>Items of a group, menu or strip; tells its owner when it changes.</summary>
@@ -39,9 +26,9 @@ namespace Telerik.WinControls.UI
     {
         public event EventHandler Changed;
         public void AddRange(params RadItem[] items) { foreach (var i in items) Add(i); }
-        protected override void InsertItem(int index, RadItem item) { base.InsertItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(this, EventArgs.Empty); }
-        protected override void ClearItems() { base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void InsertItem(int index, RadItem item) { base.InsertItem(index, item); Owner?.Children.Add(item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void RemoveItem(int index) { var item = this[index]; base.RemoveItem(index); Owner?.Children.Remove(item); Changed?.Invoke(this, EventArgs.Empty); }
+        protected override void ClearItems() { if (Owner != null) foreach (var item in this) Owner.Children.Remove(item); base.ClearItems(); Changed?.Invoke(this, EventArgs.Empty); }
         protected override void SetItem(int index, RadItem item) { base.SetItem(index, item); Changed?.Invoke(this, EventArgs.Empty); }
     }
 
@@ -61,7 +48,7 @@ namespace Telerik.WinControls.UI
         }
         protected virtual void OnViewClick(ButtonBase view) { PerformClick(); }
         protected IEnumerable<ButtonBase> Views { get { return views; } }
-        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); foreach (var v in views.ToArray()) Sync(v); }
+        protected override void OnPropertyChanged(RadPropertyChangedEventArgs e) { base.OnPropertyChanged(e); foreach (var v in views.ToArray()) Sync(v); }
         protected virtual void Sync(ButtonBase b)
         {
             b.Text = Markup.Strip(Text); b.Image = Image; b.Enabled = Enabled; b.Visible = Visibility == ElementVisibility.Visible;
@@ -74,16 +61,8 @@ namespace Telerik.WinControls.UI
 
     public partial class RadToggleButtonElement : RadButtonElement
     {
-        public static readonly RadProperty ToggleStateProperty = new RadProperty("ToggleState", ToggleState.Off);
-        public ToggleState ToggleState
-        {
-            get { return (ToggleState)GetValue(ToggleStateProperty); }
-            set { if (value == ToggleState) return; SetValue(ToggleStateProperty, value); ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(value)); }
-        }
-        public bool IsChecked { get { return ToggleState == ToggleState.On; } set { ToggleState = value ? ToggleState.On : ToggleState.Off; } }
-        public event StateChangedEventHandler ToggleStateChanged;
         protected override ButtonBase CreateButton() { return new CheckBox { Appearance = Appearance.Button, AutoCheck = false }; }
-        protected override void OnViewClick(ButtonBase view) { ToggleState = ToggleState == ToggleState.On ? ToggleState.Off : ToggleState.On; PerformClick(); }
+        public RadToggleButtonElement() { CheckStateChanged += (s, e) => { foreach (var v in Views.ToArray()) Sync(v); }; }
         protected override void Sync(ButtonBase b) { base.Sync(b); ((CheckBox)b).Checked = ToggleState == ToggleState.On; }
     }
 
@@ -194,13 +173,13 @@ namespace Telerik.WinControls.UI
             p.Controls.Add(new Label { Dock = DockStyle.Bottom, Text = Markup.Strip(Text), TextAlign = ContentAlignment.MiddleCenter, Height = 18, ForeColor = SystemColors.GrayText });
             p.ResumeLayout();
         }
-        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); if (property == TextProperty) Rebuild(); }
+        protected override void OnPropertyChanged(RadPropertyChangedEventArgs e) { base.OnPropertyChanged(e); if (e.Property == TextProperty) Rebuild(); }
     }
 
     public partial class RadPageViewItem : LightVisualElement
     {
         internal Action Changed;
-        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+        protected override void OnPropertyChanged(RadPropertyChangedEventArgs e) { base.OnPropertyChanged(e); Changed?.Invoke(); }
     }
 
     /// <summary>One ribbon tab: its groups side by side on a tab page.</summary>
@@ -215,12 +194,12 @@ namespace Telerik.WinControls.UI
     {
         internal Action Changed;
         public SizeF PositionOffset { get; set; }
-        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+        protected override void OnPropertyChanged(RadPropertyChangedEventArgs e) { base.OnPropertyChanged(e); Changed?.Invoke(); }
     }
     public partial class RadPageViewLabelElement : LightVisualElement
     {
         internal Action Changed;
-        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+        protected override void OnPropertyChanged(RadPropertyChangedEventArgs e) { base.OnPropertyChanged(e); Changed?.Invoke(); }
     }
     public partial class RadTabStripElement : RadElement
     {
@@ -230,7 +209,7 @@ namespace Telerik.WinControls.UI
         public StripViewItemContainer ItemContainer { get; }
         private RadPageViewItem selected;
         public RadPageViewItem SelectedItem { get { return selected; } set { selected = value; Select?.Invoke(value); } }
-        protected override void OnPropertyChanged(RadProperty property) { base.OnPropertyChanged(property); Changed?.Invoke(); }
+        protected override void OnPropertyChanged(RadPropertyChangedEventArgs e) { base.OnPropertyChanged(e); Changed?.Invoke(); }
     }
     public partial class RadDropDownMenuElement : RadElement { public RadDropDownMenuElement() { LeftColumnElement = new RadElement(); } public RadElement LeftColumnElement { get; } }
     public partial class RadApplicationMenuDropDownElement : RadElement

@@ -51,9 +51,9 @@ namespace Telerik.WinControls.UI
         internal void Apply(ListView owner)
         {
             var item = data.Item;
-            item.BackColor = IsLocal(BackColorProperty) && (DrawFill || !IsLocal(DrawFillProperty)) ? BackColor : owner.BackColor;
-            item.ForeColor = IsLocal(ForeColorProperty) ? ForeColor : owner.ForeColor;
-            item.Font = IsLocal(FontProperty) && Font != null ? Font : owner.Font;
+            item.BackColor = IsLocalValue(BackColorProperty) && (DrawFill || !IsLocalValue(DrawFillProperty)) ? BackColor : owner.BackColor;
+            item.ForeColor = IsLocalValue(ForeColorProperty) ? ForeColor : owner.ForeColor;
+            item.Font = IsLocalValue(FontProperty) && Font != null ? Font : owner.Font;
         }
     }
     public partial class SimpleListViewVisualItem : BaseListViewVisualItem { }
@@ -204,7 +204,6 @@ namespace Telerik.WinControls.UI
         public object Tag { get; set; }
         public Font Font { get; set; }
         public ContentAlignment TextAlignment { get; set; }
-        public bool Selected { get; set; }
         public override string ToString() { return Text; }
     }
 
@@ -253,7 +252,6 @@ namespace Telerik.WinControls.UI
         public Size DropDownMinSize { get; set; }
         public new Font Font { get { return owner?.Font; } set { if (owner != null) owner.Font = value; } }
     }
-    public partial class RadListElement : RadElement { public RadListDataItemCollection Items { get; internal set; } }
 
     public partial class RadDropDownList : ComboBox, ISupportInitialize
     {

@@ -73,6 +73,22 @@ namespace SELVETIA
         }
 
         /// <summary>
+        /// Opens a company file in QuickBooks: with the QuickBooks.Program setting (a program in the
+        /// program folder) that program gets the file; without it the file association opens it.
+        /// </summary>
+        public static System.Diagnostics.Process OpenCompanyFile(System.Diagnostics.ProcessStartInfo startInfo)
+        {
+            string program = System.Configuration.ConfigurationManager.AppSettings["QuickBooks.Program"];
+            if (!string.IsNullOrEmpty(program))
+            {
+                startInfo.Arguments = "\"" + startInfo.FileName + "\"";
+                startInfo.FileName = Path.Combine(Application.StartupPath, program);
+                startInfo.UseShellExecute = false;
+            }
+            return System.Diagnostics.Process.Start(startInfo);
+        }
+
+        /// <summary>
         /// A company file is open when its .TLG file exists and cannot be opened for shared read.
         /// </summary>
         public static bool isDFQOpen(string dfq)

@@ -205,7 +205,7 @@ namespace SELVETIA
             CloseQuickbooks();
             // Opening the .qbw path starts the program through the shell file association so the
             // user can grant access there.
-            Process.Start(_CompanyFileDFQ);
+            QBBOdbc.OpenCompanyFile(new ProcessStartInfo(_CompanyFileDFQ));
             if (WaitForQBToOpen(20))
             {
                 GetCompanyName();

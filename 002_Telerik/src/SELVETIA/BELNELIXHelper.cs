@@ -1618,7 +1618,7 @@ namespace SELVETIA
 			{
 				processStartInfo.WindowStyle = ProcessWindowStyle.Maximized;
 			}
-			Process.Start(processStartInfo);
+			QBBOdbc.OpenCompanyFile(processStartInfo);
 		}
 
 		/// <summary>
@@ -1675,10 +1675,10 @@ namespace SELVETIA
 				{
 					Debug.WriteLine("activeCompanyName: '" + this._ActiveCompanyName + "'");
 					this.CloseQuickbooks();
-					Process.Start(this._CompanyFileDFQ);
+					QBBOdbc.OpenCompanyFile(new ProcessStartInfo(this._CompanyFileDFQ));
 					break;
 				}
-				Process.Start(this._CompanyFileDFQ);
+				QBBOdbc.OpenCompanyFile(new ProcessStartInfo(this._CompanyFileDFQ));
 				break;
 			}
 			result = true;

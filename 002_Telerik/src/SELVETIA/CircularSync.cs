@@ -68,9 +68,9 @@ namespace SELVETIA
             modClassInitization.InitializeVistaDB();
             int Minutes = Convert.ToInt32(txtPauseTime.Value);
             if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "CircularSyncPauseTime", ConnectionFileCriteria, "")))
-                modDatabase.oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (" + modDatabase.SQLText(modClassInitization.oBELNELIXHelper.ConnectionFileName) + ", " + Minutes + ")");
+                modDatabase.oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, @p1)", modClassInitization.oBELNELIXHelper.ConnectionFileName, Minutes);
             else
-                modDatabase.oVDB.ExecuteNonQuery("UPDATE CircularSyncPauseTime SET PauseTime = " + Minutes + " WHERE " + ConnectionFileCriteria);
+                modDatabase.oVDB.ExecuteNonQuery("UPDATE CircularSyncPauseTime SET PauseTime = @p0 WHERE ConnectionFileName = @p1", Minutes, modClassInitization.oBELNELIXHelper.ConnectionFileName);
             My.MyProject.Forms.MainForm.UcSync1.PauseTime = Minutes;
         }
     }

@@ -407,7 +407,9 @@ namespace SELVETIA
 			if (rbCreate.IsChecked)
 			{
 				// The connection file is saved again here after SelectCompanyFile, now that the
-				// company name and file path are set.
+				// company name and file path are set, with the connection string built from the
+				// server fields.
+				BuildConnectionString();
 				SaveConnectionFile();
 				bmd();
 			}

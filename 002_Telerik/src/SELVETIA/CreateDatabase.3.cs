@@ -45,7 +45,7 @@ namespace SELVETIA
             CloseQuickbooks();
 
             // Reopen the QB company, then wait to give QB time to get initialized.
-            Process.Start(modInstanceInfo.CompanyFileDFQ);
+            QBBOdbc.OpenCompanyFile(new ProcessStartInfo(modInstanceInfo.CompanyFileDFQ));
 
             if (WaitForQBToOpen(120))  // Wait up to 120 seconds for QB to open...
             {

@@ -59,7 +59,7 @@ namespace SELVETIA
         private string _ErrorLogFilePath = "";
         private string _UnencryptedSQLCN = "";
         private string ConnectionStringToMaster = "";
-        private DAL.SQLServer oSQLMaster;
+        internal DAL.SQLServer oSQLMaster;
         private string QBSQLDBName = "SELVETIA";
         internal System.Collections.ArrayList TableNamesArrayList;
         internal int TableCount = 0;

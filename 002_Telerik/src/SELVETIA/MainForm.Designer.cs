@@ -135,7 +135,7 @@ namespace SELVETIA
             pageCompanyFIleInfo = AddPage("pageCompanyFIleInfo", "Company File Info", CompanyFileInfo1);
 
             // Sync page: tables | (sync grid | (next run frames, post sync | events)).
-            var infoPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true };
+            var infoPanel = new Panel { Dock = DockStyle.Fill };
             UcInfoFrameNextRunTime.Dock = DockStyle.Top;
             UcInfoFrameNextAfterRunTime.Dock = DockStyle.Top;
             UcPostSync1.Dock = DockStyle.Top;

@@ -1466,7 +1466,7 @@ namespace SELVETIA
 					sSQL += "Set ";
 					sSQL += "BackupLocation = " + modDatabase.SQLText(modInstanceInfo.OptFileBackupPath);
 					sSQL = Conversions.ToString(Operators.ConcatenateObject(sSQL + ",RetentionQuantity = ", cboRetention.SelectedItem.Tag));
-					sSQL += "WHERE ConnectionFileName = " + modDatabase.SQLText(modInstanceInfo.CnFileName);
+					sSQL += " WHERE ConnectionFileName = " + modDatabase.SQLText(modInstanceInfo.CnFileName);
 					modDatabase.oVDB.ExecuteNonQuery(sSQL);
 				}
 			}
@@ -1971,7 +1971,7 @@ namespace SELVETIA
 						DateTime currentValue = oFile.CreationTime;
 						if (Strings.InStr(currentName, Strings.UCase(sCompanyFileNameOnly) + "~", CompareMethod.Binary) > 0)
 						{
-							mSortedFiles.Add(currentName, currentValue);
+							mSortedFiles.Add(currentFileName, currentValue);
 						}
 					}
 
@@ -2118,7 +2118,7 @@ namespace SELVETIA
 					SQL += "SET ";
 					SQL += "OptFileBackupLocation = " + modDatabase.SQLText(txtBackupLocation.Text);
 					SQL = Conversions.ToString(Operators.ConcatenateObject(SQL + ",RetentionQuantity = ", cboRetention.SelectedItem.Tag));
-					SQL += "WHERE id = " + id;
+					SQL += " WHERE id = " + id;
 					modDatabase.oVDB.ExecuteNonQuery(SQL);
 					if (modDatabase.oVDB.Errors.Count > 0)
 						throw new ExceptionOf<Warning>("SaveOptFileBackupPath() Failed" + "\r\n" + modDatabase.oVDB.SQLString);

@@ -15,6 +15,8 @@ namespace SELVETIA
     {
         internal RadLabel lblHeader;
         internal RadGridView gridSchedule;
+        private Timer tmrSchedule = new Timer { Interval = 30000 };
+        private DateTime _LastScheduledRun;
 
         public SyncSchedule()
         {
@@ -29,6 +31,8 @@ namespace SELVETIA
             Controls.Add(gridSchedule);
             Controls.Add(lblHeader);
             Load += (sender, e) => LoadScheduledTasks();
+            tmrSchedule.Tick += (sender, e) => RunScheduledSync(DateTime.Now);
+            tmrSchedule.Start();
         }
 
         public string NextScheduledRunTimeCompany { get; set; } = "";
@@ -43,7 +47,7 @@ namespace SELVETIA
         private static DataTable GetScheduledTimes()
         {
             modClassInitization.InitializeVistaDB();
-            string SQL = "SELECT LastUsedConnection.CompanyName, LastUsedConnection.SQLServerName, LastUsedConnection.DatabaseName, ScheduledTimes.Weekday, ScheduledTimes.StartTime, ScheduledTimes.DayValue, ScheduledTimes.TimeAsInteger, ScheduledTimes.Enabled ";
+            string SQL = "SELECT LastUsedConnection.CompanyName, LastUsedConnection.SQLServerName, LastUsedConnection.DatabaseName, LastUsedConnection.id, LastUsedConnection.CompanyFileName, ScheduledTimes.ConnectionFileName, ScheduledTimes.Weekday, ScheduledTimes.StartTime, ScheduledTimes.DayValue, ScheduledTimes.TimeAsInteger, ScheduledTimes.Enabled ";
             SQL = SQL + "FROM ScheduledTimes LEFT OUTER JOIN LastUsedConnection ON LastUsedConnection.ConnectionFileName = ScheduledTimes.ConnectionFileName ";
             SQL = SQL + "ORDER BY ScheduledTimes.DayValue, ScheduledTimes.TimeAsInteger";
             return modDatabase.oVDB.GetDataTable(SQL);
@@ -64,6 +68,28 @@ namespace SELVETIA
         {
             DateTime run = Now.Date.AddDays((DayValue - (int)Now.DayOfWeek + 7) % 7).AddHours(TimeAsInteger / 100).AddMinutes(TimeAsInteger % 100);
             return run <= Now ? run.AddDays(7) : run;
+        }
+
+        /// <summary>
+        /// With Run On Schedule on and no sync running, an enabled entry due this minute opens its
+        /// company (when another one is open) and starts Sync Now; each minute fires once.
+        /// </summary>
+        internal void RunScheduledSync(DateTime Now)
+        {
+            DateTime Minute = Now.Date.AddHours(Now.Hour).AddMinutes(Now.Minute);
+            if (!My.MySettingsProperty.Settings.RunOnSchedule || My.MyProject.Forms.MainForm.UcSync1.SyncIsRunning || Minute == _LastScheduledRun)
+                return;
+            DataTable dt = GetScheduledTimes();
+            foreach (DataRow dr in dt.Rows)
+            {
+                if (!Conversions.ToBoolean(dr["Enabled"]) || Conversions.ToInteger(dr["DayValue"]) != (int)Now.DayOfWeek || Conversions.ToInteger(dr["TimeAsInteger"]) != Now.Hour * 100 + Now.Minute)
+                    continue;
+                _LastScheduledRun = Minute;
+                if (Conversions.ToString(dr["ConnectionFileName"]) != modClassInitization.oBELNELIXHelper.ConnectionFileName)
+                    modInstanceInfo.InitializeNewCompanyInstance(Conversions.ToInteger(dr["id"]), Conversions.ToString(dr["CompanyName"]), Conversions.ToString(dr["ConnectionFileName"]), Conversions.ToString(dr["CompanyFileName"]));
+                modRibbonBarMaster.SyncGroup.Sync_Click();
+                return;
+            }
         }
 
         internal void GetNextScheduledRunTime()

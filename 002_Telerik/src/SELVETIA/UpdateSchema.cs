@@ -61,6 +61,10 @@ namespace SELVETIA
         /// </summary>
         internal void Scan(bool AutoTableCreate)
         {
+            // The button works on the company picked in Select Company; New Database has already
+            // pointed the builder at the database it made.
+            if (!AutoTableCreate)
+                My.MyProject.Forms.MainForm.CreateDatabase1.oSQLMaster = new DAL.SQLServer { ConnectionString = modDatabase._cnSQL };
             for (int i = 0; i <= lvTables.Items.Count - 1; i++)
             {
                 if (AutoTableCreate || lvTables.Items[i].Checked)

@@ -17,7 +17,7 @@ namespace SELVETIA
             try
             {
                 var x = new ProcessStartInfo();
-                x.FileName = Application.StartupPath + @"\Updater.exe";
+                x.FileName = System.IO.Path.Combine(Application.StartupPath, "Updater.exe");
                 x.Arguments = ActualUpdateCheckVar;
                 x.UseShellExecute = true;
                 x.WindowStyle = ProcessWindowStyle.Normal;

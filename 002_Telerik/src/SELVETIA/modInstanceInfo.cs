@@ -304,10 +304,9 @@ namespace SELVETIA
         #region OptFileBackupPath
 
         /// <summary>
-        /// Starts as null, so reading OptFileBackupPath before any assignment throws on the Length
-        /// check rather than falling back to the default.
+        /// Starts empty, so reading OptFileBackupPath before any assignment gives the default.
         /// </summary>
-        private static string _OptFileBackupPath;
+        private static string _OptFileBackupPath = "";
 
         internal static string OptFileBackupPath
         {

@@ -30,13 +30,13 @@ namespace SELVETIA
 
         private void SaveGetBackOrders()
         {
-            string ConnectionFileName = modDatabase.SQLText(modClassInitization.oBELNELIXHelper.ConnectionFileName);
-            string GetBackOrders = modDatabase.SQLText(Convert.ToString(ChkGetBackOrders.Checked));
+            string ConnectionFileName = modClassInitization.oBELNELIXHelper.ConnectionFileName;
+            string GetBackOrders = Convert.ToString(ChkGetBackOrders.Checked);
             modClassInitization.InitializeVistaDB();
-            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "Settings", "ConnectionFileName = " + ConnectionFileName, "")))
-                modDatabase.oVDB.ExecuteNonQuery("INSERT INTO Settings (ConnectionFileName, GetBackOrders) VALUES (" + ConnectionFileName + ", " + GetBackOrders + ")");
+            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "Settings", "ConnectionFileName = " + modDatabase.SQLText(ConnectionFileName), "")))
+                modDatabase.oVDB.ExecuteNonQuery("INSERT INTO Settings (ConnectionFileName, GetBackOrders) VALUES (@p0, @p1)", ConnectionFileName, GetBackOrders);
             else
-                modDatabase.oVDB.ExecuteNonQuery("UPDATE Settings SET GetBackOrders = " + GetBackOrders + " WHERE ConnectionFileName = " + ConnectionFileName);
+                modDatabase.oVDB.ExecuteNonQuery("UPDATE Settings SET GetBackOrders = @p0 WHERE ConnectionFileName = @p1", GetBackOrders, ConnectionFileName);
         }
     }
 }

@@ -210,6 +210,7 @@ public partial class ucSync : UserControl
 			_with2.ReferencedAssemblies.Add("System.Data.dll");
 			_with2.ReferencedAssemblies.Add("Microsoft.VisualBasic.dll");
 			_with2.ReferencedAssemblies.Add(Application.StartupPath + @"\DataObjx.dll");
+			_with2.ReferencedAssemblies.Add(Application.StartupPath + @"\BitFactory.Logging.dll");
 			_with2.GenerateExecutable = false;
 			_with2.GenerateInMemory = true;
 			_with2.CompilerOptions = "/optimize";

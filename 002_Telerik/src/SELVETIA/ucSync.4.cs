@@ -299,7 +299,7 @@ namespace SELVETIA
                 this.ResetCodeDomInstances();
                 // A fresh provider per sync, and again per table below, so no compiled code state
                 // carries over between tables.
-                this._CodeDomProvider = new Microsoft.VisualBasic.VBCodeProvider();
+                this._CodeDomProvider = new VBCodeProvider();
                 this.lblRecordCount.Text = "Initializing...";
                 this.InitializeVer3ForSync();
                 this.InitializeCodeDomParameters();
@@ -335,7 +335,7 @@ namespace SELVETIA
                     this.ResetCodeDomInstances();
                     // Clear out of memory
                     this.IncrementTotalProgress();
-                    this._CodeDomProvider = new Microsoft.VisualBasic.VBCodeProvider();
+                    this._CodeDomProvider = new VBCodeProvider();
                     // The instance is captured before this table's code runs, so the finally below
                     // disposes the instance held at loop start, not one created during this
                     // iteration.

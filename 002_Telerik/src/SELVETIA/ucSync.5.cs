@@ -95,6 +95,7 @@ namespace SELVETIA
                         // company cannot be opened twice on overlapping ticks.
                         _CompanyFileOpening = true;
                         modInstanceInfo.InitializeNewCompanyInstance(CompanyID, CompanyDisplayName, ConnectionFileName, CompanyFileName);
+                        _CompanyFileOpening = false;
                         //---increment sync count for this company file
                         My.MyProject.Forms.MainForm.UsCircularSyncInfo1.IncrementSyncCount();
                         if (ResetPauseTimeForMultiFileSync != 0) // allow next company in sync cycle to sync!

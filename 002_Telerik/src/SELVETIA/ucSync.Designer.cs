@@ -214,7 +214,7 @@ namespace SELVETIA
             this.txtErrors.Name = "txtErrors";
             this.txtErrors.Size = new System.Drawing.Size(1, 20);
             this.txtErrors.TabIndex = 3;
-            this.txtErrors.Text = "0";
+            this.txtErrors.Text = "";
             // 
             // txtRecordsScanned
             // 
@@ -572,7 +572,7 @@ namespace SELVETIA
             }
         }
 
-        public event ErrorEventEventHandler ErrorEvent;
-        public event PostSyncExecuteEventHandler PostSyncExecute;
+        public event ErrorEventEventHandler ErrorEvent { add { ErrorEventEvent += value; } remove { ErrorEventEvent -= value; } }
+        public event PostSyncExecuteEventHandler PostSyncExecute { add { PostSyncExecuteEvent += value; } remove { PostSyncExecuteEvent -= value; } }
     }
 }

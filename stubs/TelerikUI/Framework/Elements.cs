@@ -8,6 +8,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
+// The WinControls fragments override the framework's protected internal members.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Telerik.WinControls.Fragments")]
+
 namespace Telerik.WinControls
 {
     [Flags]

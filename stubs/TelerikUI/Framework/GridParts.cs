@@ -51,7 +51,7 @@ namespace Telerik.WinControls.UI
 
     public partial class GridViewRowInfo { }
     public partial class GridViewCellInfo { }
-    public partial class GridViewDataRowInfo : GridViewRowInfo { }
+    public partial class GridViewDataRowInfo : GridViewRowInfo { public GridViewDataRowInfo() { } }
 
     /// <summary>A row with child views (one per child template), each with its rows.</summary>
     public partial class GridViewHierarchyRowInfo : GridViewDataRowInfo
@@ -119,16 +119,20 @@ namespace Telerik.WinControls.UI
     {
         private readonly List<GridViewRowInfo> childRows = new List<GridViewRowInfo>();
         private bool isSelected;
+        private bool isVisible = true;
+
+        public GridViewRowInfo() { }
 
         public event EventHandler IsSelectedChanged;
 
+        /// <summary>A row of the grid control keeps its selection and visibility on its DataGridView row.</summary>
         public bool IsSelected
         {
-            get { return this.isSelected; }
+            get { return this.Row != null ? this.Row.Selected : this.isSelected; }
             set
             {
-                if (this.isSelected == value || (value && !this.CanBeSelected)) { return; }
-                this.isSelected = value;
+                if (this.IsSelected == value || (value && !this.CanBeSelected)) { return; }
+                if (this.Row != null) { this.Row.Selected = value; } else { this.isSelected = value; }
                 if (this.ViewInfo != null)
                 {
                     IList<GridViewRowInfo> selected = this.ViewInfo.TableHeaderRow.SelectedRows;
@@ -139,7 +143,11 @@ namespace Telerik.WinControls.UI
         }
 
         public bool CanBeSelected { get; set; } = true;
-        public bool IsVisible { get; set; } = true;
+        public bool IsVisible
+        {
+            get { return this.Row != null ? this.Row.Visible : this.isVisible; }
+            set { if (this.Row != null) { this.Row.Visible = value; } else { this.isVisible = value; } }
+        }
         public IList<GridViewRowInfo> ChildRows { get { return this.childRows; } }
         public bool HasChildRows() { return this.childRows.Count > 0; }
         public GridViewRowInfo Parent { get; set; }
@@ -159,11 +167,6 @@ namespace Telerik.WinControls.UI
         public IList<GridViewRowInfo> SelectedRows { get { return this.selectedRows; } }
     }
 
-    public partial class GridViewInfo
-    {
-        private readonly GridViewTableHeaderRowInfo tableHeaderRow = new GridViewTableHeaderRowInfo();
-        public GridViewTableHeaderRowInfo TableHeaderRow { get { return this.tableHeaderRow; } }
-    }
 
     public partial class GridViewTemplate
     {
@@ -260,9 +263,14 @@ namespace Telerik.WinControls.UI
 
         public GridCellElement(GridViewColumn column, GridRowElement row) { this.Initialize(column, row); }
 
-        public GridViewColumn ColumnInfo { get; private set; }
+        private GridViewRowInfo rowInfo;
+        public GridViewColumn ColumnInfo { get; internal set; }
         public GridRowElement RowElement { get; private set; }
-        public GridViewRowInfo RowInfo { get { return this.RowElement != null ? this.RowElement.RowInfo : null; } }
+        public GridViewRowInfo RowInfo
+        {
+            get { return this.rowInfo ?? (this.RowElement != null ? this.RowElement.RowInfo : null); }
+            internal set { this.rowInfo = value; }
+        }
         public GridViewTemplate ViewTemplate { get { return this.RowInfo != null ? this.RowInfo.ViewTemplate : null; } }
         public MasterGridViewTemplate MasterTemplate { get { return this.ViewTemplate != null ? this.ViewTemplate.MasterTemplate : null; } }
         public RadElement GridViewElement { get { return this.ElementTree != null ? this.ElementTree.RootElement : null; } }

@@ -10,7 +10,7 @@ using Telerik.WinControls.Paint;
 
 namespace Telerik.WinControls
 {
-    public enum GradientStyles { Solid, Linear }
+    public enum GradientStyles { Solid, Linear, Radial, Glass, OfficeGlass, OfficeGlassRect, Vista, Gel }
     public enum ImageDrawType { Image, Svg }
     public enum BorderBoxStyle { SingleBorder, FourBorders }
 
@@ -134,7 +134,6 @@ namespace Telerik.WinControls.UI
         }
         public bool DrawImage { get; set; } = true;
         public ImageDrawType ImageDrawType { get { return this.SvgImage != null ? ImageDrawType.Svg : ImageDrawType.Image; } }
-        public GradientStyles GradientStyle { get; set; }
         public GradientStyles BorderGradientStyle
         {
             get { return (GradientStyles)this.GetValue(BorderGradientStyleProperty); }

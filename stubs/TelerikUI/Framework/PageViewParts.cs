@@ -12,9 +12,6 @@ namespace Telerik.WinControls.UI
 
     public partial class RadPageViewPage : Panel
     {
-        // Item overlaps the SELVETIA part of RadPageViewPage until both parts are compiled together.
-        private RadPageViewItem item;
-        public RadPageViewItem Item { get { return this.item ?? (this.item = new RadPageViewItem()); } }
 
         /// <summary>The control shown when the page is peeked at.</summary>
         public Control PeekPopupContent { get; set; }
@@ -52,12 +49,6 @@ namespace Telerik.WinControls.UI
         public AccessibleObject AccessibleObject { get { return this.accessibleObject ?? (this.accessibleObject = new CodedUI.RadItemAccessibleObject(this)); } }
     }
 
-    public partial class RadApplicationMenuButtonElement : RadButtonElement
-    {
-        // DropDownMenu overlaps the SELVETIA part until both parts are compiled together.
-        private RadApplicationMenuDropDown dropDownMenu;
-        public object DropDownMenu { get { return this.dropDownMenu ?? (this.dropDownMenu = new RadApplicationMenuDropDown()); } }
-    }
 
     public partial class RadApplicationMenuDropDown
     {

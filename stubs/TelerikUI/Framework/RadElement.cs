@@ -56,7 +56,7 @@ namespace Telerik.WinControls
         public Control Control { get; private set; }
         public RootRadElement RootElement { get; private set; }
         public string ThemeName { get; set; }
-        public RadElement GetElementAtPoint(Point point) { return this.RootElement.GetElementAtPoint(point); }
+        public RadElement GetElementAtPoint(Point point) { return this.hitTest != null ? this.hitTest(point) : this.RootElement.GetElementAtPoint(point); }
     }
 
     public partial class RadElement : RadObject

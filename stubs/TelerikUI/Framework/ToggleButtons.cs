@@ -23,7 +23,6 @@ namespace Telerik.WinControls.UI
 
     public partial class RadToggleButtonElement : RadButtonElement
     {
-        // Overlaps the SELVETIA part of RadToggleButtonElement (ToggleState, ToggleStateChanged) until both parts are compiled together.
         private ToggleState toggleState;
 
         public event StateChangedEventHandler ToggleStateChanged;

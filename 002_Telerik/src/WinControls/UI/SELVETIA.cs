@@ -451,8 +451,6 @@ namespace Telerik.WinControls.UI {
     
     public delegate void ListViewItemEditorRequiredEventHandler(object sender, ListViewItemEditorRequiredEventArgs e);
     
-    public delegate void ListViewItemEventHandler(object sender, ListViewItemEventArgs e);
-    
     public delegate void ListViewItemMouseEventHandler(object sender, ListViewItemMouseEventArgs e);
     
     public delegate void ListViewItemValidatingEventHandler(object sender, ListViewItemValidatingEventArgs e);
@@ -473,10 +471,6 @@ namespace Telerik.WinControls.UI {
     }
     
     public delegate void ListViewVisualItemCancelEventHandler(object sender, ListViewVisualItemCancelEventArgs e);
-    
-    public delegate void ListViewVisualItemCreatingEventHandler(object sender, ListViewVisualItemCreatingEventArgs e);
-    
-    public delegate void ListViewVisualItemEventHandler(object sender, ListViewVisualItemEventArgs e);
     
     public enum MaskType {
         
@@ -966,8 +960,6 @@ namespace Telerik.WinControls.UI {
     }
     
     namespace Data {
-    public delegate void PositionChangedEventHandler(object sender, PositionChangedEventArgs e);
-    
     public delegate void PositionChangingEventHandler(object sender, PositionChangingEventArgs e);
     }
     
@@ -1452,8 +1444,6 @@ namespace Telerik.WinControls.UI {
     
     public delegate void RowEnumeratorEventHandler(object sender, RowEnumeratorEventArgs e);
     
-    public delegate void RowFormattingEventHandler(object sender, RowFormattingEventArgs e);
-    
     public delegate void RowHeightChangedEventHandler(object sender, RowHeightChangedEventArgs e);
     
     public delegate void RowHeightChangingEventHandler(object sender, RowHeightChangingEventArgs e);
@@ -1505,38 +1495,7 @@ namespace Telerik.WinControls.UI {
         WorkingArea = 1,
     }
     
-    /// <summary>
-    /// The values are single bits starting at 1, without [Flags]. An unset value (0) matches no
-    /// member.
-    /// </summary>
-    public enum ScrollButtonDirection {
-        
-        Left = 1,
-        
-        Up = 2,
-        
-        Right = 4,
-        
-        Down = 8,
-    }
-    
     public delegate void ScrollNeedsHandler(object sender, ScrollNeedsEventArgs args);
-    
-    public enum ScrollState {
-        
-        AutoHide = 0,
-        
-        AlwaysShow = 1,
-        
-        AlwaysHide = 2,
-    }
-    
-    public enum ScrollType {
-        
-        Horizontal = 0,
-        
-        Vertical = 1,
-    }
     
     public delegate void ScrollViewportSetHandler(object sender, ScrollViewportSet args);
     
