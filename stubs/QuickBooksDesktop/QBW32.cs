@@ -1,0 +1,57 @@
+// Stands in for the QuickBooks desktop program (QBW32) that SELVETIA starts with a company file and waits for.
+// It opens the company file named on its command line (the stand-in driver's SQLite file), shows it in a window
+// titled "<company name> - Intuit QuickBooks", and while it runs holds the file's transaction log "<file>.TLG" so
+// that the log cannot be opened, which is what SELVETIA polls for. Mono does not refuse a file to another process,
+// so the log is held as a link to a socket of this process (not openable as a file); a shell watcher removes the
+// link when this process ends, however it ends.
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+
+namespace QuickBooksDesktop
+{
+	internal static class QBW32
+	{
+		[DllImport("libc", SetLastError = true)]
+		private static extern int symlink(string target, string linkpath);
+
+		[DllImport("libc")]
+		private static extern int prctl(int option, string name, IntPtr arg3, IntPtr arg4, IntPtr arg5);
+
+		[STAThread]
+		private static void Main(string[] args)
+		{
+			// Known by its process name, QBW32, however Mono was started (PR_SET_NAME).
+			prctl(15, "QBW32", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+			string dfq = Path.GetFullPath(args[0].Replace('\\', '/'));
+			string companyName;
+			using (var cn = new SqliteConnection("Data Source=" + dfq + ";Version=3;FailIfMissing=True;"))
+			using (var cmd = new SqliteCommand("SELECT CompanyName FROM Company", cn))
+			{
+				cn.Open();
+				companyName = Convert.ToString(cmd.ExecuteScalar());
+			}
+
+			string tlg = dfq + ".TLG";
+			int pid = Process.GetCurrentProcess().Id;
+			var log = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+			string target = "/proc/" + pid + "/fd/" + log.Handle.ToInt32();
+			File.Delete(tlg);
+			if (symlink(target, tlg) != 0)
+			{
+				throw new IOException("Cannot hold " + tlg + " (errno " + Marshal.GetLastWin32Error() + ")");
+			}
+			Process.Start(new ProcessStartInfo("/bin/sh", "-c 'while kill -0 " + pid + " 2>/dev/null; do sleep 0.3; done; [ \"$(readlink \"$0\")\" = \"$1\" ] && rm -f \"$0\"' '" + tlg + "' '" + target + "'") { UseShellExecute = false });
+
+			var form = new Form { Text = companyName + " - Intuit QuickBooks", ClientSize = new Size(640, 120) };
+			form.Controls.Add(new Label { Dock = DockStyle.Fill, Text = "Company: " + companyName + "\r\nCompany file: " + dfq, Padding = new Padding(12) });
+			Application.Run(form);
+			GC.KeepAlive(log);
+		}
+	}
+}

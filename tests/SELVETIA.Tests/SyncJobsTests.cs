@@ -1,0 +1,304 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.VisualBasic.ApplicationServices;
+using Mono.Data.Sqlite;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace SELVETIA.Tests
+{
+    /// <summary>The sync jobs, run through the program's own classes on a sample company each test makes.</summary>
+    public class SyncJobsTests
+    {
+        private static readonly Assembly App = typeof(MainForm).Assembly;
+        private const BindingFlags All = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        private static object Get(object o, string name)
+        {
+            Type t = o as Type ?? o.GetType();
+            object target = o is Type ? null : o;
+            PropertyInfo p = t.GetProperty(name, All);
+            return p != null ? p.GetValue(target) : t.GetField(name, All).GetValue(target);
+        }
+
+        private static void Set(object o, string name, object value)
+        {
+            Type t = o as Type ?? o.GetType();
+            object target = o is Type ? null : o;
+            PropertyInfo p = t.GetProperty(name, All);
+            if (p != null) p.SetValue(target, value); else t.GetField(name, All).SetValue(target, value);
+        }
+
+        private static object Call(object o, string name, params object[] args)
+        {
+            Type t = o as Type ?? o.GetType();
+            return t.GetMethods(All).First(m => m.Name == name && m.GetParameters().Length == args.Length).Invoke(o is Type ? null : o, args);
+        }
+
+        private static Type T(string name) => App.GetType("SELVETIA." + name, true);
+
+        /// <summary>
+        /// The program reads its settings database, .cn files and DataObjx.dll (for the run-time
+        /// compile) from its start-up folder, which under the test host is the host's folder.
+        /// </summary>
+        private static void StageStartupFolder()
+        {
+            Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Settings"));
+            if (!File.Exists(Path.Combine(Application.StartupPath, "Settings", "Settings.db")))
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Settings", "Settings.sql"), Path.Combine(Application.StartupPath, "Settings", "Settings.sql"), true);
+            foreach (string dll in new[] { "DataObjx.dll", "BitFactory.Logging.dll" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dll), Path.Combine(Application.StartupPath, dll), true);
+        }
+
+        private static readonly System.Collections.Generic.List<string> Dialogs = new System.Collections.Generic.List<string>();
+        private static Timer closer;
+
+        private static MainForm StartMainForm()
+        {
+            StageStartupFolder();
+            if (closer == null)
+            {
+                // Message boxes the jobs show are noted and closed.
+                closer = new Timer { Interval = 300 };
+                closer.Tick += (s, a) =>
+                {
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Name != "EvaluationDialog").ToList())
+                    {
+                        Dialogs.Add(f.Text + ": " + string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                        f.Close();
+                    }
+                };
+            }
+            closer.Start();
+            var application = Activator.CreateInstance(App.GetType("SELVETIA.My.MyApplication", true));
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, a) =>
+            {
+                var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "EvaluationDialog" && f.Visible);
+                if (dialog != null) { timer.Stop(); dialog.Controls.Find("btnContinue", true).OfType<Button>().First().PerformClick(); }
+            };
+            timer.Start();
+            var e = new StartupEventArgs(new System.Collections.ObjectModel.ReadOnlyCollection<string>(new string[0]));
+            Call(application, "MyApplication_Startup", application, e);
+            timer.Dispose();
+            Assert.False(e.Cancel);
+            var forms = Get(App.GetType("SELVETIA.My.MyProject", true), "Forms");
+            var main = (MainForm)Get(forms, "MainForm");
+            main.FormClosed += (s, a) => closer.Stop();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        private static void Sql(string file, string sql)
+        {
+            using (var cn = new SqliteConnection("Data Source=" + file + ";Version=3;"))
+            {
+                cn.Open();
+                var cmd = cn.CreateCommand();
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
+        /// A QuickBooks company file with customers, its SQL mirror database with an empty Customer
+        /// table, the encrypted .cn file and the settings rows naming them; returns the .cn file name.
+        /// </summary>
+        private static string MakeCompany(string name, int customers, out string database, out string dfq)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            dfq = Path.Combine(folder, name + ".qbw");
+            const string columns = "ListID VARCHAR(36) NOT NULL PRIMARY KEY, TimeCreated TIMESTAMP, TimeModified TIMESTAMP, Name VARCHAR(41), Balance DECIMAL(15,2), IsActive BIT";
+            Sql(dfq, "CREATE TABLE Company (CompanyName VARCHAR(41) NOT NULL); INSERT INTO Company VALUES ('" + name + "');"
+                + "CREATE TABLE Customer (" + columns + ");"
+                + string.Concat(Enumerable.Range(1, customers).Select(i => string.Format("INSERT INTO Customer VALUES ('80000{0}-1', '2024-01-0{1} 10:00:00', '2024-02-0{1} 10:00:00', 'Customer {0}', {0}.25, 1);", i, 1 + i % 9))));
+            database = "QB" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string cnSQL = "Data Source=localhost;Initial Catalog=" + database + ";User ID=sa;Password=sa;";
+            var oSQL = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=master;" };
+            oSQL.CreateDatabase(database);
+            oSQL.ConnectionString = cnSQL;
+            oSQL.ExecuteNonQuery("CREATE TABLE [dbo].[Customer] ([ID] [int] IDENTITY(1,1) NOT NULL, [ListID] [nvarchar](36) NULL, [TimeCreated] [datetime] NULL, [TimeModified] [datetime] NULL, [Name] [nvarchar](41) NULL, [Balance] [decimal](15, 2) NULL, [IsActive] [bit] NULL)");
+            Assert.Empty(oSQL.Errors);
+            string cn = "localhost_" + database + ".cn";
+            File.WriteAllText(Application.StartupPath + "\\" + cn, (string)Call(T("modLicenseCommon"), "EncryptConnectionString", cnSQL));
+            Call(T("modClassInitization"), "InitializeVistaDB");
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.Errors.Clear();
+            oVDB.ExecuteNonQuery("INSERT INTO LastUsedConnection (CompanyName, SQLServerName, DatabaseName, ConnectionFileName, SELVETIAConnection, LastUsed, CompanyFileName) VALUES (@p0, 'localhost', @p1, @p2, @p3, 1, @p4)",
+                name, database, cn, Call(T("modLicenseCommon"), "EncryptConnectionString", cnSQL.Replace(database, "SELVETIA")), dfq);
+            oVDB.ExecuteNonQuery("INSERT INTO OptFileLocations (ConnectionFileName, OptFileLocation, CompanyName, OptFileBackupLocation) VALUES (@p0, @p1, @p2, @p3)", cn, folder, name, folder + @"\Backup");
+            oVDB.ExecuteNonQuery("INSERT INTO ConnectionToTables (ConnectionStringFile, TableName) VALUES (@p0, 'Customer')", cn);
+            Assert.Empty(oVDB.Errors);
+            return cn;
+        }
+
+        private static void SelectCompany(MainForm main, string cn)
+        {
+            ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
+            Application.DoEvents();
+            var group = Get(T("modRibbonBarMaster"), "CompanyFileActionsGroup");
+            Call(group, "LoadCompaniesDropDown");
+            ((RadDropDownButtonElement)Get(group, "ButtonElementSelectCompany")).Items.OfType<RadMenuItem>().First(i => i.DescriptionText == cn).PerformClick();
+            Application.DoEvents();
+        }
+
+        private static DataTable Mirror(string database) => new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";" }.GetDataTable("SELECT ListID, Name FROM Customer ORDER BY ListID");
+
+        [Fact]
+        public void SyncNow_CopiesTheCheckedTableIntoTheSqlMirrorThenOnlyItsChanges()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Sample Sync Company", 3, out string database, out string dfq);
+            SelectCompany(main, cn);
+            var sync = Get(T("modRibbonBarMaster"), "SyncGroup");
+            Call(sync, "Sync_Click");
+            DataTable rows = Mirror(database);
+            Assert.True(rows.Rows.Count == 3, string.Join("\n", Dialogs));
+            Assert.Equal(new[] { "800001-1", "800002-1", "800003-1" }, rows.Rows.Cast<DataRow>().Select(r => r["ListID"].ToString()));
+
+            // A renamed and a new customer: the second run copies just those two.
+            Sql(dfq, "UPDATE Customer SET Name = 'Renamed', TimeModified = '2025-03-01 10:00:00' WHERE ListID = '800002-1';"
+                + "INSERT INTO Customer VALUES ('800009-1', '2025-03-01 10:00:00', '2025-03-01 10:00:00', 'New', 1, 1);");
+            Call(sync, "Sync_Click");
+            rows = Mirror(database);
+            Assert.Equal(new[] { "Customer 1", "Renamed", "Customer 3", "New" }, rows.Rows.Cast<DataRow>().Select(r => r["Name"].ToString()));
+            var grid = (RadGridView)Get(Get(main, "UcSync1"), "gridData");
+            GridViewRowInfo row = grid.Rows[grid.Rows.Count - 1];
+            // Inserted is net of the deleted (changed) rows: 2 inserted, 1 of them a change.
+            Assert.Equal(new object[] { "Customer", "1", "1" }, new[] { row.Cells[2].Value, Convert.ToString(row.Cells[8].Value), Convert.ToString(row.Cells[9].Value) });
+            Assert.Equal("Sync\r\nNow", ((RadButtonElement)Get(T("modUI"), "ButtonElementSync")).Text);
+            // After a single sync: the e-mail report of the grid and the memory in use.
+            Assert.Contains("<td>Customer</td>", File.ReadAllText(Path.Combine((string)Get(T("modLogging"), "BitFactoryLogFilePath"), "SyncReport.html")));
+            Assert.NotEqual("", ((Control)Get(main, "lblMemoryUsage")).Text);
+            main.Close();
+        }
+
+        [Fact]
+        public void CircularSync_SyncsTheCompanyOfTodaysWindowThenCountsDownItsPause()
+        {
+            MainForm main = StartMainForm();
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
+            string cnA = MakeCompany("Circular A", 2, out string dbA, out string dfqA);
+            string cnB = MakeCompany("Circular B", 1, out string dbB, out string dfqB);
+            // B comes first in the sequence but its window (00:00-00:00) is not now.
+            foreach (var entry in new[] { Tuple.Create(cnA, 2, 2359), Tuple.Create(cnB, 1, 0) })
+            {
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, 5)", entry.Item1);
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncScheduledTimes (CompanyID, CompanyDisplayName, ConnectionFileName, DayValue, Weekday, StartTime, EndTime, StartTimeAsInteger, EndTimeAsInteger, CompanyName, Sequence, Enabled) "
+                    + "SELECT id, CompanyName, ConnectionFileName, @p0, @p1, '00:00', '23:59', 0, @p2, CompanyName, @p3, 1 FROM LastUsedConnection WHERE ConnectionFileName = @p4", (int)DateTime.Today.DayOfWeek, DateTime.Today.DayOfWeek.ToString(), entry.Item3, entry.Item2, entry.Item1);
+            }
+            var ucSync = Get(main, "UcSync1");
+            try
+            {
+                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
+                Application.DoEvents();
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
+                Assert.True(Mirror(dbA).Rows.Count == 2, string.Join("\n", Dialogs));
+                Assert.Equal(0, Mirror(dbB).Rows.Count);
+                // The countdown ticks twice a second.
+                System.Threading.Thread.Sleep(600);
+                Application.DoEvents();
+                Assert.True((bool)Get(ucSync, "CircularSyncIsPaused"));
+                Assert.Equal(5, (int)Get(ucSync, "PauseTime"));
+                Assert.True(((Timer)Get(ucSync, "tmrCountdown")).Enabled);
+                Assert.Contains("Paused For: 00h:0", main.Text);
+
+                // Each countdown tick shows the time left of the pause.
+                ((Timer)Get(ucSync, "tmrCountdown")).Stop();
+                Set(ucSync, "TargetDT", DateTime.Now.AddMinutes(3).AddSeconds(30));
+                Call(ucSync, "tmrCountdown_Tick", null, EventArgs.Empty);
+                Assert.Matches("Paused For: 00h:03m:(29|30)s$", main.Text);
+                Assert.True((bool)Get(ucSync, "CircularSyncIsPaused"));
+
+                // The circular-sync editor changes the pause of the open company.
+                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCircularSync");
+                Application.DoEvents();
+                var editor = Get(main, "CircularSync1");
+                ((NumericUpDown)Get(editor, "txtPauseTime")).Value = 7;
+                ((RadButton)Get(editor, "btnSavePauseTime")).PerformClick();
+                Assert.Equal("7", oVDB.DBLookup("PauseTime", "CircularSyncPauseTime", "ConnectionFileName = '" + cnA + "'", ""));
+                Assert.Equal(7, (int)Get(ucSync, "PauseTime"));
+            }
+            finally
+            {
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
+                ((Timer)Get(ucSync, "tmrCountdown")).Stop();
+                oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void RunOnSchedule_OpensTheCompanyDueThisMinuteAndSyncsItOnlyWhenSwitchedOn()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Scheduled Company", 2, out string database, out _);
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            // Mondays at 06:15.
+            oVDB.ExecuteNonQuery("INSERT INTO ScheduledTimes (ConnectionFileName, DayValue, Weekday, StartTime, TimeAsInteger, Enabled) VALUES (@p0, 1, 'Monday', '06:15 AM', 615, 1)", cn);
+            var settings = Get(T("My.MySettingsProperty"), "Settings");
+            var schedule = Get(main, "SyncSchedule1");
+            try
+            {
+                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
+                Application.DoEvents();
+                Set(settings, "RunOnSchedule", false);
+                Call(schedule, "RunScheduledSync", new DateTime(2030, 1, 7, 6, 15, 10));
+                Assert.Empty(Mirror(database).Rows);
+                Set(settings, "RunOnSchedule", true);
+                Call(schedule, "RunScheduledSync", new DateTime(2030, 1, 7, 6, 14, 50));
+                Assert.Empty(Mirror(database).Rows);
+                Call(schedule, "RunScheduledSync", new DateTime(2030, 1, 7, 6, 15, 10));
+                Assert.True(Mirror(database).Rows.Count == 2, string.Join("\n", Dialogs));
+                Assert.Equal(cn, Get(Get(T("modClassInitization"), "oBELNELIXHelper"), "ConnectionFileName"));
+            }
+            finally
+            {
+                Set(settings, "RunOnSchedule", false);
+                oVDB.ExecuteNonQuery("DELETE FROM ScheduledTimes WHERE ConnectionFileName = @p0", cn);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ScheduledRunTimes_AreTheEntrysWeekdayAndTimeThisWeekOrElseNextWeek()
+        {
+            var wednesday = new DateTime(2024, 3, 6, 10, 0, 0);
+            Func<int, int, object> next = (day, time) => Call(T("SyncSchedule"), "NextRun", wednesday, day, time);
+            Assert.Equal(new DateTime(2024, 3, 6, 11, 30, 0), next(3, 1130));
+            Assert.Equal(new DateTime(2024, 3, 13, 10, 0, 0), next(3, 1000));
+            Assert.Equal(new DateTime(2024, 3, 11, 8, 5, 0), next(1, 805));
+            Assert.Equal(new DateTime(2024, 3, 9, 23, 59, 0), next(6, 2359));
+        }
+
+        [Fact]
+        public void TableNameConverters_MapTheTablesNamedAfterVbKeywordsToTheirClassesAndBracketedSqlNames()
+        {
+            object uc = Activator.CreateInstance(T("ucSync"));
+            foreach (var names in new[] { new[] { "Class", "clsClass", "[Class]" }, new[] { "Check", "clsCheck", "[Check]" }, new[] { "Transaction", "clsTransaction", "[Transaction]" }, new[] { "Invoice", "Invoice", "Invoice" } })
+            {
+                Assert.Equal(names[1], Call(uc, "ChangeTableNameToClassNameForSync", names[0]));
+                Assert.Equal(names[0], Call(uc, "ChangeClassNameToTableNameForSync", names[1]));
+                Assert.Equal(names[2], Call(uc, "ChangeClassNameToTableNameForSQL", names[1]));
+                Assert.Equal(names[2], Call(uc, "ChangeClassNameToTableNameForSQL", names[0]));
+            }
+        }
+
+        [Fact]
+        public void DateCriteria_AreDriverEscapesFromTheStartToTheEndOfTheDay()
+        {
+            var invoice = new Invoice();
+            var day = new DateTime(2024, 3, 5, 14, 30, 0);
+            Assert.Equal("{d '2024-03-05'}", invoice.ConvertDateToQBDateString(day, Invoice.BeginingOrEndingOfDay.EndOfDay, Invoice.DateFormatStyle.StandardDate));
+            Assert.Equal("{ts '2024-03-05 00:00:00.000'}", invoice.ConvertDateToQBDateString(day, Invoice.BeginingOrEndingOfDay.BeginningOfDay, Invoice.DateFormatStyle.DateTimeStamp));
+            Assert.Equal("{ts '2024-03-05 23:59:59.000'}", invoice.ConvertDateToQBDateString(day, Invoice.BeginingOrEndingOfDay.EndOfDay, Invoice.DateFormatStyle.DateTimeStamp));
+        }
+    }
+}
