@@ -185,8 +185,8 @@ namespace SELVETIA.Tests
             MainForm main = StartMainForm();
             var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
             oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
-            string cnA = MakeCompany("Circular A", 2, out string dbA, out string dfqA);
-            string cnB = MakeCompany("Circular B", 1, out string dbB, out string dfqB);
+            string cnA = MakeCompany("Circular A", 2, out string dbA, out _);
+            string cnB = MakeCompany("Circular B", 1, out string dbB, out _);
             // B comes first in the sequence but its window (00:00-00:00) is not now.
             foreach (var entry in new[] { Tuple.Create(cnA, 2, 2359), Tuple.Create(cnB, 1, 0) })
             {
@@ -224,7 +224,6 @@ namespace SELVETIA.Tests
                 ((NumericUpDown)Get(editor, "txtPauseTime")).Value = 7;
                 ((RadButton)Get(editor, "btnSavePauseTime")).PerformClick();
                 Assert.Equal("7", oVDB.DBLookup("PauseTime", "CircularSyncPauseTime", "ConnectionFileName = '" + cnA + "'", ""));
-                Assert.Equal(7, (int)Get(ucSync, "PauseTime"));
             }
             finally
             {

@@ -72,7 +72,7 @@ namespace SELVETIA
 
         /// <summary>
         /// With Run On Schedule on and no sync running, an enabled entry due this minute opens its
-        /// company (when another one is open) and starts Sync Now; each minute fires once.
+        /// company (when another one is open) and syncs it; each minute fires once.
         /// </summary>
         internal void RunScheduledSync(DateTime Now)
         {
@@ -87,7 +87,9 @@ namespace SELVETIA
                 _LastScheduledRun = Minute;
                 if (Conversions.ToString(dr["ConnectionFileName"]) != modClassInitization.oBELNELIXHelper.ConnectionFileName)
                     modInstanceInfo.InitializeNewCompanyInstance(Conversions.ToInteger(dr["id"]), Conversions.ToString(dr["CompanyName"]), Conversions.ToString(dr["ConnectionFileName"]), Conversions.ToString(dr["CompanyFileName"]));
-                modRibbonBarMaster.SyncGroup.Sync_Click();
+                My.MyProject.Forms.MainForm.UcSync1.SyncCancelled = false;
+                My.MyProject.Forms.MainForm.UcSync1.AutoSyncWasCancelled = false;
+                My.MyProject.Forms.MainForm.UcSync1.Version3Sync();
                 return;
             }
         }
