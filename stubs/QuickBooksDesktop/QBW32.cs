@@ -20,14 +20,10 @@ namespace QuickBooksDesktop
 		[DllImport("libc", SetLastError = true)]
 		private static extern int symlink(string target, string linkpath);
 
-		[DllImport("libc")]
-		private static extern int prctl(int option, string name, IntPtr arg3, IntPtr arg4, IntPtr arg5);
 
 		[STAThread]
 		private static void Main(string[] args)
 		{
-			// Known by its process name, QBW32, however Mono was started (PR_SET_NAME).
-			prctl(15, "QBW32", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
 			string dfq = Path.GetFullPath(args[0].Replace('\\', '/'));
 			string companyName;
 			using (var cn = new SqliteConnection("Data Source=" + dfq + ";Version=3;FailIfMissing=True;"))
