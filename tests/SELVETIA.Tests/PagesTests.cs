@@ -28,6 +28,8 @@ namespace SELVETIA.Tests
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { dialogs.Add(f.Text); f.Close(); }
             };
             closer.Start();
+            try
+            {
             main.Show();
             Application.DoEvents();
             var ribbon = Field<RadRibbonBar>(main, "RadRibbonBar1");
@@ -49,8 +51,12 @@ namespace SELVETIA.Tests
                 Assert.Equal(pair.Value, pages.SelectedPage.Name);
                 Assert.True(pages.SelectedPage.Visible, pair.Value);
             }
-            closer.Dispose();
-            main.Close();
+            }
+            finally
+            {
+                closer.Dispose();
+                main.Close();
+            }
         }
     }
 }

@@ -12,8 +12,11 @@ using Xunit;
 namespace SELVETIA.Tests
 {
     /// <summary>The sync jobs, run through the program's own classes on a sample company each test makes.</summary>
-    public class SyncJobsTests
+    public class SyncJobsTests : IDisposable
     {
+        // The dialog closer serves this class's tests only.
+        public void Dispose() { closer?.Stop(); }
+
         private static readonly Assembly App = typeof(MainForm).Assembly;
         private const BindingFlags All = BindingFlags.Static | BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 

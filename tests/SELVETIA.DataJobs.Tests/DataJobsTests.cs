@@ -200,6 +200,8 @@ namespace SELVETIA.Tests
             Assert.Contains("Connection File: " + cn, info);
             Assert.Contains("SQL Database: " + db, info);
             Assert.Contains("QB Company File: " + dfq, info);
+            Call(Get("SELVETIA.modRibbonBarMaster", "CompanyFileActionsGroup"), "CompanyFileInfo_Click");
+            Assert.Equal("pageCompanySync", Get(main, "pageViewGlobal").SelectedPage.Name);
             main.Close();
             answer.Dispose();
         }
