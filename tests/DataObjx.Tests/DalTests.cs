@@ -5,6 +5,8 @@ using System.IO;
 using DAL;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DataObjx.Tests
 {
 	public class DalTests

@@ -18,6 +18,8 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Zip;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class ZipTests
 {
     private static readonly byte[] Plain = Encoding.UTF8.GetBytes("The quick brown fox jumps over the lazy dog, twice over.");

@@ -8,6 +8,8 @@ using QUARIZA.Telerik.Barcode.Symbology;
 using Telerik.WinForms.UI.Barcode;
 using Telerik.WinForms.UI.Barcode.Primitives;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 using ZXing;
 using ZXing.Common;
 using ByteMatrix = ZXing.QrCode.Internal.ByteMatrix;
