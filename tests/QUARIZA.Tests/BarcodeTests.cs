@@ -8,13 +8,13 @@ using QUARIZA.Telerik.Barcode.Symbology;
 using Telerik.WinForms.UI.Barcode;
 using Telerik.WinForms.UI.Barcode.Primitives;
 using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 using ZXing;
 using ZXing.Common;
 using ByteMatrix = ZXing.QrCode.Internal.ByteMatrix;
 using Encoder = ZXing.QrCode.Internal.Encoder;
 using ErrorCorrectionLevel = ZXing.QrCode.Internal.ErrorCorrectionLevel;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class BarcodeTests
 {
