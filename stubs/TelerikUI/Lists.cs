@@ -279,6 +279,9 @@ namespace Telerik.WinControls.UI
             set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
         public new RadListDataItem SelectedItem { get { return base.SelectedItem as RadListDataItem; } set { base.SelectedItem = value; } }
+        public bool IsPopupVisible { get { return DroppedDown; } }
+        public void ShowDropDown() { DroppedDown = true; }
+        public void CloseDropDown() { DroppedDown = false; }
         public new event PositionChangedEventHandler SelectedIndexChanged;
         public event CancelEventHandler PopupOpening;
         public event VisualListItemFormattingEventHandler VisualListItemFormatting;

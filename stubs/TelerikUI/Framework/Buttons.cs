@@ -34,4 +34,7 @@ namespace Telerik.WinControls.UI
 {
     /// <summary>An item that can be clicked like a button.</summary>
     public partial class RadButtonItem : RadItem { }
+
+    /// <summary>The arrow button that opens a drop-down.</summary>
+    public partial class RadArrowButtonElement : RadButtonItem { }
 }
