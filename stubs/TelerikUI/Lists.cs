@@ -236,60 +236,7 @@ namespace Telerik.WinControls.UI
     }
     public delegate void VisualListItemFormattingEventHandler(object sender, VisualItemFormattingEventArgs args);
 
-    public partial class RadPopupControlBase { internal ComboBox owner; public int Width { get { return owner.DropDownWidth; } set { owner.DropDownWidth = Math.Max(value, 1); } } }
     public partial class RadTextBoxElement : RadItem { internal ComboBox owner; public new Font Font { get { return owner.Font; } set { owner.Font = value; } } }
-    public partial class AutoCompleteSuggestHelper
-    {
-        public RadDropDownListElement DropDownList { get; internal set; }
-        public SuggestMode SuggestMode { get; set; }
-    }
-    public partial class RadDropDownListElement : LightVisualElement
-    {
-        internal ComboBox owner;
-        public RadPopupControlBase Popup { get; internal set; }
-        public RadTextBoxElement TextBox { get; internal set; }
-        public AutoCompleteSuggestHelper AutoCompleteSuggest { get; internal set; }
-        public Size DropDownMinSize { get; set; }
-        public new Font Font { get { return owner?.Font; } set { if (owner != null) owner.Font = value; } }
-    }
-
-    public partial class RadDropDownList : ComboBox, ISupportInitialize
-    {
-        public RadDropDownList()
-        {
-            Items = new RadListDataItemCollection(this);
-            DropDownListElement = new RadDropDownListElement { owner = this, Popup = new RadPopupControlBase { owner = this }, TextBox = new RadTextBoxElement { owner = this },
-                AutoCompleteSuggest = new AutoCompleteSuggestHelper { DropDownList = new RadDropDownListElement() } };
-            ListElement = new RadListElement { Items = Items };
-        }
-        public new RadListDataItemCollection Items { get; }
-        public RadDropDownListElement DropDownListElement { get; }
-        public RadListElement ListElement { get; }
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
-        public bool EnableAnalytics { get; set; }
-        public bool DropDownAnimationEnabled { get; set; }
-        public bool EnableAlternatingItemColor { get; set; }
-        public bool AutoSizeItems { get; set; }
-        public SizingMode DropDownSizingMode { get; set; }
-        public int DefaultItemsCountInDropDown { get { return MaxDropDownItems; } set { MaxDropDownItems = Math.Max(1, value); } }
-        public new RadDropDownStyle DropDownStyle
-        {
-            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
-            set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
-        }
-        public new RadListDataItem SelectedItem { get { return base.SelectedItem as RadListDataItem; } set { base.SelectedItem = value; } }
-        public bool IsPopupVisible { get { return DroppedDown; } }
-        public void ShowDropDown() { DroppedDown = true; }
-        public void CloseDropDown() { DroppedDown = false; }
-        public new event PositionChangedEventHandler SelectedIndexChanged;
-        public event CancelEventHandler PopupOpening;
-        public event VisualListItemFormattingEventHandler VisualListItemFormatting;
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); SelectedIndexChanged?.Invoke(this, new PositionChangedEventArgs(SelectedIndex)); }
-        protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); PopupOpening?.Invoke(this, new CancelEventArgs()); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
-    }
 }
 
 namespace Telerik.WinControls.UI.Data

@@ -44,6 +44,7 @@ namespace Telerik.WinControls
         public bool Capture { get; set; }
         public bool CaptureOnMouseDown { get; set; }
         public bool CanFocus { get; set; }
+        public bool IsFocusable { get { return this.CanFocus; } set { this.CanFocus = value; } }
         public bool IsFocused { get; private set; }
 
         public bool IsDesignMode
@@ -73,8 +74,12 @@ namespace Telerik.WinControls
 
         partial void OnEnabledPropertyChanged(RadPropertyChangedEventArgs e)
         {
-            if (e.Property == EnabledProperty && this.EnabledChanged != null) { this.EnabledChanged(this, EventArgs.Empty); }
+            if (e.Property != EnabledProperty) { return; }
+            this.OnEnabledChanged(e);
+            if (this.EnabledChanged != null) { this.EnabledChanged(this, EventArgs.Empty); }
         }
+
+        protected virtual void OnEnabledChanged(RadPropertyChangedEventArgs e) { }
 
         /// <summary>A rectangle in this element's coordinates, in screen coordinates.</summary>
         public Rectangle RectangleToScreen(Rectangle rectangle)

@@ -139,10 +139,15 @@ namespace Telerik.WinControls.UI
             get { return (GradientStyles)this.GetValue(BorderGradientStyleProperty); }
             set { this.SetValue(BorderGradientStyleProperty, value); }
         }
-        public BorderBoxStyle BorderBoxStyle { get; set; }
+        public static readonly RadProperty BorderBoxStyleProperty = RadProperty.Register("BorderBoxStyle", typeof(BorderBoxStyle), typeof(LightVisualElement),
+            new RadElementPropertyMetadata(BorderBoxStyle.SingleBorder, ElementPropertyOptions.AffectsDisplay));
+        public static readonly RadProperty ImageLayoutProperty = RadProperty.Register("ImageLayout", typeof(ImageLayout), typeof(LightVisualElement),
+            new RadElementPropertyMetadata(ImageLayout.None, ElementPropertyOptions.AffectsDisplay));
+        public BorderBoxStyle BorderBoxStyle { get { return (BorderBoxStyle)this.GetValue(BorderBoxStyleProperty); } set { this.SetValue(BorderBoxStyleProperty, value); } }
+        public Color BorderRightColor { get; set; }
         public float BorderWidth { get; set; } = 1f;
         public TextImageRelation TextImageRelation { get; set; }
-        public ImageLayout ImageLayout { get; set; }
+        public ImageLayout ImageLayout { get { return (ImageLayout)this.GetValue(ImageLayoutProperty); } set { this.SetValue(ImageLayoutProperty, value); } }
         public bool TextWrap { get; set; }
         public bool AutoEllipsis { get; set; }
         public bool UseMnemonic { get; set; }
@@ -191,12 +196,22 @@ namespace Telerik.WinControls.UI
             }
         }
 
+        protected override SizeF ArrangeOverride(SizeF finalSize)
+        {
+            SizeF result = base.ArrangeOverride(finalSize);
+            this.ArrangeContent(finalSize);
+            return result;
+        }
+
+        /// <summary>Places the image and text inside the padding.</summary>
+        protected virtual void ArrangeContent(SizeF finalSize) { this.Layout.Arrange(this.GetClientRectangle(finalSize)); }
+
         protected virtual void PaintBackgroundImage(IGraphics graphics) { }
 
         /// <summary>Draws the image and the text inside the padding.</summary>
         protected virtual void PaintContent(IGraphics graphics)
         {
-            Rectangle client = this.GetClientRectangle(this.Size);
+            Rectangle client = this.Layout.ArrangedRectangle.IsEmpty ? this.GetClientRectangle(this.Size) : Rectangle.Round(this.Layout.ArrangedRectangle);
             Image image = this.Image ?? (this.SvgImage != null ? this.SvgImage.GetRasterImage() : null);
             if (image != null && this.DrawImage)
             {

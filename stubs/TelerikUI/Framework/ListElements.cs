@@ -1,5 +1,5 @@
-// Stands in for the list, drop-down list and scroll bar elements of Telerik UI for WinForms: items with a
-// selection, scroll bars with a clamped value.
+// Stands in for the list and scroll bar elements of Telerik UI for WinForms: items with a selection, scroll bars
+// with a clamped value (the drop-down list is in Framework/Late).
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -16,50 +16,6 @@ namespace Telerik.WinControls.UI
     public enum ScrollButtonDirection { Left = 1, Up = 2, Right = 4, Down = 8 }
 
     public enum ScrollType { Horizontal = 0, Vertical = 1 }
-
-    /// <summary>A list of items shown in a drop-down; one may be selected.</summary>
-    public partial class RadDropDownListElement : LightVisualElement
-    {
-        private readonly RadListElement listElement = new RadListElement();
-        public RadListElement ListElement { get { return this.listElement; } }
-
-        private readonly ObservableCollection<RadListDataItem> items = new ObservableCollection<RadListDataItem>();
-        private int selectedIndex = -1;
-
-        public RadDropDownListElement()
-        {
-            this.items.CollectionChanged += (s, e) => { if (this.selectedIndex >= this.items.Count) { this.SelectedIndex = -1; } };
-        }
-
-        public event Data.PositionChangedEventHandler SelectedIndexChanged;
-
-        public ObservableCollection<RadListDataItem> Items { get { return this.items; } }
-
-        public int SelectedIndex
-        {
-            get { return this.selectedIndex; }
-            set
-            {
-                if (this.selectedIndex == value) { return; }
-                this.selectedIndex = value;
-                this.Text = this.SelectedItem != null ? this.SelectedItem.Text : string.Empty;
-                if (this.SelectedIndexChanged != null) { this.SelectedIndexChanged(this, new Data.PositionChangedEventArgs(value)); }
-            }
-        }
-
-        public RadListDataItem SelectedItem
-        {
-            get { return this.selectedIndex >= 0 && this.selectedIndex < this.items.Count ? this.items[this.selectedIndex] : null; }
-            set { this.SelectedIndex = this.items.IndexOf(value); }
-        }
-
-        /// <summary>The value of the selected item; setting it selects the first item with that value (or none).</summary>
-        public object SelectedValue
-        {
-            get { return this.SelectedItem != null ? this.SelectedItem.Value : null; }
-            set { this.SelectedItem = this.items.FirstOrDefault(i => object.Equals(i.Value, value)); }
-        }
-    }
 
     /// <summary>A scroll bar with a value between Minimum and Maximum.</summary>
     public partial class RadScrollBarElement : LightVisualElement

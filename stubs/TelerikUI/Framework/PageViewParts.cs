@@ -1,6 +1,5 @@
-// Stands in for page view and application menu parts of Telerik UI for WinForms that the fragments name: page
-// items and pages, page view event arguments, separator element, drop-down button accessibility, the office
-// navigation bar's options dialog. Partial: the SELVETIA page view and ribbon parts live beside them.
+// Stands in for application menu parts of Telerik UI for WinForms that the fragments name: separator element,
+// drop-down button accessibility, the office navigation bar's options dialog (the page view is in Framework/Late).
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -8,27 +7,6 @@ using System.Windows.Forms;
 
 namespace Telerik.WinControls.UI
 {
-    public partial class RadPageViewItem : LightVisualElement { }
-
-    public partial class RadPageViewPage : Panel
-    {
-
-        /// <summary>The control shown when the page is peeked at.</summary>
-        public Control PeekPopupContent { get; set; }
-    }
-
-    public partial class RadPageViewEventArgs : EventArgs
-    {
-        public RadPageViewEventArgs(RadPageViewPage page) { this.Page = page; }
-        public RadPageViewPage Page { get; private set; }
-    }
-
-    public partial class RadPageViewCancelEventArgs : CancelEventArgs
-    {
-        public RadPageViewCancelEventArgs(RadPageViewPage page) { this.Page = page; }
-        public RadPageViewPage Page { get; private set; }
-    }
-
     /// <summary>A thin line that separates neighbouring elements.</summary>
     public partial class SeparatorElement : LightVisualElement
     {

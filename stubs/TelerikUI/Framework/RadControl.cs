@@ -160,6 +160,7 @@ namespace Telerik.WinControls
         private readonly RootRadElement rootElement;
         private readonly ComponentThemableElementTree elementTree;
         private string themeName;
+        private string themeClassName;
         private RadElement hovered;
         private RadElement pressed;
 
@@ -180,6 +181,15 @@ namespace Telerik.WinControls
         public bool IsLoaded { get { return this.rootElement.ElementState == ElementState.Loaded; } }
         public bool IsDesignMode { get { return this.DesignMode; } }
         public ComponentThemableElementTree ElementTree { get { return this.elementTree; } }
+
+        /// <summary>The class name themes are looked up by.</summary>
+        public virtual string ThemeClassName { get { return this.themeClassName ?? this.GetType().FullName; } set { this.themeClassName = value; } }
+
+        /// <summary>
+        /// Whether UI Automation requests are served: this stand-in never hands a root provider to UI Automation
+        /// (Mono has none), so there are none to serve.
+        /// </summary>
+        public bool CanHandleUIAutomationRequests { get { return false; } }
 
         public string ThemeName
         {

@@ -253,6 +253,9 @@ namespace Telerik.WinControls
         }
         public SizeF DesiredSize { get { return this.desiredSize; } }
 
+        /// <summary>The element's bounds in its parent's coordinates.</summary>
+        public Rectangle BoundingRectangle { get { return this.bounds; } }
+
         public SizeF DpiScaleFactor { get { return new SizeF(1f, 1f); } }
 
         /// <summary>The element's bounds in the coordinates of the hosting control.</summary>
@@ -350,6 +353,7 @@ namespace Telerik.WinControls
         public virtual void InvalidateMeasure() { this.Invalidate(); }
         public void InvalidateMeasure(bool recursive) { this.InvalidateMeasure(); }
         public virtual void InvalidateArrange() { this.Invalidate(); }
+        public void InvalidateArrange(bool recursive) { this.InvalidateArrange(); }
         public void UpdateLayout()
         {
             Control control = this.ElementTree != null ? this.ElementTree.Control : null;
@@ -467,12 +471,17 @@ namespace Telerik.WinControls
         public void CallOnMouseEnter(EventArgs e) { this.OnMouseEnter(e); }
         public void CallOnMouseLeave(EventArgs e) { this.OnMouseLeave(e); }
         public void CallOnMouseWheel(MouseEventArgs e) { this.OnMouseWheel(e); }
+        public void CallDoMouseWheel(MouseEventArgs e) { this.OnMouseWheel(e); }
 
         protected override void DisposeManagedResources()
         {
+            this.PerformDispose(true);
             foreach (RadElement child in new List<RadElement>(this.children)) { child.Dispose(); }
             base.DisposeManagedResources();
         }
+
+        /// <summary>Frees what the element holds when it is disposed.</summary>
+        protected virtual void PerformDispose(bool disposing) { }
     }
 
     /// <summary>An element with colours and a font, filling its bounds with the back colour.</summary>

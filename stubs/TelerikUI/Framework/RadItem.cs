@@ -2,12 +2,22 @@
 // state managers evaluate their conditions on an item and give it a visual state name.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Telerik.WinControls
 {
-    public partial class RadItem : VisualElement
+    /// <summary>Something that can be dragged.</summary>
+    public interface ISupportDrag
+    {
+        bool CanDrag(Point dragStartPoint);
+    }
+
+    /// <summary>Where a dropped item goes against the item it is dropped on.</summary>
+    public enum DropPosition { None, BeforeNode, AfterNode, AsChildNode }
+
+    public partial class RadItem : VisualElement, ISupportDrag
     {
         public static readonly RadProperty TextProperty = RadProperty.Register("Text", typeof(string), typeof(RadItem),
             new RadElementPropertyMetadata(string.Empty, ElementPropertyOptions.AffectsLayout));
@@ -20,6 +30,17 @@ namespace Telerik.WinControls
         public string ToolTipText { get; set; }
         public string AccessibleName { get; set; }
         public string AccessibleDescription { get; set; }
+
+        /// <summary>Whether dragged items may be dropped on this item.</summary>
+        public bool AllowDrop { get; set; }
+        public bool AllowDrag { get; set; }
+
+        /// <summary>Whether a drag may start from a point of the item.</summary>
+        protected virtual bool CanDragCore(Point dragStartPoint) { return this.AllowDrag && this.Enabled; }
+        public bool CanDrag(Point dragStartPoint) { return this.CanDragCore(dragStartPoint); }
+
+        /// <summary>What a dragged object does when dropped on the item: nothing, unless the item says so.</summary>
+        protected virtual void ProcessDragDrop(Point dropLocation, ISupportDrag dragObject) { }
 
         public static readonly RoutedEvent KeyDownEvent = new RoutedEvent("KeyDown");
         public static readonly RoutedEvent KeyUpEvent = new RoutedEvent("KeyUp");

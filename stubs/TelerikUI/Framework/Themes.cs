@@ -85,6 +85,10 @@ namespace Telerik.WinControls.UI
         private readonly ImageAndTextLayoutPart rightPart = new ImageAndTextLayoutPart();
         public ImageAndTextLayoutPart LeftPart { get { return this.leftPart; } }
         public ImageAndTextLayoutPart RightPart { get { return this.rightPart; } }
+
+        /// <summary>The rectangle the element's image and text are drawn in (empty: the element's client area).</summary>
+        internal RectangleF ArrangedRectangle { get; private set; }
+        public void Arrange(RectangleF finalRect) { this.ArrangedRectangle = finalRect; }
     }
 
     public partial class ImageAndTextLayoutPart

@@ -601,7 +601,7 @@ namespace Telerik.WinControls.UI
             // Measures with unlimited space so that each child reports its full natural size.
             this.PopupLayout.Measure(new SizeF(float.PositiveInfinity, float.PositiveInfinity));
             this.Popup.Size = this.GetPopupSize(this.PopupLayout);
-            this.Popup.RightToLeft = this.RightToLeft ? RightToLeft.Yes : RightToLeft.No;
+            this.Popup.RightToLeft = this.RightToLeft ? System.Windows.Forms.RightToLeft.Yes : System.Windows.Forms.RightToLeft.No;
             this.Popup.DropDownAnimationDirection = this.RightToLeft ? RadDirection.Left : RadDirection.Right;
             this.Popup.HorizontalPopupAlignment = HorizontalPopupAlignment.LeftToLeft;
             this.Popup.VerticalPopupAlignment = VerticalPopupAlignment.TopToBottom;

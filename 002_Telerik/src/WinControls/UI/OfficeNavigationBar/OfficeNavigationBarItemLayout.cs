@@ -142,7 +142,7 @@ namespace Telerik.WinControls.UI.OfficeNavigationBar
             }
 
             RadOfficeNavigationBarOverflowItem overflowItem;
-            if (this.OverflowItemPosition == OfficeNavigationBarOverflowItemPosition.Start)
+            if (this.OverflowItemPosition == OfficeNavigationBarOverflowItemPosition.Front)
             {
                 // The overflow child must be first at Start or last at End. Otherwise the cast
                 // gives null and ForcedLayoutSize throws.
@@ -166,7 +166,7 @@ namespace Telerik.WinControls.UI.OfficeNavigationBar
                 endWithItems -= overflowItem.ForcedLayoutSize.Height;
             }
 
-            if (this.OverflowItemPosition == OfficeNavigationBarOverflowItemPosition.Start)
+            if (this.OverflowItemPosition == OfficeNavigationBarOverflowItemPosition.Front)
             {
                 SizeF itemSize = this.ArrangeItem(overflowItem, client, clientNoOffset, new PointF(startX, startY));
 
