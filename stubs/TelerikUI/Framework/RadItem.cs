@@ -9,10 +9,7 @@ using System.Windows.Forms;
 namespace Telerik.WinControls
 {
     /// <summary>Something that can be dragged.</summary>
-    public interface ISupportDrag
-    {
-        bool CanDrag(Point dragStartPoint);
-    }
+    public interface ISupportDrag { }
 
     /// <summary>Where a dropped item goes against the item it is dropped on.</summary>
     public enum DropPosition { None, BeforeNode, AfterNode, AsChildNode }
@@ -37,7 +34,6 @@ namespace Telerik.WinControls
 
         /// <summary>Whether a drag may start from a point of the item.</summary>
         protected virtual bool CanDragCore(Point dragStartPoint) { return this.AllowDrag && this.Enabled; }
-        public bool CanDrag(Point dragStartPoint) { return this.CanDragCore(dragStartPoint); }
 
         /// <summary>What a dragged object does when dropped on the item: nothing, unless the item says so.</summary>
         protected virtual void ProcessDragDrop(Point dropLocation, ISupportDrag dragObject) { }

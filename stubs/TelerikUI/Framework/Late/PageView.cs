@@ -306,7 +306,7 @@ namespace Telerik.WinControls.UI
 
         protected virtual StripViewItemLayout CrateItemsLayout() { return new StripViewItemLayout(); }
 
-        /// <summary>The wheel scrolls the items, three lines of 16 pixels a notch.</summary>
+        /// <summary>The wheel scrolls the items by the system's wheel lines, 16 pixels a line.</summary>
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
