@@ -183,6 +183,54 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void BackOrders_AfterASyncListTheOrdersAndItemsInvoicedShortWhenTheBoxIsChecked()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Back Order Company", 1, out string database, out _);
+            var mirror = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";" };
+            // Order 5 is invoiced 6 of 10 widgets by invoice 1001, order 6 in full by invoice 1002.
+            foreach (string sql in new[] {
+                "CREATE TABLE SalesOrder (RefNumber nvarchar(11), CustomerRefListID nvarchar(36), CustomerRefFullName nvarchar(209), TxnDate datetime, SubTotal decimal(15,2), IsManuallyClosed bit, IsFullyInvoiced bit)",
+                "CREATE TABLE SalesOrderLine (RefNumber nvarchar(11), CustomerRefFullName nvarchar(209), SalesRepRefFullName nvarchar(5), SalesOrderLineItemRefFullName nvarchar(159), SalesOrderLineDesc nvarchar(255), SalesOrderLineQuantity decimal(15,5), SalesOrderLineAmount decimal(15,2))",
+                "CREATE TABLE InvoiceLinkedTxn (RefNumber nvarchar(11), CustomerRefListID nvarchar(36), LinkedTxnRefNumber nvarchar(11))",
+                "CREATE TABLE Invoice (RefNumber nvarchar(11), SubTotal decimal(15,2))",
+                "CREATE TABLE InvoiceLine (RefNumber nvarchar(11), InvoiceLineItemRefFullName nvarchar(159), InvoiceLineQuantity decimal(15,5), InvoiceLineAmount decimal(15,2))",
+                "INSERT INTO SalesOrder VALUES ('5', '800001-1', 'Customer 1', '2024-03-01', 100, 0, 0), ('6', '800001-1', 'Customer 1', '2024-03-02', 50, 0, 0)",
+                "INSERT INTO SalesOrderLine VALUES ('5', 'Customer 1', 'JD', 'Widget', 'Blue widget', 10, 100), ('6', 'Customer 1', 'JD', 'Bolt', 'Bolt', 5, 50)",
+                "INSERT INTO InvoiceLinkedTxn VALUES ('1001', '800001-1', '5'), ('1002', '800001-1', '6')",
+                "INSERT INTO Invoice VALUES ('1001', 60), ('1002', 50)",
+                "INSERT INTO InvoiceLine VALUES ('1001', 'Widget', 6, 60), ('1002', 'Bolt', 5, 50)" })
+                mirror.ExecuteNonQuery(sql);
+            var selvetia = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=master;" };
+            selvetia.CreateDatabase("SELVETIA");
+            selvetia.ConnectionString = "Data Source=localhost;Initial Catalog=SELVETIA;";
+            Set(Get(main, "CreateDatabase1"), "oSQLMaster", selvetia);
+            Call(Get(main, "CreateDatabase1"), "CreateBackOrdersTables");
+            Assert.Empty(mirror.Errors);
+            SelectCompany(main, cn);
+            var check = (RadCheckBox)Get(Get(main, "UcPostSync1"), "ChkGetBackOrders");
+            check.Checked = true;
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_Click");
+                string where = " WHERE ConnectionFile = '" + cn + "'";
+                DataTable orders = selvetia.GetDataTable("SELECT SaleOrderRefNumber, InvoiceRefNumber, CustomerRefFullName FROM BackOrders" + where);
+                Assert.True(orders.Rows.Count == 1, string.Join("\n", Dialogs));
+                Assert.Equal(new object[] { "5", "1001", "Customer 1" }, orders.Rows[0].ItemArray.Select(Convert.ToString));
+                DataTable items = selvetia.GetDataTable("SELECT RefNumber, RepInitials, SalesOrderLineItemRefFullName, SalesOrderLineQuantity, InvoiceLineQuantity, AmountVariation FROM BackOrderItems" + where);
+                Assert.Equal(new object[] { "5", "JD", "Widget", "10", "6", "40" }, items.Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToString));
+                Assert.Equal("1", selvetia.DBLookup("Count(*)", "BackOrdersLastRunTime", where.Substring(7)));
+                var grid = (RadGridView)Get(Get(main, "UcSync1"), "gridData");
+                Assert.Equal("Back Orders", grid.Rows[grid.Rows.Count - 1].Cells[2].Value);
+            }
+            finally
+            {
+                check.Checked = false;
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void CircularSync_SyncsTheCompanyOfTodaysWindowThenCountsDownItsPause()
         {
             MainForm main = StartMainForm();
