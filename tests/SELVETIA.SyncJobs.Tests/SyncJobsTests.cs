@@ -230,6 +230,61 @@ namespace SELVETIA.Tests
             }
         }
 
+        /// <summary>The columns the compiled-in Invoice class reads from QuickBooks and writes to SQL.</summary>
+        private const string InvoiceColumns = "TxnID,TimeCreated,TimeModified,EditSequence,TxnNumber,CustomerRefListID,CustomerRefFullName,ClassRefListID,ClassRefFullName,ARAccountRefListID,ARAccountRefFullName,TemplateRefListID,TemplateRefFullName,TxnDate,TxnDateMacro,RefNumber,"
+            + "BillAddressAddr1,BillAddressAddr2,BillAddressAddr3,BillAddressAddr4,BillAddressAddr5,BillAddressCity,BillAddressState,BillAddressProvince,BillAddressCounty,BillAddressPostalCode,BillAddressCountry,BillAddressNote,BillAddressBlockAddr1,BillAddressBlockAddr2,BillAddressBlockAddr3,BillAddressBlockAddr4,BillAddressBlockAddr5,"
+            + "ShipAddressAddr1,ShipAddressAddr2,ShipAddressAddr3,ShipAddressAddr4,ShipAddressAddr5,ShipAddressCity,ShipAddressState,ShipAddressProvince,ShipAddressCounty,ShipAddressPostalCode,ShipAddressCountry,ShipAddressNote,ShipAddressBlockAddr1,ShipAddressBlockAddr2,ShipAddressBlockAddr3,ShipAddressBlockAddr4,ShipAddressBlockAddr5,"
+            + "IsPending,IsFinanceCharge,PONumber,TermsRefListID,TermsRefFullName,DueDate,SalesRepRefListID,SalesRepRefFullName,FOB,ShipDate,ShipMethodRefListID,ShipMethodRefFullName,Subtotal,ItemSalesTaxRefListID,ItemSalesTaxRefFullName,SalesTaxPercentage,SalesTaxTotal,AppliedAmount,BalanceRemaining,"
+            + "CurrencyRefListID,CurrencyRefFullName,ExchangeRate,BalanceRemainingInHomeCurrency,Memo,IsPaid,CustomerMsgRefListID,CustomerMsgRefFullName,IsToBePrinted,IsToBeEmailed,IsTaxIncluded,CustomerSalesTaxCodeRefListID,CustomerSalesTaxCodeRefFullName,CustomerTaxCodeRefListID,SuggestedDiscountAmount,SuggestedDiscountDate,"
+            + "CustomFieldOther,LinkToTxnID1,Tax1Total,AmountIncludesVAT,CustomFieldCountryCode,CustomFieldCustomerException,CustomFieldCustomerNumber,CustomFieldLabelAddress,CustomFieldLoyaltyCredits,CustomFieldManager,CustomFieldMicroPharmacyID,CustomFieldSupport";
+
+        [Fact]
+        public void ExecuteCode_SyncsTheInvoicesThroughTheCompiledInInvoiceClass()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Invoice Company", 1, out string database, out string dfq);
+            string[] columns = InvoiceColumns.Split(',');
+            Func<string, string> type = c => c.StartsWith("Time") ? " TIMESTAMP" : c.EndsWith("Date") ? " DATE" : " VARCHAR(100)";
+            Sql(dfq, "CREATE TABLE Invoice (" + string.Join(", ", columns.Select(c => c + type(c))) + ");"
+                + "INSERT INTO Invoice (TxnID, TimeCreated, TimeModified, TxnDate, RefNumber, CustomerRefFullName, Subtotal) VALUES ('1-100', '2024-01-02 10:00:00', '2024-01-05 10:00:00', '2024-01-02', '1001', 'Customer 1', '12.50'),"
+                + " ('1-101', '2024-01-03 10:00:00', '2024-01-03 10:00:00', '2024-01-03', '1002', 'Customer 1', '7.25');");
+            var mirror = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";" };
+            mirror.ExecuteNonQuery("CREATE TABLE [dbo].[Invoice] ([ID] [int] IDENTITY(1,1) NOT NULL, " + string.Join(", ", columns.Select(c => "[" + c + "]" + type(c).Replace("TIMESTAMP", "[datetime]").Replace("DATE", "[datetime]").Replace("VARCHAR(100)", "[nvarchar](100)"))) + ")");
+            Assert.Empty(mirror.Errors);
+            SelectCompany(main, cn);
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "CodeGroup"), "ExecuteCode_Click");
+                DataTable rows = mirror.GetDataTable("SELECT TxnID, RefNumber, Subtotal FROM Invoice ORDER BY TxnID");
+                Assert.True(rows.Rows.Count == 2, string.Join("\n", Dialogs));
+                Assert.Equal(new[] { "1-100 1001 12.5", "1-101 1002 7.25" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToString))));
+                Assert.Equal("", ((Control)Get(Get(main, "UcSync1"), "txtErrors")).Text);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void SetSCW_PinsTheSourceCodeWindowSettingWhileToggledOn()
+        {
+            MainForm main = StartMainForm();
+            var toggle = (RadToggleButtonElement)Get(T("modUI"), "CheckBoxElementSetSCW");
+            try
+            {
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                Assert.True((bool)Get(T("modUI"), "SCW"));
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
+                Assert.False((bool)Get(T("modUI"), "SCW"));
+            }
+            finally
+            {
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
+                main.Close();
+            }
+        }
+
         [Fact]
         public void CircularSync_SyncsTheCompanyOfTodaysWindowThenCountsDownItsPause()
         {
