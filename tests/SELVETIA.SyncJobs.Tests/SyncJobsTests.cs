@@ -341,6 +341,47 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void CircularSync_MovesOnToTheNextCompanyInTheSequence()
+        {
+            MainForm main = StartMainForm();
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
+            string cnA = MakeCompany("Round A", 2, out string dbA, out _);
+            string cnB = MakeCompany("Round B", 3, out string dbB, out _);
+            foreach (var entry in new[] { Tuple.Create(cnA, 1), Tuple.Create(cnB, 2) })
+            {
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, 5)", entry.Item1);
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncScheduledTimes (CompanyID, CompanyDisplayName, ConnectionFileName, DayValue, Weekday, StartTime, EndTime, StartTimeAsInteger, EndTimeAsInteger, CompanyName, Sequence, Enabled) "
+                    + "SELECT id, CompanyName, ConnectionFileName, @p0, @p1, '00:00', '23:59', 0, 2359, CompanyName, @p2, 1 FROM LastUsedConnection WHERE ConnectionFileName = @p3", (int)DateTime.Today.DayOfWeek, DateTime.Today.DayOfWeek.ToString(), entry.Item2, entry.Item1);
+            }
+            var ucSync = Get(main, "UcSync1");
+            try
+            {
+                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
+                Application.DoEvents();
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
+                Assert.True(Mirror(dbA).Rows.Count == 2, string.Join("\n", Dialogs));
+                Assert.Equal(3, Mirror(dbB).Rows.Count);
+                Func<string, string> count = cn => oVDB.DBLookup("CircularSyncCount", "CircularSyncStats", "ConnectionFileName = '" + cn + "'", "");
+                Assert.Equal(new[] { "1", "1" }, new[] { count(cnA), count(cnB) });
+                // B, the last of the round, is open and pausing; when the pause is over the round starts again at A.
+                Assert.Equal(cnB, Get(Get(T("modClassInitization"), "oBELNELIXHelper"), "ConnectionFileName"));
+                Assert.True((bool)Get(ucSync, "CircularSyncIsPaused"));
+                ((Timer)Get(ucSync, "tmrCountdown")).Stop();
+                Set(ucSync, "TargetDT", DateTime.Now.AddSeconds(-1));
+                Call(ucSync, "tmrCountdown_Tick", null, EventArgs.Empty);
+                Assert.Equal("2", count(cnA));
+            }
+            finally
+            {
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
+                ((Timer)Get(ucSync, "tmrCountdown")).Stop();
+                oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void RunOnSchedule_OpensTheCompanyDueThisMinuteAndSyncsItOnlyWhenSwitchedOn()
         {
             MainForm main = StartMainForm();
