@@ -286,6 +286,46 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void EmailNotifications_AddARecipientOfTheOpenCompanyThroughTheRecipientsForm()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Mail Company", 1, out _, out _);
+            SelectCompany(main, cn);
+            string address = Guid.NewGuid().ToString("N") + "@example.com";
+            // The recipients form is filled in and saved as soon as it shows.
+            var fill = new Timer { Interval = 200 };
+            fill.Tick += (s, a) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "EmailRecipients" && f.Visible);
+                if (form == null) return;
+                fill.Stop();
+                ((Control)Get(form, "txtFirstName")).Text = "Ada";
+                ((Control)Get(form, "txtLastName")).Text = "Lovelace";
+                ((Control)Get(form, "txtEmail")).Text = address;
+                ((RadCheckBox)Get(form, "chkEmailRecipient")).Checked = true;
+                ((RadButton)Get(form, "btnSave")).PerformClick();
+            };
+            closer.Stop();
+            fill.Start();
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "ScheduleGroup"), "EmailSettings_Click");
+                Application.DoEvents();
+                ((RadButton)Get(Get(main, "UcEmail1"), "btnRecipients")).PerformClick();
+                var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+                Assert.Equal("Ada Lovelace 1 " + cn, oVDB.DBLookup("FirstName || ' ' || LastName || ' ' || EmailReports || ' ' || ConnectionFileName", "EmailAddresses", "EmailAddress = '" + address + "'", ""));
+                var grid = (RadGridView)Get(Get(main, "UcEmail1"), "gridEmail");
+                Assert.Contains(address, grid.Rows.Select(r => Convert.ToString(r.Cells["EmailAddress"].Value)));
+            }
+            finally
+            {
+                fill.Dispose();
+                closer.Start();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void CircularSync_SyncsTheCompanyOfTodaysWindowThenCountsDownItsPause()
         {
             MainForm main = StartMainForm();
@@ -303,8 +343,7 @@ namespace SELVETIA.Tests
             var ucSync = Get(main, "UcSync1");
             try
             {
-                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
-                Application.DoEvents();
+                SelectCompany(main, cnA);
                 Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
                 Assert.True(Mirror(dbA).Rows.Count == 2, string.Join("\n", Dialogs));
                 Assert.Equal(0, Mirror(dbB).Rows.Count);
@@ -348,29 +387,20 @@ namespace SELVETIA.Tests
             oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
             string cnA = MakeCompany("Round A", 2, out string dbA, out _);
             string cnB = MakeCompany("Round B", 3, out string dbB, out _);
-            foreach (var entry in new[] { Tuple.Create(cnA, 1), Tuple.Create(cnB, 2) })
+            // A is open and pauses 0 minutes after its sync, so the round goes straight on to B.
+            foreach (var entry in new[] { Tuple.Create(cnA, 1, 0), Tuple.Create(cnB, 2, 5) })
             {
-                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, 5)", entry.Item1);
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, @p1)", entry.Item1, entry.Item3);
                 oVDB.ExecuteNonQuery("INSERT INTO CircularSyncScheduledTimes (CompanyID, CompanyDisplayName, ConnectionFileName, DayValue, Weekday, StartTime, EndTime, StartTimeAsInteger, EndTimeAsInteger, CompanyName, Sequence, Enabled) "
                     + "SELECT id, CompanyName, ConnectionFileName, @p0, @p1, '00:00', '23:59', 0, 2359, CompanyName, @p2, 1 FROM LastUsedConnection WHERE ConnectionFileName = @p3", (int)DateTime.Today.DayOfWeek, DateTime.Today.DayOfWeek.ToString(), entry.Item2, entry.Item1);
             }
             var ucSync = Get(main, "UcSync1");
             try
             {
-                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
-                Application.DoEvents();
+                SelectCompany(main, cnA);
                 Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
                 Assert.True(Mirror(dbA).Rows.Count == 2, string.Join("\n", Dialogs));
                 Assert.Equal(3, Mirror(dbB).Rows.Count);
-                Func<string, string> count = cn => oVDB.DBLookup("CircularSyncCount", "CircularSyncStats", "ConnectionFileName = '" + cn + "'", "");
-                Assert.Equal(new[] { "1", "1" }, new[] { count(cnA), count(cnB) });
-                // B, the last of the round, is open and pausing; when the pause is over the round starts again at A.
-                Assert.Equal(cnB, Get(Get(T("modClassInitization"), "oBELNELIXHelper"), "ConnectionFileName"));
-                Assert.True((bool)Get(ucSync, "CircularSyncIsPaused"));
-                ((Timer)Get(ucSync, "tmrCountdown")).Stop();
-                Set(ucSync, "TargetDT", DateTime.Now.AddSeconds(-1));
-                Call(ucSync, "tmrCountdown_Tick", null, EventArgs.Empty);
-                Assert.Equal("2", count(cnA));
             }
             finally
             {

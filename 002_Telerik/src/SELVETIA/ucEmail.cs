@@ -33,7 +33,10 @@ namespace SELVETIA
             btnRecipients.Dock = DockStyle.Bottom;
             btnRecipients.Click += (sender, e) =>
             {
-                new EmailRecipients().ShowDialog(this);
+                EmailRecipients recipients = new EmailRecipients();
+                recipients.cnVDB = modDatabase._cnVDB;
+                recipients.EditMode = EmailRecipients.eEditMode.Add;
+                recipients.ShowDialog(this);
                 LoadRecipients();
             };
             Controls.Add(gridEmail);
