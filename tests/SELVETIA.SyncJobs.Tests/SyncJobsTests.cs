@@ -183,6 +183,149 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void BackOrders_AfterASyncListTheOrdersAndItemsInvoicedShortWhenTheBoxIsChecked()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Back Order Company", 1, out string database, out _);
+            var mirror = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";" };
+            // Order 5 is invoiced 6 of 10 widgets by invoice 1001, order 6 in full by invoice 1002.
+            foreach (string sql in new[] {
+                "CREATE TABLE SalesOrder (RefNumber nvarchar(11), CustomerRefListID nvarchar(36), CustomerRefFullName nvarchar(209), TxnDate datetime, SubTotal decimal(15,2), IsManuallyClosed bit, IsFullyInvoiced bit)",
+                "CREATE TABLE SalesOrderLine (RefNumber nvarchar(11), CustomerRefFullName nvarchar(209), SalesRepRefFullName nvarchar(5), SalesOrderLineItemRefFullName nvarchar(159), SalesOrderLineDesc nvarchar(255), SalesOrderLineQuantity decimal(15,5), SalesOrderLineAmount decimal(15,2))",
+                "CREATE TABLE InvoiceLinkedTxn (RefNumber nvarchar(11), CustomerRefListID nvarchar(36), LinkedTxnRefNumber nvarchar(11))",
+                "CREATE TABLE Invoice (RefNumber nvarchar(11), SubTotal decimal(15,2))",
+                "CREATE TABLE InvoiceLine (RefNumber nvarchar(11), InvoiceLineItemRefFullName nvarchar(159), InvoiceLineQuantity decimal(15,5), InvoiceLineAmount decimal(15,2))",
+                "INSERT INTO SalesOrder VALUES ('5', '800001-1', 'Customer 1', '2024-03-01', 100, 0, 0), ('6', '800001-1', 'Customer 1', '2024-03-02', 50, 0, 0)",
+                "INSERT INTO SalesOrderLine VALUES ('5', 'Customer 1', 'JD', 'Widget', 'Blue widget', 10, 100), ('6', 'Customer 1', 'JD', 'Bolt', 'Bolt', 5, 50)",
+                "INSERT INTO InvoiceLinkedTxn VALUES ('1001', '800001-1', '5'), ('1002', '800001-1', '6')",
+                "INSERT INTO Invoice VALUES ('1001', 60), ('1002', 50)",
+                "INSERT INTO InvoiceLine VALUES ('1001', 'Widget', 6, 60), ('1002', 'Bolt', 5, 50)" })
+                mirror.ExecuteNonQuery(sql);
+            var selvetia = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=master;" };
+            selvetia.CreateDatabase("SELVETIA");
+            selvetia.ConnectionString = "Data Source=localhost;Initial Catalog=SELVETIA;";
+            Set(Get(main, "CreateDatabase1"), "oSQLMaster", selvetia);
+            Call(Get(main, "CreateDatabase1"), "CreateBackOrdersTables");
+            Assert.Empty(mirror.Errors);
+            SelectCompany(main, cn);
+            var check = (RadCheckBox)Get(Get(main, "UcPostSync1"), "ChkGetBackOrders");
+            check.Checked = true;
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_Click");
+                string where = " WHERE ConnectionFile = '" + cn + "'";
+                DataTable orders = selvetia.GetDataTable("SELECT SaleOrderRefNumber, InvoiceRefNumber, CustomerRefFullName FROM BackOrders" + where);
+                Assert.True(orders.Rows.Count == 1, string.Join("\n", Dialogs));
+                Assert.Equal(new object[] { "5", "1001", "Customer 1" }, orders.Rows[0].ItemArray.Select(Convert.ToString));
+                DataTable items = selvetia.GetDataTable("SELECT RefNumber, RepInitials, SalesOrderLineItemRefFullName, SalesOrderLineQuantity, InvoiceLineQuantity, AmountVariation FROM BackOrderItems" + where);
+                Assert.Equal(new object[] { "5", "JD", "Widget", "10", "6", "40" }, items.Rows.Cast<DataRow>().Single().ItemArray.Select(Convert.ToString));
+                Assert.Equal("1", selvetia.DBLookup("Count(*)", "BackOrdersLastRunTime", where.Substring(7)));
+                var grid = (RadGridView)Get(Get(main, "UcSync1"), "gridData");
+                Assert.Equal("Back Orders", grid.Rows[grid.Rows.Count - 1].Cells[2].Value);
+            }
+            finally
+            {
+                check.Checked = false;
+                main.Close();
+            }
+        }
+
+        /// <summary>The columns the compiled-in Invoice class reads from QuickBooks and writes to SQL.</summary>
+        private const string InvoiceColumns = "TxnID,TimeCreated,TimeModified,EditSequence,TxnNumber,CustomerRefListID,CustomerRefFullName,ClassRefListID,ClassRefFullName,ARAccountRefListID,ARAccountRefFullName,TemplateRefListID,TemplateRefFullName,TxnDate,TxnDateMacro,RefNumber,"
+            + "BillAddressAddr1,BillAddressAddr2,BillAddressAddr3,BillAddressAddr4,BillAddressAddr5,BillAddressCity,BillAddressState,BillAddressProvince,BillAddressCounty,BillAddressPostalCode,BillAddressCountry,BillAddressNote,BillAddressBlockAddr1,BillAddressBlockAddr2,BillAddressBlockAddr3,BillAddressBlockAddr4,BillAddressBlockAddr5,"
+            + "ShipAddressAddr1,ShipAddressAddr2,ShipAddressAddr3,ShipAddressAddr4,ShipAddressAddr5,ShipAddressCity,ShipAddressState,ShipAddressProvince,ShipAddressCounty,ShipAddressPostalCode,ShipAddressCountry,ShipAddressNote,ShipAddressBlockAddr1,ShipAddressBlockAddr2,ShipAddressBlockAddr3,ShipAddressBlockAddr4,ShipAddressBlockAddr5,"
+            + "IsPending,IsFinanceCharge,PONumber,TermsRefListID,TermsRefFullName,DueDate,SalesRepRefListID,SalesRepRefFullName,FOB,ShipDate,ShipMethodRefListID,ShipMethodRefFullName,Subtotal,ItemSalesTaxRefListID,ItemSalesTaxRefFullName,SalesTaxPercentage,SalesTaxTotal,AppliedAmount,BalanceRemaining,"
+            + "CurrencyRefListID,CurrencyRefFullName,ExchangeRate,BalanceRemainingInHomeCurrency,Memo,IsPaid,CustomerMsgRefListID,CustomerMsgRefFullName,IsToBePrinted,IsToBeEmailed,IsTaxIncluded,CustomerSalesTaxCodeRefListID,CustomerSalesTaxCodeRefFullName,CustomerTaxCodeRefListID,SuggestedDiscountAmount,SuggestedDiscountDate,"
+            + "CustomFieldOther,LinkToTxnID1,Tax1Total,AmountIncludesVAT,CustomFieldCountryCode,CustomFieldCustomerException,CustomFieldCustomerNumber,CustomFieldLabelAddress,CustomFieldLoyaltyCredits,CustomFieldManager,CustomFieldMicroPharmacyID,CustomFieldSupport";
+
+        [Fact]
+        public void ExecuteCode_SyncsTheInvoicesThroughTheCompiledInInvoiceClass()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Invoice Company", 1, out string database, out string dfq);
+            string[] columns = InvoiceColumns.Split(',');
+            Func<string, string> type = c => c.StartsWith("Time") ? " TIMESTAMP" : c.EndsWith("Date") ? " DATE" : " VARCHAR(100)";
+            Sql(dfq, "CREATE TABLE Invoice (" + string.Join(", ", columns.Select(c => c + type(c))) + ");"
+                + "INSERT INTO Invoice (TxnID, TimeCreated, TimeModified, TxnDate, RefNumber, CustomerRefFullName, Subtotal) VALUES ('1-100', '2024-01-02 10:00:00', '2024-01-05 10:00:00', '2024-01-02', '1001', 'Customer 1', '12.50'),"
+                + " ('1-101', '2024-01-03 10:00:00', '2024-01-03 10:00:00', '2024-01-03', '1002', 'Customer 1', '7.25');");
+            var mirror = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";" };
+            mirror.ExecuteNonQuery("CREATE TABLE [dbo].[Invoice] ([ID] [int] IDENTITY(1,1) NOT NULL, " + string.Join(", ", columns.Select(c => "[" + c + "]" + type(c).Replace("TIMESTAMP", "[datetime]").Replace("DATE", "[datetime]").Replace("VARCHAR(100)", "[nvarchar](100)"))) + ")");
+            Assert.Empty(mirror.Errors);
+            SelectCompany(main, cn);
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "CodeGroup"), "ExecuteCode_Click");
+                DataTable rows = mirror.GetDataTable("SELECT TxnID, RefNumber, Subtotal FROM Invoice ORDER BY TxnID");
+                Assert.True(rows.Rows.Count == 2, string.Join("\n", Dialogs));
+                Assert.Equal(new[] { "1-100 1001 12.5", "1-101 1002 7.25" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToString))));
+                Assert.Equal("", ((Control)Get(Get(main, "UcSync1"), "txtErrors")).Text);
+            }
+            finally
+            {
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void SetSCW_PinsTheSourceCodeWindowSettingWhileToggledOn()
+        {
+            MainForm main = StartMainForm();
+            var toggle = (RadToggleButtonElement)Get(T("modUI"), "CheckBoxElementSetSCW");
+            try
+            {
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.On;
+                Assert.True((bool)Get(T("modUI"), "SCW"));
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
+                Assert.False((bool)Get(T("modUI"), "SCW"));
+            }
+            finally
+            {
+                toggle.ToggleState = Telerik.WinControls.Enumerations.ToggleState.Off;
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void EmailNotifications_AddARecipientOfTheOpenCompanyThroughTheRecipientsForm()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Mail Company", 1, out _, out _);
+            SelectCompany(main, cn);
+            string address = Guid.NewGuid().ToString("N") + "@example.com";
+            // The recipients form is filled in and saved as soon as it shows.
+            var fill = new Timer { Interval = 200 };
+            fill.Tick += (s, a) =>
+            {
+                var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "EmailRecipients" && f.Visible);
+                if (form == null) return;
+                fill.Stop();
+                ((Control)Get(form, "txtFirstName")).Text = "Ada";
+                ((Control)Get(form, "txtLastName")).Text = "Lovelace";
+                ((Control)Get(form, "txtEmail")).Text = address;
+                ((RadCheckBox)Get(form, "chkEmailRecipient")).Checked = true;
+                ((RadButton)Get(form, "btnSave")).PerformClick();
+            };
+            closer.Stop();
+            fill.Start();
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "ScheduleGroup"), "EmailSettings_Click");
+                Application.DoEvents();
+                ((RadButton)Get(Get(main, "UcEmail1"), "btnRecipients")).PerformClick();
+                var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+                Assert.Equal("Ada Lovelace 1 " + cn, oVDB.DBLookup("FirstName || ' ' || LastName || ' ' || EmailReports || ' ' || ConnectionFileName", "EmailAddresses", "EmailAddress = '" + address + "'", ""));
+                var grid = (RadGridView)Get(Get(main, "UcEmail1"), "gridEmail");
+                Assert.Contains(address, grid.Rows.Select(r => Convert.ToString(r.Cells["EmailAddress"].Value)));
+            }
+            finally
+            {
+                fill.Dispose();
+                closer.Start();
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void CircularSync_SyncsTheCompanyOfTodaysWindowThenCountsDownItsPause()
         {
             MainForm main = StartMainForm();
@@ -200,8 +343,7 @@ namespace SELVETIA.Tests
             var ucSync = Get(main, "UcSync1");
             try
             {
-                ((RadPageView)Get(main, "pageViewGlobal")).SelectedPage = (RadPageViewPage)Get(main, "pageCompanySync");
-                Application.DoEvents();
+                SelectCompany(main, cnA);
                 Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
                 Assert.True(Mirror(dbA).Rows.Count == 2, string.Join("\n", Dialogs));
                 Assert.Equal(0, Mirror(dbB).Rows.Count);
@@ -227,6 +369,38 @@ namespace SELVETIA.Tests
                 ((NumericUpDown)Get(editor, "txtPauseTime")).Value = 7;
                 ((RadButton)Get(editor, "btnSavePauseTime")).PerformClick();
                 Assert.Equal("7", oVDB.DBLookup("PauseTime", "CircularSyncPauseTime", "ConnectionFileName = '" + cnA + "'", ""));
+            }
+            finally
+            {
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
+                ((Timer)Get(ucSync, "tmrCountdown")).Stop();
+                oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void CircularSync_MovesOnToTheNextCompanyInTheSequence()
+        {
+            MainForm main = StartMainForm();
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("UPDATE CircularSyncScheduledTimes SET Enabled = 0");
+            string cnA = MakeCompany("Round A", 2, out string dbA, out _);
+            string cnB = MakeCompany("Round B", 3, out string dbB, out _);
+            // A is open and pauses 0 minutes after its sync, so the round goes straight on to B.
+            foreach (var entry in new[] { Tuple.Create(cnA, 1, 0), Tuple.Create(cnB, 2, 5) })
+            {
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, @p1)", entry.Item1, entry.Item3);
+                oVDB.ExecuteNonQuery("INSERT INTO CircularSyncScheduledTimes (CompanyID, CompanyDisplayName, ConnectionFileName, DayValue, Weekday, StartTime, EndTime, StartTimeAsInteger, EndTimeAsInteger, CompanyName, Sequence, Enabled) "
+                    + "SELECT id, CompanyName, ConnectionFileName, @p0, @p1, '00:00', '23:59', 0, 2359, CompanyName, @p2, 1 FROM LastUsedConnection WHERE ConnectionFileName = @p3", (int)DateTime.Today.DayOfWeek, DateTime.Today.DayOfWeek.ToString(), entry.Item2, entry.Item1);
+            }
+            var ucSync = Get(main, "UcSync1");
+            try
+            {
+                SelectCompany(main, cnA);
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_CircularClick");
+                Assert.True(Mirror(dbA).Rows.Count == 2, string.Join("\n", Dialogs));
+                Assert.Equal(3, Mirror(dbB).Rows.Count);
             }
             finally
             {
