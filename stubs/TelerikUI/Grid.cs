@@ -77,8 +77,8 @@ namespace Telerik.WinControls.UI
         public GridViewRowInfo Add(params object[] values)
         {
             var table = Table;
-            if (table != null) { table.Rows.Add(values); return this[Count - 1]; }
-            return this[grid.BaseRows.Add(values)];
+            if (table != null) { table.Rows.Add(values.Take(table.Columns.Count).ToArray()); return this[Count - 1]; }
+            return this[grid.BaseRows.Add(values.Take(grid.ColumnCount).ToArray())];
         }
         public void Clear() { var table = Table; if (table != null) table.Rows.Clear(); else grid.BaseRows.Clear(); }
         public void Remove(GridViewRowInfo row) { grid.BaseRows.Remove(row.Row); }

@@ -101,7 +101,7 @@ namespace SELVETIA
             My.MyProject.Forms.MainForm.UcSync1.LoadGrid();
             // The placeholder row must exist before Update runs, because Update is handed gridData
             // and updates the grid as it works.
-            My.MyProject.Forms.MainForm.UcSync1.gridData.Rows.Add("?", My.Resources.Resources.DeepScan16, TableName, "", "Working...", "?", 0, 0, 0, 0);
+            My.MyProject.Forms.MainForm.UcSync1.gridData.Rows.Add("?", My.Resources.Resources.DeepScan16, TableName, "", "Working...", "?", 0, 0, 0, 0, "0");
             // DoEvents repaints the new row before the long synchronous Update blocks the message
             // loop.
             Application.DoEvents();
