@@ -3,7 +3,9 @@
 // titled "<company name> - Intuit QuickBooks", and while it runs holds the file's transaction log "<file>.TLG" so
 // that the log cannot be opened, which is what SELVETIA polls for. Mono does not refuse a file to another process,
 // so the log is held as a link to a socket of this process (not openable as a file); a shell watcher removes the
-// link when this process ends, however it ends.
+// link when this process ends, however it ends. Mono names another process after the file it runs from
+// (/proc/<id>/exe), for a managed program the mono runtime, so the stand-in runs itself once more under a copy of
+// the runtime named QBW32 beside it and waits for it: so Process.GetProcessesByName("QBW32") finds it, as it finds QuickBooks.
 using System;
 using System.Diagnostics;
 using System.Drawing;
@@ -24,6 +26,18 @@ namespace QuickBooksDesktop
 		[STAThread]
 		private static void Main(string[] args)
 		{
+			string runtime = Process.GetCurrentProcess().MainModule.FileName;
+			if (Path.GetFileName(runtime) != "QBW32")
+			{
+				string self = typeof(QBW32).Assembly.Location;
+				string named = Path.Combine(Path.GetDirectoryName(self), "QBW32");
+				if (!File.Exists(named))
+				{
+					File.Copy(runtime, named);
+				}
+				Process.Start(new ProcessStartInfo(named, "\"" + self + "\" \"" + args[0] + "\"") { UseShellExecute = false }).WaitForExit();
+				return;
+			}
 			string dfq = Path.GetFullPath(args[0].Replace('\\', '/'));
 			string companyName;
 			using (var cn = new SqliteConnection("Data Source=" + dfq + ";Version=3;FailIfMissing=True;"))

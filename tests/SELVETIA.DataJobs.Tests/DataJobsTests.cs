@@ -58,20 +58,23 @@ namespace SELVETIA.Tests
             timer.Tick += (s, a) =>
             {
                 foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                {
-                    Seen.Add(f.GetType().FullName + ": " + f.Text);
-                    var open = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
-                    if (f.Controls["radButton1"] is Button ok) ok.PerformClick();
-                    else if (open != null && CompanyFile != null)
-                    {
-                        All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = CompanyFile;
-                        open.PerformClick();
-                    }
-                    else f.Close();
-                }
+                    AnswerForm(f);
             };
             timer.Start();
             return timer;
+        }
+
+        private static void AnswerForm(Form f)
+        {
+            Seen.Add(f.GetType().FullName + ": " + f.Text);
+            var open = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
+            if (f.Controls["radButton1"] is Button ok) ok.PerformClick();
+            else if (open != null && CompanyFile != null)
+            {
+                All(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = CompanyFile;
+                open.PerformClick();
+            }
+            else f.Close();
         }
 
         private static readonly Assembly App = typeof(MainForm).Assembly;
@@ -303,13 +306,66 @@ namespace SELVETIA.Tests
             Assert.False((bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq));
             Call(helper, "StartQuickBooks", false);
             Assert.True((bool)Call(Get(main, "CreateDatabase1"), "WaitForQBToOpen", 20), "waited");
-            // The stand-in holds the log as a link to its own socket: /proc/<its id>/fd/<n>.
-            System.Diagnostics.Process.GetProcessById(int.Parse(new Mono.Unix.UnixSymbolicLinkInfo(dfq + ".TLG").ContentsPath.Split('/')[2])).Kill();
-            for (int i = 0; i < 40 && (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
-            Assert.False((bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq));
+            Assert.True((bool)Call(helper, "isQBRunning"));
+            Call(helper, "CloseQuickbooks");
+            Assert.True(QuickBooksClosed(dfq));
 
             main.Close();
             answer.Dispose();
+        }
+
+        private static bool QuickBooksClosed(string dfq)
+        {
+            for (int i = 0; i < 50 && (System.Diagnostics.Process.GetProcessesByName("QBW32").Length > 0 || (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq)); i++) System.Threading.Thread.Sleep(100);
+            return System.Diagnostics.Process.GetProcessesByName("QBW32").Length == 0 && !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
+        }
+
+        [Fact]
+        public void AuthorizeForm_ClosesRunningQuickBooksReadsTheCompanyAndSavesItsFile()
+        {
+            string name = "Authorized " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string dfq = SampleCompany(name);
+            Call("SELVETIA.QBBOdbc", "OpenCompanyFile", new System.Diagnostics.ProcessStartInfo(dfq));
+            for (int i = 0; i < 100 && !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
+            string running = null;
+            Assert.True((bool)App.GetType("SELVETIA.Authorizer", true).GetMethod("isQBRunning").Invoke(null, new object[] { running }));
+
+            // The user clicks Authorize, answers the driver warning, picks the company file, then clicks Close (a timer
+            // that is handling a tick gets no other, so the dialogs met on the way are answered by a second one).
+            bool clicked = false;
+            CompanyFile = dfq;
+            var dialogs = new Timer { Interval = 300 };
+            dialogs.Tick += (s, a) =>
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Name != "Authorizer").ToList())
+                    AnswerForm(f);
+            };
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, a) =>
+            {
+                var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "Authorizer");
+                if (f == null || clicked) return;
+                clicked = true;
+                Get(f, "btnAuthorize").PerformClick();
+                Get(f, "btnClose").PerformClick();
+            };
+            dialogs.Start();
+            timer.Start();
+            try
+            {
+                Call("SELVETIA.modAuthorize", "ShowAuthorizeForm");
+            }
+            finally
+            {
+                timer.Dispose();
+                dialogs.Dispose();
+                CompanyFile = null;
+            }
+
+            Assert.True(clicked);
+            Assert.Null(Get("SELVETIA.modAuthorize", "oAuthorize"));
+            Assert.True(QuickBooksClosed(dfq));
+            Assert.Equal(dfq, Settings("SELECT CompanyFileName FROM LastUsedConnection WHERE CompanyName = '" + name + "'"));
         }
     }
 }

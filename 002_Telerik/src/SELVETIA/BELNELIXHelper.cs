@@ -1640,7 +1640,7 @@ namespace SELVETIA
 					str = process.MainWindowTitle;
 					if (str.IndexOf(" - ") > 0 && str.IndexOf("Intuit") > 0)
 					{
-						this._ActiveCompanyName = str.Substring(0, checked(str.IndexOf(" - ") - 1)).Trim();
+						this._ActiveCompanyName = str.Substring(0, str.IndexOf(" - ")).Trim();
 					}
 					else
 					{
