@@ -314,10 +314,11 @@ namespace SELVETIA.Tests
             answer.Dispose();
         }
 
+        /// <summary>The stand-in holds the company file's lock until it ends.</summary>
         private static bool QuickBooksClosed(string dfq)
         {
-            for (int i = 0; i < 50 && (System.Diagnostics.Process.GetProcessesByName("QBW32").Length > 0 || (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq)); i++) System.Threading.Thread.Sleep(100);
-            return System.Diagnostics.Process.GetProcessesByName("QBW32").Length == 0 && !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
+            for (int i = 0; i < 50 && (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
+            return !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
         }
 
         [Fact]
@@ -346,8 +347,8 @@ namespace SELVETIA.Tests
                 var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x.GetType().Name == "Authorizer");
                 if (f == null || clicked) return;
                 clicked = true;
-                Get(f, "btnAuthorize").PerformClick();
-                Get(f, "btnClose").PerformClick();
+                try { Get(f, "btnAuthorize").PerformClick(); }
+                finally { Get(f, "btnClose").PerformClick(); }
             };
             dialogs.Start();
             timer.Start();
