@@ -1,5 +1,6 @@
-// Stands in for the simple controls of Telerik UI for WinForms: each Rad control is the nearest Windows Forms
-// control, with the few Telerik-named members mapped onto it.
+// Stands in for the simple controls of Telerik UI for WinForms: most Rad controls are the nearest Windows Forms
+// control, with the few Telerik-named members mapped onto it; the label, button, check box and radio button are
+// RadControls hosting their element.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -42,32 +43,58 @@ namespace Telerik.WinControls.UI
         private void ApplyShape() { if (shape != null && Width > 0 && Height > 0) Region = new Region(shape.CreatePath(new Rectangle(Point.Empty, Size))); }
     }
 
-    public partial class RadLabel : Label, ISupportInitialize
+    /// <summary>A label element: text and image laid out in its bounds, the text wrapped.</summary>
+    public partial class RadLabelElement : LightVisualElement
     {
-        private RootRadElement root;
-        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement { Owner = this }); } }
-        public string ThemeName { get; set; }
-        public bool EnableAnalytics { get; set; }
-        public override string Text { get { return base.Text; } set { base.Text = Markup.Strip(value); } }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
-        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
-        public TextImageRelation TextImageRelation { get; set; }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        public RadLabelElement() { TextWrap = true; TextAlignment = ContentAlignment.TopLeft; }
     }
 
-    public partial class RadButton : Button, ISupportInitialize
+    /// <summary>A RadControl hosting its label element, which paints the text; the control's colours and font are the element's.</summary>
+    public partial class RadLabel : RadControl
     {
-        private RootRadElement root;
-        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement { Owner = this }); } }
-        public string ThemeName { get; set; }
+        private RadLabelElement labelElement;
+        public RadLabel() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); labelElement.Font = Font; labelElement.ForeColor = ForeColor; }
+        protected override void CreateChildItems(RadElement parent) { base.CreateChildItems(parent); labelElement = new RadLabelElement(); parent.Children.Add(labelElement); }
+        public RadLabelElement LabelElement { get { return labelElement; } }
         public bool EnableAnalytics { get; set; }
+        public bool UseMnemonic { get { return labelElement.UseMnemonic; } set { labelElement.UseMnemonic = value; } }
         public override string Text { get { return base.Text; } set { base.Text = Markup.Strip(value); } }
-        public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
-        public ContentAlignment ImageAlignment { get { return ImageAlign; } set { ImageAlign = value; } }
+        public ContentAlignment TextAlignment { get { return labelElement.TextAlignment; } set { labelElement.TextAlignment = value; } }
+        public ContentAlignment ImageAlignment { get { return labelElement.ImageAlignment; } set { labelElement.ImageAlignment = value; } }
+        public TextImageRelation TextImageRelation { get { return labelElement.TextImageRelation; } set { labelElement.TextImageRelation = value; Invalidate(); } }
+        public Image Image { get { return labelElement.Image; } set { labelElement.Image = value; } }
+        protected override void OnTextChanged(EventArgs e) { labelElement.Text = Text; base.OnTextChanged(e); }
+        protected override void OnFontChanged(EventArgs e) { labelElement.Font = Font; base.OnFontChanged(e); }
+        protected override void OnForeColorChanged(EventArgs e) { labelElement.ForeColor = ForeColor; base.OnForeColorChanged(e); }
+    }
+
+    /// <summary>A RadControl hosting its button element, which paints the fill, border, image and text; a click (or Space/Enter) raises Click.</summary>
+    public partial class RadButton : RadControl
+    {
+        private RadButtonElement buttonElement;
+        public RadButton()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+            buttonElement.DrawFill = true; buttonElement.DrawBorder = true;
+            buttonElement.TextAlignment = ContentAlignment.MiddleCenter; buttonElement.ImageAlignment = ContentAlignment.MiddleCenter;
+            buttonElement.Font = Font; buttonElement.ForeColor = ForeColor; buttonElement.BackColor = BackColor;
+        }
+        protected override void CreateChildItems(RadElement parent) { base.CreateChildItems(parent); buttonElement = new RadButtonElement(); parent.Children.Add(buttonElement); }
+        public RadButtonElement ButtonElement { get { return buttonElement; } }
+        public bool EnableAnalytics { get; set; }
+        public bool UseMnemonic { get { return buttonElement.UseMnemonic; } set { buttonElement.UseMnemonic = value; } }
+        public override string Text { get { return base.Text; } set { base.Text = Markup.Strip(value); } }
+        public ContentAlignment TextAlignment { get { return buttonElement.TextAlignment; } set { buttonElement.TextAlignment = value; } }
+        public ContentAlignment ImageAlignment { get { return buttonElement.ImageAlignment; } set { buttonElement.ImageAlignment = value; } }
+        public TextImageRelation TextImageRelation { get { return buttonElement.TextImageRelation; } set { buttonElement.TextImageRelation = value; Invalidate(); } }
+        public Image Image { get { return buttonElement.Image; } set { buttonElement.Image = value; } }
         public event ScreenTipNeededEventHandler ScreenTipNeeded;
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        public void PerformClick() { if (CanSelect) OnClick(EventArgs.Empty); }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space || e.KeyCode == Keys.Enter) PerformClick(); }
+        protected override void OnTextChanged(EventArgs e) { buttonElement.Text = Text; base.OnTextChanged(e); }
+        protected override void OnFontChanged(EventArgs e) { buttonElement.Font = Font; base.OnFontChanged(e); }
+        protected override void OnForeColorChanged(EventArgs e) { buttonElement.ForeColor = ForeColor; base.OnForeColorChanged(e); }
+        protected override void OnBackColorChanged(EventArgs e) { buttonElement.BackColor = BackColor; base.OnBackColorChanged(e); }
     }
 
     /// <summary>Button that drops its menu items down under itself after raising Click.</summary>
@@ -94,39 +121,95 @@ namespace Telerik.WinControls.UI
         void ISupportInitialize.EndInit() { }
     }
 
-    public partial class RadCheckBox : CheckBox, ISupportInitialize
+    /// <summary>Paints a check box or radio glyph at the left of a toggle element and its text beside it.</summary>
+    internal static class ToggleGlyph
     {
-        private RootRadElement root;
-        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement { Owner = this }); } }
-        public string ThemeName { get; set; }
-        public bool EnableAnalytics { get; set; }
-        public bool IsChecked { get { return Checked; } }
-        public ToggleState ToggleState { get { return (ToggleState)(int)CheckState; } set { CheckState = (CheckState)(int)value; } }
-        public event StateChangedEventHandler ToggleStateChanged;
-        protected override void OnCheckStateChanged(EventArgs e) { base.OnCheckStateChanged(e); ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState)); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        internal static void Paint(LightVisualElement element, Telerik.WinControls.Paint.IGraphics graphics, bool radio, ToggleState state)
+        {
+            Graphics g = graphics.UnderlayGraphics;
+            Rectangle client = element.GetClientRectangle(element.Size);
+            Rectangle glyph = new Rectangle(client.X, client.Y + (client.Height - 13) / 2, 13, 13);
+            ButtonState look = (state == ToggleState.On ? ButtonState.Checked : ButtonState.Normal) | (element.Enabled ? 0 : ButtonState.Inactive);
+            if (radio) ControlPaint.DrawRadioButton(g, glyph, look);
+            else if (state == ToggleState.Indeterminate) ControlPaint.DrawMixedCheckBox(g, glyph, ButtonState.Checked);
+            else ControlPaint.DrawCheckBox(g, glyph, look);
+            Rectangle text = new Rectangle(glyph.Right + 4, client.Y, Math.Max(0, client.Right - glyph.Right - 4), client.Height);
+            TextRenderer.DrawText(g, element.Text, element.Font, text, element.Enabled ? element.ForeColor : SystemColors.GrayText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.SingleLine);
+        }
     }
 
-    public partial class RadRadioButton : RadioButton, ISupportInitialize
+    public partial class RadCheckBoxElement
     {
-        private RootRadElement root;
-        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement { Owner = this }); } }
-        public string ThemeName { get; set; }
+        protected override void PaintContent(Telerik.WinControls.Paint.IGraphics graphics) { ToggleGlyph.Paint(this, graphics, false, ToggleState); }
+    }
+
+    public partial class RadRadioButtonElement
+    {
+        protected override void PaintContent(Telerik.WinControls.Paint.IGraphics graphics) { ToggleGlyph.Paint(this, graphics, true, ToggleState); }
+    }
+
+    /// <summary>A RadControl hosting its check box element: a click or Space toggles it, and the element's changes are raised by the control.</summary>
+    public partial class RadCheckBox : RadControl
+    {
+        private RadCheckBoxElement checkBoxElement;
+        public RadCheckBox() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); checkBoxElement.Font = Font; checkBoxElement.ForeColor = ForeColor; }
+        protected override void CreateChildItems(RadElement parent)
+        {
+            base.CreateChildItems(parent);
+            checkBoxElement = new RadCheckBoxElement();
+            checkBoxElement.ToggleStateChanged += (s, e) => ToggleStateChanged?.Invoke(this, e);
+            checkBoxElement.CheckStateChanged += (s, e) => { CheckStateChanged?.Invoke(this, e); Invalidate(); };
+            parent.Children.Add(checkBoxElement);
+        }
+        public RadCheckBoxElement ButtonElement { get { return checkBoxElement; } }
         public bool EnableAnalytics { get; set; }
-        public bool IsChecked { get { return Checked; } set { Checked = value; } }
-        public CheckState CheckState { get { return Checked ? CheckState.Checked : CheckState.Unchecked; } set { Checked = value == CheckState.Checked; } }
-        public ToggleState ToggleState { get { return Checked ? ToggleState.On : ToggleState.Off; } set { Checked = value == ToggleState.On; } }
+        public bool IsChecked { get { return checkBoxElement.IsChecked; } set { checkBoxElement.IsChecked = value; } }
+        public bool Checked { get { return checkBoxElement.IsChecked; } set { checkBoxElement.IsChecked = value; } }
+        public CheckState CheckState { get { return checkBoxElement.CheckState; } set { checkBoxElement.CheckState = value; } }
+        public ToggleState ToggleState { get { return checkBoxElement.ToggleState; } set { checkBoxElement.ToggleState = value; } }
+        public event StateChangedEventHandler ToggleStateChanged;
+        public event EventHandler CheckStateChanged;
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space) checkBoxElement.CallDoClick(e); }
+        protected override void OnTextChanged(EventArgs e) { checkBoxElement.Text = Text; base.OnTextChanged(e); }
+        protected override void OnFontChanged(EventArgs e) { checkBoxElement.Font = Font; base.OnFontChanged(e); }
+        protected override void OnForeColorChanged(EventArgs e) { checkBoxElement.ForeColor = ForeColor; base.OnForeColorChanged(e); }
+    }
+
+    /// <summary>
+    /// A RadControl hosting its radio button element: a click or Space checks it; when AutoCheck, checking it clears the
+    /// other radio buttons of its parent control.
+    /// </summary>
+    public partial class RadRadioButton : RadControl
+    {
+        private RadRadioButtonElement radioElement;
+        public RadRadioButton() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); radioElement.Font = Font; radioElement.ForeColor = ForeColor; }
+        protected override void CreateChildItems(RadElement parent)
+        {
+            base.CreateChildItems(parent);
+            radioElement = new RadRadioButtonElement();
+            radioElement.ToggleStateChanged += (s, e) =>
+            {
+                if (e.ToggleState == ToggleState.On && AutoCheck && Parent != null)
+                    foreach (Control sibling in Parent.Controls) { RadRadioButton radio = sibling as RadRadioButton; if (radio != null && radio != this && radio.AutoCheck) radio.IsChecked = false; }
+                ToggleStateChanged?.Invoke(this, e);
+            };
+            radioElement.CheckStateChanged += (s, e) => { CheckStateChanged?.Invoke(this, e); Invalidate(); };
+            parent.Children.Add(radioElement);
+        }
+        public RadRadioButtonElement ButtonElement { get { return radioElement; } }
+        public bool EnableAnalytics { get; set; }
+        public bool AutoCheck { get; set; } = true;
+        public bool UseMnemonic { get { return radioElement.UseMnemonic; } set { radioElement.UseMnemonic = value; } }
+        public bool IsChecked { get { return radioElement.IsChecked; } set { radioElement.IsChecked = value; } }
+        public bool Checked { get { return radioElement.IsChecked; } set { radioElement.IsChecked = value; } }
+        public CheckState CheckState { get { return radioElement.CheckState; } set { radioElement.CheckState = value; } }
+        public ToggleState ToggleState { get { return radioElement.ToggleState; } set { radioElement.ToggleState = value; } }
         public event EventHandler CheckStateChanged;
         public event StateChangedEventHandler ToggleStateChanged;
-        protected override void OnCheckedChanged(EventArgs e)
-        {
-            base.OnCheckedChanged(e);
-            CheckStateChanged?.Invoke(this, e);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
-        }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        protected override void OnKeyUp(KeyEventArgs e) { base.OnKeyUp(e); if (e.KeyCode == Keys.Space) radioElement.CallDoClick(e); }
+        protected override void OnTextChanged(EventArgs e) { radioElement.Text = Text; base.OnTextChanged(e); }
+        protected override void OnFontChanged(EventArgs e) { radioElement.Font = Font; base.OnFontChanged(e); }
+        protected override void OnForeColorChanged(EventArgs e) { radioElement.ForeColor = ForeColor; base.OnForeColorChanged(e); }
     }
 
     public partial class RadPanel : Panel, ISupportInitialize

@@ -175,7 +175,7 @@ namespace SELVETIA.Tests
             days.Items.First(x => x.Text == at.DayOfWeek.ToString()).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
             Get(opt, "cboHour").Text = (at.Hour % 12 == 0 ? 12 : at.Hour % 12).ToString();
             Get(opt, "cboMinutes").Text = at.ToString("mm");
-            ((RadioButton)Get(opt, at.Hour < 12 ? "rbAM" : "rbPM")).Checked = true;
+            ((Telerik.WinControls.UI.RadRadioButton)Get(opt, at.Hour < 12 ? "rbAM" : "rbPM")).IsChecked = true;
             Click(opt, "btnSaveScheduledTime_Click");
         }
 

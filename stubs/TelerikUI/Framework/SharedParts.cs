@@ -24,11 +24,7 @@ namespace Telerik.WinControls.UI
     {
         public void LoadElementTree() { this.PerformLayout(); }
     }
-    public partial class RadButton : System.Windows.Forms.Button { }
-    public partial class RadLabel : System.Windows.Forms.Label { }
     public partial class RadTextBox : System.Windows.Forms.TextBox { }
-    public partial class RadRadioButton : System.Windows.Forms.RadioButton { }
-    public partial class RadCheckBox : System.Windows.Forms.CheckBox { }
     public partial class RadButtonElement : LightVisualElement { }
 
     public partial class RadContextMenu : System.ComponentModel.Component
