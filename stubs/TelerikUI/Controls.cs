@@ -1,6 +1,6 @@
 // Stands in for the simple controls of Telerik UI for WinForms: most Rad controls are the nearest Windows Forms
-// control, with the few Telerik-named members mapped onto it; the label, button, check box and radio button are
-// RadControls hosting their element.
+// control, with the few Telerik-named members mapped onto it; the label, button, text box, check box and radio
+// button are RadControls hosting their element.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -110,15 +110,33 @@ namespace Telerik.WinControls.UI
         }
     }
 
-    public partial class RadTextBox : TextBox, ISupportInitialize
+    /// <summary>
+    /// A RadControl hosting its text box element; the element's text box item hosts a Windows Forms TextBox, which
+    /// fills the control as its child and does the editing: its text, text changes and keys are the control's.
+    /// </summary>
+    public partial class RadTextBox : RadControl
     {
-        private RootRadElement root;
-        public RootRadElement RootElement { get { return root ?? (root = new RootRadElement { Owner = this }); } }
-        public string ThemeName { get; set; }
+        private RadTextBoxElement textBoxElement;
+        public RadTextBox()
+        {
+            TextBox box = textBoxElement.TextBoxItem.HostedControl;
+            box.Dock = DockStyle.Fill;
+            box.TextChanged += (s, e) => OnTextChanged(e);
+            box.KeyDown += (s, e) => OnKeyDown(e);
+            box.KeyPress += (s, e) => OnKeyPress(e);
+            box.KeyUp += (s, e) => OnKeyUp(e);
+            Controls.Add(box);
+        }
+        protected override void CreateChildItems(RadElement parent) { base.CreateChildItems(parent); textBoxElement = new RadTextBoxElement(); parent.Children.Add(textBoxElement); }
+        public RadTextBoxElement TextBoxElement { get { return textBoxElement; } }
         public bool EnableAnalytics { get; set; }
-        public string NullText { get; set; }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        public string NullText { get { return textBoxElement.TextBoxItem.NullText; } set { textBoxElement.TextBoxItem.NullText = value; } }
+        public override string Text { get { return textBoxElement.TextBoxItem.Text; } set { textBoxElement.TextBoxItem.Text = value; } }
+        public bool ReadOnly { get { return textBoxElement.TextBoxItem.ReadOnly; } set { textBoxElement.TextBoxItem.ReadOnly = value; } }
+        public bool Multiline { get { return textBoxElement.TextBoxItem.Multiline; } set { textBoxElement.TextBoxItem.Multiline = value; } }
+        public char PasswordChar { get { return textBoxElement.TextBoxItem.PasswordChar; } set { textBoxElement.TextBoxItem.PasswordChar = value; } }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); textBoxElement.TextBoxItem.HostedControl.Focus(); }
+        protected override void OnBackColorChanged(EventArgs e) { textBoxElement.TextBoxItem.HostedControl.BackColor = BackColor; base.OnBackColorChanged(e); }
     }
 
     /// <summary>Paints a check box or radio glyph at the left of a toggle element and its text beside it.</summary>

@@ -24,7 +24,6 @@ namespace Telerik.WinControls.UI
     {
         public void LoadElementTree() { this.PerformLayout(); }
     }
-    public partial class RadTextBox : System.Windows.Forms.TextBox { }
     public partial class RadButtonElement : LightVisualElement { }
 
     public partial class RadContextMenu : System.ComponentModel.Component
