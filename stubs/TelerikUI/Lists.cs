@@ -1,5 +1,5 @@
-// Stands in for RadListView / RadCheckedListBox (on a ListView, one full-width column) and RadDropDownList
-// (on a ComboBox) of Telerik UI for WinForms: items, checked items, visual-item creating/formatting events.
+// Stands in for RadListView / RadCheckedListBox (on a ListView, one full-width column) and RadDropDownList's
+// items (kept in its hosted ComboBox) of Telerik UI for WinForms: items, checked items, visual-item creating/formatting events.
 using System;
 using System.Collections;
 using System.Collections.Generic;

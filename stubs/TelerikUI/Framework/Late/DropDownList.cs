@@ -1,4 +1,4 @@
-// Stands in for RadDropDownList of Telerik UI for WinForms (on a ComboBox, its items RadListDataItems), its element
+// Stands in for RadDropDownList of Telerik UI for WinForms (a RadControl hosting a ComboBox, its items RadListDataItems), its element
 // and the popup control base (a RadControl shown in a drop-down host; for the list it maps onto the combo box's own
 // drop-down).
 using System;
@@ -129,45 +129,70 @@ namespace Telerik.WinControls.UI
         public RadPopupControlBase Popup { get; internal set; }
         public RadTextBoxElement TextBox { get; internal set; }
         public AutoCompleteSuggestHelper AutoCompleteSuggest { get; internal set; }
+        public RadArrowButtonElement ArrowButton { get; internal set; }
+        public RadDropDownListEditableAreaElement EditableElement { get; internal set; }
         public Size DropDownMinSize { get; set; }
         public new Font Font { get { return owner?.Font; } set { if (owner != null) owner.Font = value; } }
+        public bool IsPopupVisible { get { return owner != null && owner.DroppedDown; } }
     }
 
-    public partial class RadDropDownList : ComboBox, ISupportInitialize
+    /// <summary>
+    /// A RadControl hosting its drop-down list element (editable area, text box and arrow button parts); the element's
+    /// combo box, a child filling the control as a host item would, does the editing and the dropping down: its items,
+    /// selection, text, clicks and drop-down are the control's.
+    /// </summary>
+    public partial class RadDropDownList : RadControl
     {
+        private readonly ComboBox comboBox = new ComboBox { Dock = DockStyle.Fill };
         public RadDropDownList()
         {
-            Items = new RadListDataItemCollection(this);
-            DropDownListElement = new RadDropDownListElement { owner = this, Popup = new RadPopupControlBase { owner = this }, TextBox = new RadTextBoxElement { owner = this },
-                AutoCompleteSuggest = new AutoCompleteSuggestHelper { DropDownList = new RadDropDownListElement() } };
+            Items = new RadListDataItemCollection(comboBox);
+            DropDownListElement = new RadDropDownListElement { owner = comboBox, Popup = new RadPopupControlBase { owner = comboBox }, TextBox = new RadTextBoxElement { owner = comboBox },
+                AutoCompleteSuggest = new AutoCompleteSuggestHelper { DropDownList = new RadDropDownListElement() }, ArrowButton = new RadArrowButtonElement(), EditableElement = new RadDropDownListEditableAreaElement() };
+            DropDownListElement.Children.AddRange(DropDownListElement.EditableElement, DropDownListElement.TextBox, DropDownListElement.ArrowButton);
+            RootElement.Children.Add(DropDownListElement);
             ListElement = new RadListElement { Items = Items };
+            comboBox.SelectedIndexChanged += (s, e) => SelectedIndexChanged?.Invoke(this, new Data.PositionChangedEventArgs(comboBox.SelectedIndex));
+            comboBox.TextChanged += (s, e) => OnTextChanged(e);
+            comboBox.Click += (s, e) => OnClick(e);
+            comboBox.DropDown += (s, e) => { PopupOpening?.Invoke(this, new CancelEventArgs()); PopupOpened?.Invoke(this, e); };
+            comboBox.DropDownClosed += (s, e) => PopupClosed?.Invoke(this, new RadPopupClosedEventArgs());
+            Controls.Add(comboBox);
         }
-        public new RadListDataItemCollection Items { get; }
+        public RadListDataItemCollection Items { get; }
         public RadDropDownListElement DropDownListElement { get; }
         public RadListElement ListElement { get; }
-        public RootRadElement RootElement { get; } = new RootRadElement();
-        public string ThemeName { get; set; }
+        public RadPopupControlBase Popup { get { return DropDownListElement.Popup; } }
         public bool EnableAnalytics { get; set; }
         public bool DropDownAnimationEnabled { get; set; }
         public bool EnableAlternatingItemColor { get; set; }
         public bool AutoSizeItems { get; set; }
         public SizingMode DropDownSizingMode { get; set; }
-        public int DefaultItemsCountInDropDown { get { return MaxDropDownItems; } set { MaxDropDownItems = Math.Max(1, value); } }
-        public new RadDropDownStyle DropDownStyle
+        public int MaxDropDownItems { get { return comboBox.MaxDropDownItems; } set { comboBox.MaxDropDownItems = value; } }
+        public int DefaultItemsCountInDropDown { get { return comboBox.MaxDropDownItems; } set { comboBox.MaxDropDownItems = Math.Max(1, value); } }
+        public AutoCompleteMode AutoCompleteMode { get { return comboBox.AutoCompleteMode; } set { comboBox.AutoCompleteMode = value; } }
+        public RadDropDownStyle DropDownStyle
         {
-            get { return base.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
-            set { base.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
+            get { return comboBox.DropDownStyle == ComboBoxStyle.DropDownList ? RadDropDownStyle.DropDownList : RadDropDownStyle.DropDown; }
+            set { comboBox.DropDownStyle = value == RadDropDownStyle.DropDownList ? ComboBoxStyle.DropDownList : ComboBoxStyle.DropDown; }
         }
-        public new RadListDataItem SelectedItem { get { return base.SelectedItem as RadListDataItem; } set { base.SelectedItem = value; } }
-        public bool IsPopupVisible { get { return DroppedDown; } }
-        public void ShowDropDown() { DroppedDown = true; }
-        public void CloseDropDown() { DroppedDown = false; }
-        public new event Data.PositionChangedEventHandler SelectedIndexChanged;
+        public override string Text { get { return comboBox.Text; } set { comboBox.Text = value; } }
+        public string SelectedText { get { return comboBox.SelectedText; } set { comboBox.SelectedText = value; } }
+        public object DataSource { get { return comboBox.DataSource; } set { comboBox.DataSource = value; } }
+        public string DisplayMember { get { return comboBox.DisplayMember; } set { comboBox.DisplayMember = value; } }
+        public string ValueMember { get { return comboBox.ValueMember; } set { comboBox.ValueMember = value; } }
+        public object SelectedValue { get { return comboBox.SelectedValue; } set { comboBox.SelectedValue = value; } }
+        public int SelectedIndex { get { return comboBox.SelectedIndex; } set { comboBox.SelectedIndex = value; } }
+        public RadListDataItem SelectedItem { get { return comboBox.SelectedItem as RadListDataItem; } set { comboBox.SelectedItem = value; } }
+        public bool IsPopupVisible { get { return comboBox.DroppedDown; } }
+        public void ShowDropDown() { comboBox.DroppedDown = true; }
+        public void CloseDropDown() { comboBox.DroppedDown = false; }
+        public event Data.PositionChangedEventHandler SelectedIndexChanged;
         public event CancelEventHandler PopupOpening;
+        public event EventHandler PopupOpened;
+        public event EventHandler<RadPopupClosedEventArgs> PopupClosed;
         public event VisualListItemFormattingEventHandler VisualListItemFormatting;
-        protected override void OnSelectedIndexChanged(EventArgs e) { base.OnSelectedIndexChanged(e); SelectedIndexChanged?.Invoke(this, new Data.PositionChangedEventArgs(SelectedIndex)); }
-        protected override void OnDropDown(EventArgs e) { base.OnDropDown(e); PopupOpening?.Invoke(this, new CancelEventArgs()); }
-        void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); comboBox.Focus(); }
+        protected override void OnBackColorChanged(EventArgs e) { comboBox.BackColor = BackColor; base.OnBackColorChanged(e); }
     }
 }

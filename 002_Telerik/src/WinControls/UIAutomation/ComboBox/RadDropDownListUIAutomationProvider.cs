@@ -266,15 +266,15 @@ namespace Telerik.WinControls.UIAutomation.ComboBox
         /// This factory builds a provider for the part it is given, and returns null for anything
         /// else.
         /// </summary>
-        private IRawElementProviderFragment InitChildUIAutomationProvider(object child)
+        private IRadRawElementProviderFragment InitChildUIAutomationProvider(object child)
         {
             if (child == this.Owner.DropDownListElement.TextBox.TextBoxItem)
             {
-                return new TextBoxItemUIAutomationProvider(this, (TextBoxItem)child);
+                return new TextBoxItemUIAutomationProvider(this, (RadTextBoxItem)child);
             }
             else if (child == this.Owner.DropDownListElement.ArrowButton)
             {
-                return new DropDownListArrowButtonUIAutomationProvider(this, (RadButtonElement)child);
+                return new DropDownListArrowButtonUIAutomationProvider(this, (RadArrowButtonElement)child);
             }
             else if (child == this.Owner.DropDownListElement.EditableElement)
             {
