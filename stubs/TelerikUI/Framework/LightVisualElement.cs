@@ -213,13 +213,26 @@ namespace Telerik.WinControls.UI
         {
             Rectangle client = this.Layout.ArrangedRectangle.IsEmpty ? this.GetClientRectangle(this.Size) : Rectangle.Round(this.Layout.ArrangedRectangle);
             Image image = this.Image ?? (this.SvgImage != null ? this.SvgImage.GetRasterImage() : null);
+            Rectangle imageArea = client, textArea = client;
+            if (image != null && this.DrawImage && this.DrawText && !string.IsNullOrEmpty(this.Text))
+            {
+                // Image and text side by side (or one above the other) by their relation; overlaid when it is none.
+                Size size = image.Size;
+                switch (this.TextImageRelation)
+                {
+                    case TextImageRelation.ImageBeforeText: imageArea.Width = size.Width; textArea = Rectangle.FromLTRB(client.X + size.Width, client.Y, client.Right, client.Bottom); break;
+                    case TextImageRelation.TextBeforeImage: imageArea = Rectangle.FromLTRB(client.Right - size.Width, client.Y, client.Right, client.Bottom); textArea.Width -= size.Width; break;
+                    case TextImageRelation.ImageAboveText: imageArea.Height = size.Height; textArea = Rectangle.FromLTRB(client.X, client.Y + size.Height, client.Right, client.Bottom); break;
+                    case TextImageRelation.TextAboveImage: imageArea = Rectangle.FromLTRB(client.X, client.Bottom - size.Height, client.Right, client.Bottom); textArea.Height -= size.Height; break;
+                }
+            }
             if (image != null && this.DrawImage)
             {
-                graphics.UnderlayGraphics.DrawImage(image, Align(client, image.Size, this.ImageAlignment));
+                graphics.UnderlayGraphics.DrawImage(image, Align(imageArea, image.Size, this.ImageAlignment));
             }
             if (this.DrawText && !string.IsNullOrEmpty(this.Text))
             {
-                TextRenderer.DrawText(graphics.UnderlayGraphics, this.Text, this.Font, client, this.ForeColor, ToFlags(this.TextAlignment, this.TextWrap));
+                TextRenderer.DrawText(graphics.UnderlayGraphics, this.Text, this.Font, textArea, this.ForeColor, ToFlags(this.TextAlignment, this.TextWrap));
             }
         }
 
