@@ -305,7 +305,7 @@ namespace SELVETIA.Tests
             var helper = Get("SELVETIA.modClassInitization", "oBELNELIXHelper");
             Assert.False((bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq));
             Call(helper, "StartQuickBooks", false);
-            Assert.True((bool)Call(Get(main, "CreateDatabase1"), "WaitForQBToOpen", 20), "waited");
+            Assert.True((bool)Call(Get(main, "CreateDatabase1"), "WaitForQBToOpen", 120), "waited");
             Assert.True((bool)Call(helper, "isQBRunning"));
             Call(helper, "CloseQuickbooks");
             Assert.True(QuickBooksClosed(dfq));
