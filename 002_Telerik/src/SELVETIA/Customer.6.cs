@@ -16,27 +16,17 @@ namespace SELVETIA
     {
         protected bool disposed;
 
-        /// <summary>
-        /// This constant is empty, not an apostrophe. Joining it with a value adds no quote
-        /// characters.
-        /// </summary>
-        public const string SingleQuote = "";
-        public const string dblQuote = "\"";
         public const string Comma = ", ";
         /// <summary>
-        /// These suffixes widen a date-only value into a whole-day range, from midnight to the last
-        /// second of the day.
+        /// This suffix widens a date-only value to midnight, the start of the day.
         /// </summary>
         public const string StartDateSuffix = " 00:00:00.000";
-        public const string EndDateSuffix = " 23:59:59.000";
         public const string Retrieving_QuickBooks_Data = "Retrieving QuickBooks Data";
 
         public const string Retrieving_SQL_Server_Data = "Retrieving SQL Server Data";
         public const string Parsing_QuickBooks_Data = "Parsing QuickBooks Data";
         public const string Parsing_SQL_Server_Data = "Parsing SQL Server Data";
         public const string Detecting_Changes_Between_QuickBooks_And_SQL_Server_Data = "Detecting Changes Between QuickBooks And SQL Server Data";
-        public const string Updating_SQL_Server = "Updating SQL Server";
-        public const string No_Changes_Detected = "No Changes Detected";
         public const string Deep_Scan_Executing = "Deep Scan Executing";
         public const string Table_Synchronization_Completed = "Table Synchronization Completed";
 
@@ -80,11 +70,7 @@ namespace SELVETIA
         private int _DeepScanDaysBack;
         private string _CompanyName;
         private string _NameOfTable;
-        private object _DeepScanImage;
-        private object _DeepScanCompletedImage;
         private string _CurrentEvent;
-        private bool _VerboseMessages;
-        private object _SyncActionBeingExecutedListView;
         private string _SyncActionBeingExecuted;
         private bool _PerformingDeepScan;
         private bool _DeepScanOccurred;
@@ -92,9 +78,7 @@ namespace SELVETIA
         private string _InstanceAction;
         private object _EventListBox;
         private bool _AllowPerformDeepScan;
-        private DateTime _MaxTimeModifiedFromSQL;
         private string _MaxTimeModifiedTimeStampFromSQL;
-        private bool _RecordAuditTrail;
         private bool _Error3260;
         public SQLServer oSQL;
         private int _SQLTotalRecordCount;
@@ -109,16 +93,11 @@ namespace SELVETIA
         private string _SQLConnectionString;
         private string _SQLWhere;
         private string _SQLOrderBy;
-        private object _VDB;
-        private string _VistaDBConnectionString;
         private string _VDBCNFileName;
         private object _oODBC;
-        private string _QBConnectionString;
         private string _OPTFileLocation;
         private bool _UseOptFile;
         private string _QBTablePrimaryKey;
-        private bool _IsLicensed;
-
         public DataTable QBDataTable
         {
             get
@@ -167,42 +146,6 @@ namespace SELVETIA
                 this._BitFactoryLogFileName = value;
             }
         }
-        public string SQLSelectStatement
-        {
-            get
-            {
-                return this._SQLSelectStatement;
-            }
-
-            set
-            {
-                this._SQLSelectStatement = value;
-            }
-        }
-        public string SQLInsertStatement
-        {
-            get
-            {
-                return this._SQLInsertStatement;
-            }
-
-            set
-            {
-                this._SQLInsertStatement = value;
-            }
-        }
-        public string SQLInsertValuesStatement
-        {
-            get
-            {
-                return this._SQLInsertValuesStatement;
-            }
-
-            set
-            {
-                this._SQLInsertValuesStatement = value;
-            }
-        }
         public int iDeleted
         {
             get
@@ -225,126 +168,6 @@ namespace SELVETIA
             set
             {
                 this._iInserted = value;
-            }
-        }
-        public int QBTableRecordCount
-        {
-            get
-            {
-                return this._QBTableRecordCount;
-            }
-
-            set
-            {
-                this._QBTableRecordCount = value;
-            }
-        }
-        public int QBQueryRecordCount
-        {
-            get
-            {
-                return this._QBQueryRecordCount;
-            }
-
-            set
-            {
-                this._QBQueryRecordCount = value;
-            }
-        }
-        public int QBTotalRecordCount
-        {
-            get
-            {
-                return this._QBTotalRecordCount;
-            }
-
-            set
-            {
-                this._QBTotalRecordCount = value;
-            }
-        }
-        public string QBFromDate
-        {
-            get
-            {
-                return this._QBFromDate;
-            }
-
-            set
-            {
-                this._QBFromDate = value;
-            }
-        }
-        public string QBFromDateString
-        {
-            get
-            {
-                return this._QBFromDateString;
-            }
-
-            set
-            {
-                this._QBFromDateString = value;
-            }
-        }
-        public string QBFromTimeStampString
-        {
-            get
-            {
-                return this._QBFromTimeStampString;
-            }
-
-            set
-            {
-                this._QBFromTimeStampString = value;
-            }
-        }
-        public DateTime QBToDate
-        {
-            get
-            {
-                return this._QBToDate;
-            }
-
-            set
-            {
-                this._QBToDate = value;
-            }
-        }
-        public DateTime QBMaxCreatedDate
-        {
-            get
-            {
-                return this._QBMaxCreatedDate;
-            }
-
-            set
-            {
-                this._QBMaxCreatedDate = value;
-            }
-        }
-        public string QBToDateString
-        {
-            get
-            {
-                return this._QBToDateString;
-            }
-
-            set
-            {
-                this._QBToDateString = value;
-            }
-        }
-        public string QBToTimeStampString
-        {
-            get
-            {
-                return this._QBToTimeStampString;
-            }
-
-            set
-            {
-                this._QBToTimeStampString = value;
             }
         }
         public string qbDays
@@ -419,18 +242,6 @@ namespace SELVETIA
                 this._DeepScanRecordsInsertedCount = value;
             }
         }
-        public int RecordCountThreshold
-        {
-            get
-            {
-                return this._RecordCountThreshold;
-            }
-
-            set
-            {
-                this._RecordCountThreshold = value;
-            }
-        }
         public int DeepScanDaysBack
         {
             get
@@ -467,90 +278,6 @@ namespace SELVETIA
                 this._NameOfTable = value;
             }
         }
-        public object DeepScanImage
-        {
-            get
-            {
-                return this._DeepScanImage;
-            }
-
-            set
-            {
-                this._DeepScanImage = RuntimeHelpers.GetObjectValue(value);
-            }
-        }
-        public object DeepScanCompletedImage
-        {
-            get
-            {
-                return this._DeepScanCompletedImage;
-            }
-
-            set
-            {
-                this._DeepScanCompletedImage = RuntimeHelpers.GetObjectValue(value);
-            }
-        }
-        public string CurrentEvent
-        {
-            get
-            {
-                return this._CurrentEvent;
-            }
-
-            set
-            {
-                this._CurrentEvent = value;
-            }
-        }
-        public bool VerboseMessages
-        {
-            get
-            {
-                return this._VerboseMessages;
-            }
-
-            set
-            {
-                this._VerboseMessages = value;
-            }
-        }
-        public object SyncActionBeingExecutedListView
-        {
-            get
-            {
-                return this._SyncActionBeingExecutedListView;
-            }
-
-            set
-            {
-                this._SyncActionBeingExecutedListView = RuntimeHelpers.GetObjectValue(value);
-            }
-        }
-        public string SyncActionBeingExecuted
-        {
-            get
-            {
-                return this._SyncActionBeingExecuted;
-            }
-
-            set
-            {
-                this._SyncActionBeingExecuted = value;
-            }
-        }
-        public bool PerformingDeepScan
-        {
-            get
-            {
-                return this._PerformingDeepScan;
-            }
-
-            set
-            {
-                this._PerformingDeepScan = value;
-            }
-        }
         public bool DeepScanOccurred
         {
             get
@@ -561,18 +288,6 @@ namespace SELVETIA
             set
             {
                 this._DeepScanOccurred = value;
-            }
-        }
-        public string PointOfSale
-        {
-            get
-            {
-                return this._PointOfSale;
-            }
-
-            set
-            {
-                this._PointOfSale = value;
             }
         }
         public string InstanceAction
@@ -587,66 +302,6 @@ namespace SELVETIA
                 this._InstanceAction = value;
             }
         }
-        public object EventListBox
-        {
-            get
-            {
-                return this._EventListBox;
-            }
-
-            set
-            {
-                this._EventListBox = RuntimeHelpers.GetObjectValue(value);
-            }
-        }
-        public bool AllowPerformDeepScan
-        {
-            get
-            {
-                return this._AllowPerformDeepScan;
-            }
-
-            set
-            {
-                this._AllowPerformDeepScan = value;
-            }
-        }
-        public DateTime MaxTimeModifiedFromSQL
-        {
-            get
-            {
-                return this._MaxTimeModifiedFromSQL;
-            }
-
-            set
-            {
-                this._MaxTimeModifiedFromSQL = value;
-            }
-        }
-        public string MaxTimeModifiedTimeStampFromSQL
-        {
-            get
-            {
-                return this._MaxTimeModifiedTimeStampFromSQL;
-            }
-
-            set
-            {
-                this._MaxTimeModifiedTimeStampFromSQL = value;
-            }
-        }
-        public bool RecordAuditTrail
-        {
-            get
-            {
-                return this._RecordAuditTrail;
-            }
-
-            set
-            {
-                this._RecordAuditTrail = value;
-            }
-        }
         public bool Error3260
         {
             get
@@ -659,103 +314,6 @@ namespace SELVETIA
                 this._Error3260 = value;
             }
         }
-        public int SQLTotalRecordCount
-        {
-            get
-            {
-                return this._SQLTotalRecordCount;
-            }
-
-            set
-            {
-                this._SQLTotalRecordCount = value;
-            }
-        }
-        public string SQLFromDate
-        {
-            get
-            {
-                return this._SQLFromDate;
-            }
-
-            set
-            {
-                this._SQLFromDate = value;
-            }
-        }
-        public string SQLFromDateString
-        {
-            get
-            {
-                return this._SQLFromDateString;
-            }
-
-            set
-            {
-                this._SQLFromDateString = value;
-            }
-        }
-        public string SQLFromTimeStampString
-        {
-            get
-            {
-                return this._SQLFromTimeStampString;
-            }
-
-            set
-            {
-                this._SQLFromTimeStampString = value;
-            }
-        }
-        public DateTime SQLToDate
-        {
-            get
-            {
-                return this._SQLToDate;
-            }
-
-            set
-            {
-                this._SQLToDate = value;
-            }
-        }
-        public DateTime SQLMaxCreatedDate
-        {
-            get
-            {
-                return this._SQLMaxCreatedDate;
-            }
-
-            set
-            {
-                this._SQLMaxCreatedDate = value;
-            }
-        }
-        public string SQLToDateString
-        {
-            get
-            {
-                return this._SQLToDateString;
-            }
-
-            set
-            {
-                this._SQLToDateString = value;
-            }
-        }
-        public string SQLToTimeStampString
-        {
-            get
-            {
-                return this._SQLToTimeStampString;
-            }
-
-            set
-            {
-                this._SQLToTimeStampString = value;
-            }
-        }
-
         private int iInsertedToRemoveCount
         {
             get
@@ -766,19 +324,6 @@ namespace SELVETIA
             set
             {
                 this._iInsertedToRemoveCount = value;
-            }
-        }
-
-        public string SQLConnectionString
-        {
-            get
-            {
-                return this._SQLConnectionString;
-            }
-
-            set
-            {
-                this._SQLConnectionString = value;
             }
         }
 
@@ -808,45 +353,6 @@ namespace SELVETIA
             }
         }
 
-        public object VDB
-        {
-            get
-            {
-                return this._VDB;
-            }
-
-            set
-            {
-                this._VDB = RuntimeHelpers.GetObjectValue(value);
-            }
-        }
-
-        public string VistaDBConnectionString
-        {
-            get
-            {
-                return this._VistaDBConnectionString;
-            }
-
-            set
-            {
-                this._VistaDBConnectionString = value;
-            }
-        }
-
-        public string VDBCNFileName
-        {
-            get
-            {
-                return this._VDBCNFileName;
-            }
-
-            set
-            {
-                this._VDBCNFileName = value;
-            }
-        }
-
         public object oODBC
         {
             get
@@ -857,32 +363,6 @@ namespace SELVETIA
             set
             {
                 this._oODBC = RuntimeHelpers.GetObjectValue(value);
-            }
-        }
-
-        public string QBConnectionString
-        {
-            get
-            {
-                return this._QBConnectionString;
-            }
-
-            set
-            {
-                this._QBConnectionString = value;
-            }
-        }
-
-        public string OPTFileLocation
-        {
-            get
-            {
-                return this._OPTFileLocation;
-            }
-
-            set
-            {
-                this._OPTFileLocation = value;
             }
         }
 
@@ -912,19 +392,6 @@ namespace SELVETIA
             }
         }
 
-        public bool IsLicensed
-        {
-            get
-            {
-                return this._IsLicensed;
-            }
-
-            set
-            {
-                this._IsLicensed = value;
-            }
-        }
-
         /// <summary>
         /// Only marks the object as disposed and stops finalization; no resources are released
         /// here.
@@ -942,10 +409,6 @@ namespace SELVETIA
                 Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
-        }
-
-        public void Close()
-        {
         }
 
         /// <summary>
@@ -1016,29 +479,6 @@ namespace SELVETIA
                 Directory.CreateDirectory(this.BitFactoryLogFilePath);
             }
             this.Logger = new FileLogger(this.BitFactoryLogFilePath + this.BitFactoryLogFileName);
-        }
-
-        internal LogSeverity LogSeverityThreshold
-        {
-            get
-            {
-                LogSeverity severity;
-                // When the logger's own threshold is 0, an Error setting is reported as -1 and any
-                // other setting as 0. Otherwise the stored setting is returned.
-                if (this.Logger.SeverityThreshold == 0)
-                {
-                    severity = (LogSeverity)(this._BitFactoryLogSeverityThreshold == LogSeverity.Error ? -1 : 0);
-                }
-                else
-                {
-                    severity = this._BitFactoryLogSeverityThreshold;
-                }
-                return severity;
-            }
-            set
-            {
-                this._BitFactoryLogSeverityThreshold = value;
-            }
         }
 
         /// <summary>
@@ -1309,74 +749,6 @@ namespace SELVETIA
                 ProjectData.ClearProjectError();
             }
             return num2;
-        }
-
-        /// <summary>
-        /// An empty value becomes "0", so the result can be placed in a query as a number. Any
-        /// other text is passed through without checks. A null value is logged as an error and also
-        /// gives "0".
-        /// </summary>
-        internal string ConvertSeqNumber(string myValue)
-        {
-            string str = "0";
-            string str2 = str;
-            try
-            {
-                if (myValue.ToString() != "")
-                {
-                    str = myValue.ToString();
-                }
-                str2 = str;
-            }
-            catch (Exception exception1)
-            {
-                ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
-                this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
-                ProjectData.ClearProjectError();
-            }
-            return str2;
-        }
-
-        /// <summary>
-        /// Gives a decimal string with at least RPadLength digits after the point. Examples with
-        /// RPadLength 2: "5" gives "5.00", "3.1" gives "3.10", "3.125" stays "3.125", and null or
-        /// "" gives "0.00". Extra digits are never cut off.
-        /// </summary>
-        internal string ConvertDecimal(string MyValue, int RPadLength)
-        {
-            string str = "";
-            string intValue = "";
-            string decimalValue = "";
-            string str4 = MyValue;
-            try
-            {
-                if (string.IsNullOrEmpty(str4))
-                {
-                    str4 = "0";
-                }
-                if (Strings.InStr(str4, ".", CompareMethod.Binary) == 0)
-                {
-                    // decimalValue is still "" here, so this adds exactly RPadLength zeros.
-                    str4 = str4 + "." + this.Rpad(decimalValue, "0", RPadLength);
-                }
-                else
-                {
-                    // Splits on the first "." only; the integer part comes back unchanged, so ".5"
-                    // gives ".50" with no leading zero.
-                    this.PadDecimalValue(str4, ref intValue, ref decimalValue);
-                    str4 = intValue + "." + this.Rpad(decimalValue, "0", RPadLength);
-                }
-                str = str4;
-            }
-            catch (Exception exception1)
-            {
-                ProjectData.SetProjectError(exception1);
-                Exception exception = exception1;
-                this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
-                ProjectData.ClearProjectError();
-            }
-            return str;
         }
 
         /// <summary>
