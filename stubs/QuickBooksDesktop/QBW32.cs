@@ -22,6 +22,8 @@ namespace QuickBooksDesktop
 		[DllImport("libc", SetLastError = true)]
 		private static extern int symlink(string target, string linkpath);
 
+		[DllImport("libc", SetLastError = true)]
+		private static extern int rename(string oldpath, string newpath);
 
 		[STAThread]
 		private static void Main(string[] args)
@@ -33,7 +35,10 @@ namespace QuickBooksDesktop
 				string named = Path.Combine(Path.GetDirectoryName(self), "QBW32");
 				if (!File.Exists(named))
 				{
-					File.Copy(runtime, named);
+					// Copied under a name of its own, then renamed: no other start runs a part-written copy.
+					string part = named + "." + Process.GetCurrentProcess().Id;
+					File.Copy(runtime, part);
+					rename(part, named);
 				}
 				Process.Start(new ProcessStartInfo(named, "\"" + self + "\" \"" + args[0] + "\"") { UseShellExecute = false }).WaitForExit();
 				return;

@@ -49,16 +49,17 @@ namespace SELVETIA.Tests
             return dfq;
         }
 
-        /// <summary>Answers the program's modal windows: the file dialog gets the company file, message boxes their first button.</summary>
+        /// <summary>Answers the program's modal windows: the file dialog gets the company file, message boxes their first button.
+        /// The topmost one is answered after the tick, so that a window the answer opens gets the next tick.</summary>
         private static string CompanyFile;
 
-        private static Timer Answer()
+        private static Timer Answer(string except = null)
         {
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, a) =>
             {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                    AnswerForm(f);
+                var f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.GetType().Name != except);
+                f?.BeginInvoke(new Action(() => AnswerForm(f)));
             };
             timer.Start();
             return timer;
@@ -66,6 +67,7 @@ namespace SELVETIA.Tests
 
         private static void AnswerForm(Form f)
         {
+            if (!f.Visible) return;
             Seen.Add(f.GetType().FullName + ": " + f.Text);
             var open = All(f).OfType<Button>().FirstOrDefault(b => b.Text == "Open");
             if (f.Controls["radButton1"] is Button ok) ok.PerformClick();
@@ -335,12 +337,7 @@ namespace SELVETIA.Tests
             // that is handling a tick gets no other, so the dialogs met on the way are answered by a second one).
             bool clicked = false;
             CompanyFile = dfq;
-            var dialogs = new Timer { Interval = 300 };
-            dialogs.Tick += (s, a) =>
-            {
-                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.GetType().Name != "Authorizer").ToList())
-                    AnswerForm(f);
-            };
+            var dialogs = Answer("Authorizer");
             var timer = new Timer { Interval = 300 };
             timer.Tick += (s, a) =>
             {
@@ -350,7 +347,6 @@ namespace SELVETIA.Tests
                 try { Get(f, "btnAuthorize").PerformClick(); }
                 finally { Get(f, "btnClose").PerformClick(); }
             };
-            dialogs.Start();
             timer.Start();
             try
             {
