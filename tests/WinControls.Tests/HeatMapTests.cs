@@ -52,5 +52,29 @@ namespace WinControls.Tests
             definition.Colorizer = colorizer;
             Assert.Equal(Color.FromArgb(64, 64, 64).ToArgb(), definition.GetColor(0, 0));
         }
+
+        [Fact]
+        public void HorizontalDefinitionCachesEachRecordsValuesAndFollowsNewMappings()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Name");
+            table.Columns.Add("Sales", typeof(double));
+            table.Columns.Add("Costs", typeof(double));
+            for (int i = 0; i < 12; i++) { table.Rows.Add("Object " + i % 3, i, 12 - i); }
+
+            HorizontalDefinition definition = new HorizontalDefinition { HeaderMember = "Name" };
+            definition.MemberMappings.Add(new MemberMapping("Sales", "Sales"));
+            definition.DataSource = table;
+
+            Assert.Equal(12, definition.RowsCount);
+            Assert.Equal("Object 2", definition.GetRowHeader(5));
+            Assert.Equal(Color.FromArgb(255, 196, 92).ToArgb(), definition.GetColor(0, 0));
+            Assert.Equal(Color.FromArgb(237, 69, 6).ToArgb(), definition.GetColor(11, 0));
+
+            // A mapping added later is a new column of the cache: Costs runs from 12 down to 1.
+            definition.MemberMappings.Add(new MemberMapping("Costs", "Costs"));
+            Assert.Equal(Color.FromArgb(237, 69, 6).ToArgb(), definition.GetColor(0, 1));
+            Assert.Equal(Color.FromArgb(255, 196, 92).ToArgb(), definition.GetColor(11, 1));
+        }
     }
 }

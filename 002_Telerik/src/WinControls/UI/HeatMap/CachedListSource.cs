@@ -16,6 +16,17 @@ namespace Telerik.WinControls.UI.HeatMap
         /// </summary>
         private List<List<double?>> cachedValues;
         #endregion fields
+
+        public CachedListSource()
+        {
+            // No items source yet, so the RowsCount by ColumnsCount cache starts empty; the
+            // handlers keep it in step with the source from here on.
+            this.cachedValues = new List<List<double?>>();
+            this.ColumnsChanged += this.OnColumnsChanged;
+            this.RowsChanged += this.OnRowsChanged;
+            base.ValueChanged += this.OnCellValueChanged;
+        }
+
         #region events
         public event EventHandler<CachedValueChangedEventArgs> ValueChanged;
         #endregion events
