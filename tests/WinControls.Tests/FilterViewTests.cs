@@ -45,5 +45,27 @@ namespace WinControls.Tests
                 Assert.Contains("[InStock] = True", target.FilterDescriptors.Expression);
             }
         }
+
+        [Fact]
+        public void CheckingSeveralTextValuesFiltersOnEachOfThem()
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("Kind", typeof(string));
+            foreach (string kind in new[] { "Home", "Tools", "Home", "Garden" }) { table.Rows.Add(kind); }
+            Target target = new Target { DataSource = table };
+
+            using (RadFilterView view = new RadFilterView { LoadCategoriesAsync = false })
+            {
+                view.AssociatedControl = target;
+                FilterViewTextCategoryElement category = (FilterViewTextCategoryElement)view.Categories[0];
+                foreach (FilterViewCheckBoxItem item in category.Items.Cast<FilterViewCheckBoxItem>().Where(i => new object[] { "Home", "Tools" }.Contains(i.Value)))
+                {
+                    item.IsChecked = true;
+                }
+
+                Assert.Equal("[Kind] IN ('Home','Tools')", target.FilterDescriptors.Expression);
+                Assert.Equal(3, new DataView(table, target.FilterDescriptors.Expression, null, DataViewRowState.CurrentRows).Count);
+            }
+        }
     }
 }

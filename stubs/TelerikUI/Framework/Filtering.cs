@@ -52,11 +52,18 @@ namespace Telerik.WinControls.Data
                     case FilterOperator.EndsWith: return name + " LIKE " + Format("%" + this.Value);
                     case FilterOperator.Contains: return name + " LIKE " + Format("%" + this.Value + "%");
                     case FilterOperator.NotContains: return name + " NOT LIKE " + Format("%" + this.Value + "%");
-                    case FilterOperator.IsContainedIn: return name + " IN (" + string.Join(",", ((System.Collections.IEnumerable)this.Value ?? new object[0]).Cast<object>().Select(Format)) + ")";
-                    case FilterOperator.IsNotContainedIn: return name + " NOT IN (" + string.Join(",", ((System.Collections.IEnumerable)this.Value ?? new object[0]).Cast<object>().Select(Format)) + ")";
+                    case FilterOperator.IsContainedIn: return name + " IN (" + string.Join(",", ListValues(this.Value).Select(Format)) + ")";
+                    case FilterOperator.IsNotContainedIn: return name + " NOT IN (" + string.Join(",", ListValues(this.Value).Select(Format)) + ")";
                 }
                 return string.Empty;
             }
+        }
+
+        /// <summary>The values of an "is in list" filter: a list, or text with the values joined by ", ".</summary>
+        private static IEnumerable<object> ListValues(object value)
+        {
+            string text = value as string;
+            return text != null ? text.Split(new[] { ", " }, StringSplitOptions.None) : ((System.Collections.IEnumerable)value ?? new object[0]).Cast<object>();
         }
 
         internal static string Format(object value)
