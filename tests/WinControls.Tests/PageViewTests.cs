@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Telerik.WinControls.UI.OfficeNavigationBar;
@@ -37,6 +38,39 @@ namespace WinControls.Tests
                 view.PerformLayout();
                 Assert.Equal(ElementVisibility.Collapsed, inbox.Item.Visibility);
                 Assert.Equal(mail.Item.Bounds.Bottom, calendar.Item.Bounds.Top);
+            }
+        }
+
+        private class ClickablePageView : RadPageView
+        {
+            public void Click(Point point)
+            {
+                MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
+                this.OnMouseDown(e);
+                this.OnMouseUp(e);
+            }
+        }
+
+        [Fact]
+        public void ClickingTheExpanderOfANavigationViewItemCollapsesAndExpandsItsSubPages()
+        {
+            using (ClickablePageView view = new ClickablePageView { Size = new Size(500, 400) })
+            {
+                view.ViewMode = PageViewMode.NavigationView;
+                RadPageViewPage mail = new RadPageViewPage("Mail"), inbox = new RadPageViewPage("Inbox");
+                view.Pages.Add(mail);
+                view.Pages.Add(inbox);
+                mail.SubPages.Add(inbox);
+                view.LoadElementTree();
+                RadPageViewNavigationViewItem mailItem = (RadPageViewNavigationViewItem)mail.Item;
+                Rectangle expander = mailItem.Expander.ControlBoundingRectangle;
+                Point center = new Point(expander.X + expander.Width / 2, expander.Y + expander.Height / 2);
+
+                view.Click(center);
+                Assert.False(mailItem.IsExpanded);
+                Assert.Equal(ElementVisibility.Collapsed, inbox.Item.Visibility);
+                view.Click(center);
+                Assert.True(mailItem.IsExpanded);
             }
         }
 

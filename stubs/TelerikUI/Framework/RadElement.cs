@@ -214,7 +214,7 @@ namespace Telerik.WinControls
         public int ZIndex { get; set; }
         public ElementShape Shape { get; set; }
         public bool NotifyParentOnMouseInput { get; set; }
-        public bool ShouldHandleMouseInput { get; set; }
+        public bool ShouldHandleMouseInput { get; set; } = true;
         private bool autoSize;
         public bool AutoSize
         {
@@ -404,7 +404,7 @@ namespace Telerik.WinControls
                 RadElement hit = this.children[i].GetElementAtPoint(local);
                 if (hit != null) { return hit; }
             }
-            return this;
+            return this.ShouldHandleMouseInput ? this : null;
         }
 
         public IEnumerable<RadElement> ChildrenHierarchy
