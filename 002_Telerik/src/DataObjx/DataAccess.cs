@@ -119,13 +119,14 @@ namespace DAL
 			return dataTable;
 		}
 
-		public DataTable GetDataTable(string SQL)
+		/// <summary>Rows of a query; Values, if any, are bound in order to the parameters @p0, @p1, ...</summary>
+		public DataTable GetDataTable(string SQL, params object[] Values)
 		{
 			SQLString = SQL;
 			try
 			{
 				using (DbConnection dbConnection = OpenConnection(ConnectionString))
-				using (DbCommand dbCommand = CreateCommand(dbConnection, SQL))
+				using (DbCommand dbCommand = CreateCommand(dbConnection, SQL, Values))
 				using (DbDataReader reader = dbCommand.ExecuteReader())
 				{
 					return ReadTable(reader);
@@ -182,8 +183,11 @@ namespace DAL
 			}
 		}
 
-		/// <summary>First value of Expr in Domain for the rows meeting Criteria, or "" when there is none.</summary>
-		public string DBLookup(string Expr, string Domain, string Criteria = "", string OrderBy = "", bool TopOne = false)
+		/// <summary>
+		/// First value of Expr in Domain for the rows meeting Criteria, or "" when there is none; Values, if any,
+		/// are bound in order to the parameters @p0, @p1, ... of Criteria.
+		/// </summary>
+		public string DBLookup(string Expr, string Domain, string Criteria = "", string OrderBy = "", bool TopOne = false, params object[] Values)
 		{
 			SQLString = "SELECT " + (TopOne ? "TOP 1 " : "") + Expr + " FROM " + Domain;
 			if (!string.IsNullOrEmpty(Criteria))
@@ -197,7 +201,7 @@ namespace DAL
 			try
 			{
 				using (DbConnection dbConnection = OpenConnection(ConnectionString))
-				using (DbCommand dbCommand = CreateCommand(dbConnection, SQLString))
+				using (DbCommand dbCommand = CreateCommand(dbConnection, SQLString, Values))
 				{
 					object obj = dbCommand.ExecuteScalar();
 					return (obj == null || obj is DBNull) ? "" : Convert.ToString(obj);

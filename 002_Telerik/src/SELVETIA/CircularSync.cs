@@ -39,7 +39,7 @@ namespace SELVETIA
         {
             get
             {
-                return "ConnectionFileName = " + modDatabase.SQLText(modClassInitization.oBELNELIXHelper.ConnectionFileName);
+                return "ConnectionFileName = @p0";
             }
         }
 
@@ -50,7 +50,7 @@ namespace SELVETIA
         internal void GetCircularSyncPauseTime()
         {
             modClassInitization.InitializeVistaDB();
-            string PauseTime = modDatabase.oVDB.DBLookup("PauseTime", "CircularSyncPauseTime", ConnectionFileCriteria, "");
+            string PauseTime = modDatabase.oVDB.DBLookup("PauseTime", "CircularSyncPauseTime", ConnectionFileCriteria, "", false, modClassInitization.oBELNELIXHelper.ConnectionFileName);
             int Minutes = ToMinutes(PauseTime);
             txtPauseTime.Value = Math.Min(txtPauseTime.Maximum, Minutes);
             My.MyProject.Forms.MainForm.UcSync1.PauseTime = Minutes;
@@ -67,7 +67,7 @@ namespace SELVETIA
         {
             modClassInitization.InitializeVistaDB();
             int Minutes = Convert.ToInt32(txtPauseTime.Value);
-            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "CircularSyncPauseTime", ConnectionFileCriteria, "")))
+            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "CircularSyncPauseTime", ConnectionFileCriteria, "", false, modClassInitization.oBELNELIXHelper.ConnectionFileName)))
                 modDatabase.oVDB.ExecuteNonQuery("INSERT INTO CircularSyncPauseTime (ConnectionFileName, PauseTime) VALUES (@p0, @p1)", modClassInitization.oBELNELIXHelper.ConnectionFileName, Minutes);
             else
                 modDatabase.oVDB.ExecuteNonQuery("UPDATE CircularSyncPauseTime SET PauseTime = @p0 WHERE ConnectionFileName = @p1", Minutes, modClassInitization.oBELNELIXHelper.ConnectionFileName);

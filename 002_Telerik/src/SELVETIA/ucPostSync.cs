@@ -33,7 +33,7 @@ namespace SELVETIA
             string ConnectionFileName = modClassInitization.oBELNELIXHelper.ConnectionFileName;
             string GetBackOrders = Convert.ToString(ChkGetBackOrders.Checked);
             modClassInitization.InitializeVistaDB();
-            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "Settings", "ConnectionFileName = " + modDatabase.SQLText(ConnectionFileName), "")))
+            if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "Settings", "ConnectionFileName = @p0", "", false, ConnectionFileName)))
                 modDatabase.oVDB.ExecuteNonQuery("INSERT INTO Settings (ConnectionFileName, GetBackOrders) VALUES (@p0, @p1)", ConnectionFileName, GetBackOrders);
             else
                 modDatabase.oVDB.ExecuteNonQuery("UPDATE Settings SET GetBackOrders = @p0 WHERE ConnectionFileName = @p1", GetBackOrders, ConnectionFileName);
