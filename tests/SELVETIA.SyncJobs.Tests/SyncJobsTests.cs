@@ -230,6 +230,28 @@ namespace SELVETIA.Tests
             }
         }
 
+        [Fact]
+        public void BackOrders_TheBoxIsRememberedForTheCompany()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Remembered Back Orders", 1, out _, out _);
+            SelectCompany(main, cn);
+            var check = (RadCheckBox)Get(Get(main, "UcPostSync1"), "ChkGetBackOrders");
+            try
+            {
+                check.Checked = true;
+                Call(Get(main, "UcPostSync1"), "SaveGetBackOrders");
+                check.Checked = false;
+                SelectCompany(main, cn);
+                Assert.True(check.Checked);
+            }
+            finally
+            {
+                check.Checked = false;
+                main.Close();
+            }
+        }
+
         /// <summary>The columns the compiled-in Invoice class reads from QuickBooks and writes to SQL.</summary>
         private const string InvoiceColumns = "TxnID,TimeCreated,TimeModified,EditSequence,TxnNumber,CustomerRefListID,CustomerRefFullName,ClassRefListID,ClassRefFullName,ARAccountRefListID,ARAccountRefFullName,TemplateRefListID,TemplateRefFullName,TxnDate,TxnDateMacro,RefNumber,"
             + "BillAddressAddr1,BillAddressAddr2,BillAddressAddr3,BillAddressAddr4,BillAddressAddr5,BillAddressCity,BillAddressState,BillAddressProvince,BillAddressCounty,BillAddressPostalCode,BillAddressCountry,BillAddressNote,BillAddressBlockAddr1,BillAddressBlockAddr2,BillAddressBlockAddr3,BillAddressBlockAddr4,BillAddressBlockAddr5,"

@@ -31,7 +31,7 @@ namespace SELVETIA
         private void SaveGetBackOrders()
         {
             string ConnectionFileName = modClassInitization.oBELNELIXHelper.ConnectionFileName;
-            string GetBackOrders = Convert.ToString(ChkGetBackOrders.Checked);
+            bool GetBackOrders = ChkGetBackOrders.Checked;
             modClassInitization.InitializeVistaDB();
             if (string.IsNullOrEmpty(modDatabase.oVDB.DBLookup("id", "Settings", "ConnectionFileName = @p0", "", false, ConnectionFileName)))
                 modDatabase.oVDB.ExecuteNonQuery("INSERT INTO Settings (ConnectionFileName, GetBackOrders) VALUES (@p0, @p1)", ConnectionFileName, GetBackOrders);
