@@ -434,6 +434,28 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void CircularSync_TheButtonIsEnabledOnSelectingACompanyOnceACircularScheduleExists()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Circular Button", 1, out _, out _);
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("INSERT INTO CircularSyncScheduledTimes (CompanyID, CompanyDisplayName, ConnectionFileName, DayValue, Weekday, StartTime, EndTime, StartTimeAsInteger, EndTimeAsInteger, CompanyName, Sequence, Enabled) "
+                + "SELECT id, CompanyName, ConnectionFileName, 0, 'Sunday', '00:00', '23:59', 0, 2359, CompanyName, 1, 0 FROM LastUsedConnection WHERE ConnectionFileName = @p0", cn);
+            main.Close();
+            main = StartMainForm();
+            try
+            {
+                SelectCompany(main, cn);
+                Assert.True(((RadButtonElement)Get(T("modUI"), "ButtonElementExecuteCircularSync")).Enabled);
+            }
+            finally
+            {
+                oVDB.ExecuteNonQuery("DELETE FROM CircularSyncScheduledTimes WHERE ConnectionFileName = @p0", cn);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void RunOnSchedule_OpensTheCompanyDueThisMinuteAndSyncsItOnlyWhenSwitchedOn()
         {
             MainForm main = StartMainForm();

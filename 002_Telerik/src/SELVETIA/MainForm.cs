@@ -49,6 +49,7 @@ namespace SELVETIA
             UcSync1.LogFileTruncating += UcSync1_LogFileTruncating;
             UcSync1.GetNextScheduledRunTime += SyncSchedule1.GetNextScheduledRunTime;
             UcSync1.CircularSyncCompleted += UsCircularSyncInfo1.LoadGrid;
+            UsCircularSyncInfo1.LoadGrid();
             UcSync1.GridError += UcSync1_GridError;
             OptSchedule1.OptFileBackupStarted += () => TimerScheduledBackups.Enabled = false;
             OptSchedule1.OptFileBackupCompleted += () => TimerScheduledBackups.Enabled = true;
