@@ -183,11 +183,18 @@ namespace DAL
 			}
 		}
 
+		/// <summary>First value of Expr in Domain for the rows meeting Criteria, or "" when there is none.</summary>
+		public string DBLookup(string Expr, string Domain, string Criteria = "", string OrderBy = "", bool TopOne = false)
+		{
+			return DBLookup(Expr, Domain, Criteria, OrderBy, TopOne, new object[0]);
+		}
+
 		/// <summary>
-		/// First value of Expr in Domain for the rows meeting Criteria, or "" when there is none; Values, if any,
-		/// are bound in order to the parameters @p0, @p1, ... of Criteria.
+		/// DBLookup with Values bound in order to the parameters @p0, @p1, ... of Criteria (an overload of its own:
+		/// late-bound callers of the optional-argument form find no overload that mixes optional arguments and a
+		/// parameter array).
 		/// </summary>
-		public string DBLookup(string Expr, string Domain, string Criteria = "", string OrderBy = "", bool TopOne = false, params object[] Values)
+		public string DBLookup(string Expr, string Domain, string Criteria, string OrderBy, bool TopOne, params object[] Values)
 		{
 			SQLString = "SELECT " + (TopOne ? "TOP 1 " : "") + Expr + " FROM " + Domain;
 			if (!string.IsNullOrEmpty(Criteria))
