@@ -488,6 +488,47 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void ScheduledSync_TheOpenCompanysEntriesAreAddedChangedAndDeletedInItsGrid()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Schedule Editor Company", 1, out _, out _);
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("INSERT INTO ScheduledTimes (ConnectionFileName, DayValue, Weekday, StartTime, TimeAsInteger, Enabled) VALUES (@p0, 1, 'Monday', '06:15 AM', 615, 1)", cn);
+            Func<string[]> stored = () => oVDB.GetDataTable("SELECT Weekday, StartTime, DayValue, TimeAsInteger, Enabled FROM ScheduledTimes WHERE ConnectionFileName = @p0", cn).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(r => r).ToArray();
+            var editor = Get(main, "SyncSchedule1");
+            var grid = (RadGridView)Get(editor, "gridSchedule");
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "ScheduleGroup"), "Schedule_Click");
+                SelectCompany(main, cn);
+                Call(Get(T("modRibbonBarMaster"), "ScheduleGroup"), "Schedule_Click");
+                Application.DoEvents();
+                // Shown again, the page shows the company's entry; it is moved to 6:45 PM and one is added for two minutes from now.
+                var table = (DataTable)grid.DataSource;
+                Assert.Equal("Monday", table.Rows.Cast<DataRow>().Single()["Weekday"]);
+                grid.Rows[0].Cells["StartTime"].Value = "6:45 PM";
+                DateTime soon = DateTime.Now.AddMinutes(2);
+                string time = soon.ToString("h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
+                ((RadButton)Get(editor, "btnAddSchedule")).PerformClick();
+                grid.Rows[1].Cells["Weekday"].Value = soon.DayOfWeek.ToString().ToLower();
+                grid.Rows[1].Cells["StartTime"].Value = time;
+                ((RadButton)Get(editor, "btnSaveSchedule")).PerformClick();
+                Assert.Equal(new[] { "Monday 6:45 PM 1 1845 True", soon.DayOfWeek + " " + time + " " + (int)soon.DayOfWeek + " " + (soon.Hour * 100 + soon.Minute) + " True" }.OrderBy(r => r), stored());
+                Assert.Equal("Schedule Editor Company " + soon.ToShortTimeString(), Get(editor, "NextScheduledRunTimeCompany") + " " + Get(editor, "NextScheduledRunTime"));
+                foreach (DataRow row in ((DataTable)grid.DataSource).Rows)
+                    row.Delete();
+                ((RadButton)Get(editor, "btnSaveSchedule")).PerformClick();
+                Assert.Empty(stored());
+                Assert.Empty(grid.Rows);
+            }
+            finally
+            {
+                oVDB.ExecuteNonQuery("DELETE FROM ScheduledTimes WHERE ConnectionFileName = @p0", cn);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void ScheduledRunTimes_AreTheEntrysWeekdayAndTimeThisWeekOrElseNextWeek()
         {
             var wednesday = new DateTime(2024, 3, 6, 10, 0, 0);

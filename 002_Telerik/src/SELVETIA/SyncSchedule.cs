@@ -1,20 +1,27 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
+using BitFactory.Logging;
 using Microsoft.VisualBasic.CompilerServices;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 namespace SELVETIA
 {
     /// <summary>
     /// Scheduled sync times (settings table ScheduledTimes: DayValue is the DayOfWeek number,
-    /// TimeAsInteger the time as HHmm) and the next two runs they give.
+    /// TimeAsInteger the time as HHmm) and the next two runs they give. The grid holds the open
+    /// company's entries: rows added by Add, changed there (weekday, start time, enabled) or deleted
+    /// there are stored by Save.
     /// </summary>
     public partial class SyncSchedule : UserControl
     {
         internal RadLabel lblHeader;
         internal RadGridView gridSchedule;
+        internal RadButton btnAddSchedule;
+        internal RadButton btnSaveSchedule;
         private Timer tmrSchedule = new Timer { Interval = 30000 };
         private DateTime _LastScheduledRun;
 
@@ -22,15 +29,30 @@ namespace SELVETIA
         {
             lblHeader = new RadLabel();
             gridSchedule = new RadGridView();
+            btnAddSchedule = new RadButton();
+            btnSaveSchedule = new RadButton();
+            Panel pnlButtons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
             lblHeader.AutoSize = false;
             lblHeader.Dock = DockStyle.Top;
             lblHeader.Height = 40;
             lblHeader.BackColor = Color.FromArgb(26, 102, 46);
             lblHeader.Text = "<html><span><font=Arial><Color=White><size=18>Scheduled Sync Times</span></html>";
             modTelerikHelper.InitializeGridProperties(gridSchedule);
+            gridSchedule.ReadOnly = false;
+            gridSchedule.AllowDeleteRow = true;
+            gridSchedule.AllowEditRow = true;
+            btnAddSchedule.Text = "Add";
+            btnAddSchedule.Dock = DockStyle.Left;
+            btnAddSchedule.Click += (sender, e) => AddScheduledTask();
+            btnSaveSchedule.Text = "Save";
+            btnSaveSchedule.Dock = DockStyle.Left;
+            btnSaveSchedule.Click += (sender, e) => SaveScheduledTasks();
+            pnlButtons.Controls.Add(btnSaveSchedule);
+            pnlButtons.Controls.Add(btnAddSchedule);
             Controls.Add(gridSchedule);
+            Controls.Add(pnlButtons);
             Controls.Add(lblHeader);
-            Load += (sender, e) => LoadScheduledTasks();
+            VisibleChanged += (sender, e) => { if (Visible) LoadScheduledTasks(); };
             tmrSchedule.Tick += (sender, e) => RunScheduledSync(DateTime.Now);
             tmrSchedule.Start();
         }
@@ -55,9 +77,65 @@ namespace SELVETIA
 
         internal void LoadScheduledTasks()
         {
-            DataTable dt = GetScheduledTimes();
-            if (dt != null)
+            modClassInitization.InitializeVistaDB();
+            try
+            {
+                DataTable dt = modDatabase.oVDB.GetDataTable("SELECT id, ConnectionFileName, Weekday, StartTime, DayValue, TimeAsInteger, Enabled FROM ScheduledTimes WHERE ConnectionFileName = @p0 ORDER BY DayValue, TimeAsInteger", modClassInitization.oBELNELIXHelper.ConnectionFileName);
+                dt.AcceptChanges();
                 gridSchedule.DataSource = dt;
+                foreach (string Column in new[] { "id", "ConnectionFileName", "DayValue", "TimeAsInteger" })
+                    gridSchedule.Columns[Column].IsVisible = false;
+            }
+            catch (Exception ex)
+            {
+                modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+            }
+        }
+
+        /// <summary>A new enabled entry for today at this time, to be changed in the grid and stored by Save.</summary>
+        private void AddScheduledTask()
+        {
+            DataTable dt = (DataTable)gridSchedule.DataSource;
+            DataRow dr = dt.NewRow();
+            dr["Weekday"] = DateTime.Today.DayOfWeek.ToString();
+            dr["StartTime"] = DateTime.Now.ToShortTimeString();
+            dr["Enabled"] = true;
+            dt.Rows.Add(dr);
+        }
+
+        /// <summary>
+        /// Stores the grid's added, changed and deleted rows: the weekday is a day name, the start
+        /// time a time such as 6:15 PM; DayValue and TimeAsInteger are worked out from them.
+        /// </summary>
+        private void SaveScheduledTasks()
+        {
+            gridSchedule.EndEdit();
+            gridSchedule.BindingContext[gridSchedule.DataSource].EndCurrentEdit();
+            modClassInitization.InitializeVistaDB();
+            try
+            {
+                foreach (DataRow dr in ((DataTable)gridSchedule.DataSource).Rows)
+                {
+                    if (dr.RowState == DataRowState.Deleted)
+                        modDatabase.oVDB.ExecuteNonQuery("DELETE FROM ScheduledTimes WHERE id = @p0", dr["id", DataRowVersion.Original]);
+                    if (dr.RowState != DataRowState.Added && dr.RowState != DataRowState.Modified)
+                        continue;
+                    DayOfWeek Day = (DayOfWeek)Enum.Parse(typeof(DayOfWeek), Conversions.ToString(dr["Weekday"]), true);
+                    string StartTime = Conversions.ToString(dr["StartTime"]).Trim();
+                    int TimeAsInteger = modCommon.ConvertStandardTimeToMilitaryTime(StartTime, false);
+                    if (dr.RowState == DataRowState.Added)
+                        modDatabase.oVDB.ExecuteNonQuery("INSERT INTO ScheduledTimes (ConnectionFileName, Weekday, StartTime, DayValue, TimeAsInteger, Enabled) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", modClassInitization.oBELNELIXHelper.ConnectionFileName, Day.ToString(), StartTime, (int)Day, TimeAsInteger, dr["Enabled"]);
+                    else
+                        modDatabase.oVDB.ExecuteNonQuery("UPDATE ScheduledTimes SET Weekday = @p0, StartTime = @p1, DayValue = @p2, TimeAsInteger = @p3, Enabled = @p4 WHERE id = @p5", Day.ToString(), StartTime, (int)Day, TimeAsInteger, dr["Enabled"], dr["id"]);
+                }
+            }
+            catch (Exception ex)
+            {
+                modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+                modTelerikHelper.ShowMessageBox(My.MyProject.Forms.MainForm, "Invalid Scheduled Time", "<html><span style=color:#0000FF;font-family:Arial;><size=10>Each scheduled time needs a weekday (e.g. Monday) and a start time (e.g. 6:15 PM).</span></html>", 400, 10, MessageBoxButtons.OK, RadMessageIcon.Error);
+            }
+            LoadScheduledTasks();
+            GetNextScheduledRunTime();
         }
 
         /// <summary>
