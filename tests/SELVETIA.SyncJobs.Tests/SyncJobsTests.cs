@@ -230,6 +230,28 @@ namespace SELVETIA.Tests
             }
         }
 
+        [Fact]
+        public void BackOrders_TheBoxIsRememberedForTheCompany()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Remembered Back Orders", 1, out _, out _);
+            SelectCompany(main, cn);
+            var check = (RadCheckBox)Get(Get(main, "UcPostSync1"), "ChkGetBackOrders");
+            try
+            {
+                check.Checked = true;
+                Call(Get(main, "UcPostSync1"), "SaveGetBackOrders");
+                check.Checked = false;
+                SelectCompany(main, cn);
+                Assert.True(check.Checked);
+            }
+            finally
+            {
+                check.Checked = false;
+                main.Close();
+            }
+        }
+
         /// <summary>The columns the compiled-in Invoice class reads from QuickBooks and writes to SQL.</summary>
         private const string InvoiceColumns = "TxnID,TimeCreated,TimeModified,EditSequence,TxnNumber,CustomerRefListID,CustomerRefFullName,ClassRefListID,ClassRefFullName,ARAccountRefListID,ARAccountRefFullName,TemplateRefListID,TemplateRefFullName,TxnDate,TxnDateMacro,RefNumber,"
             + "BillAddressAddr1,BillAddressAddr2,BillAddressAddr3,BillAddressAddr4,BillAddressAddr5,BillAddressCity,BillAddressState,BillAddressProvince,BillAddressCounty,BillAddressPostalCode,BillAddressCountry,BillAddressNote,BillAddressBlockAddr1,BillAddressBlockAddr2,BillAddressBlockAddr3,BillAddressBlockAddr4,BillAddressBlockAddr5,"
@@ -412,6 +434,28 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void CircularSync_TheButtonIsEnabledOnSelectingACompanyOnceACircularScheduleExists()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Circular Button", 1, out _, out _);
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("INSERT INTO CircularSyncScheduledTimes (CompanyID, CompanyDisplayName, ConnectionFileName, DayValue, Weekday, StartTime, EndTime, StartTimeAsInteger, EndTimeAsInteger, CompanyName, Sequence, Enabled) "
+                + "SELECT id, CompanyName, ConnectionFileName, 0, 'Sunday', '00:00', '23:59', 0, 2359, CompanyName, 1, 0 FROM LastUsedConnection WHERE ConnectionFileName = @p0", cn);
+            main.Close();
+            main = StartMainForm();
+            try
+            {
+                SelectCompany(main, cn);
+                Assert.True(((RadButtonElement)Get(T("modUI"), "ButtonElementExecuteCircularSync")).Enabled);
+            }
+            finally
+            {
+                oVDB.ExecuteNonQuery("DELETE FROM CircularSyncScheduledTimes WHERE ConnectionFileName = @p0", cn);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void RunOnSchedule_OpensTheCompanyDueThisMinuteAndSyncsItOnlyWhenSwitchedOn()
         {
             MainForm main = StartMainForm();
@@ -438,6 +482,47 @@ namespace SELVETIA.Tests
             finally
             {
                 Set(settings, "RunOnSchedule", false);
+                oVDB.ExecuteNonQuery("DELETE FROM ScheduledTimes WHERE ConnectionFileName = @p0", cn);
+                main.Close();
+            }
+        }
+
+        [Fact]
+        public void ScheduledSync_TheOpenCompanysEntriesAreAddedChangedAndDeletedInItsGrid()
+        {
+            MainForm main = StartMainForm();
+            string cn = MakeCompany("Schedule Editor Company", 1, out _, out _);
+            var oVDB = (DAL.VistaDB)Get(T("modDatabase"), "oVDB");
+            oVDB.ExecuteNonQuery("INSERT INTO ScheduledTimes (ConnectionFileName, DayValue, Weekday, StartTime, TimeAsInteger, Enabled) VALUES (@p0, 1, 'Monday', '06:15 AM', 615, 1)", cn);
+            Func<string[]> stored = () => oVDB.GetDataTable("SELECT Weekday, StartTime, DayValue, TimeAsInteger, Enabled FROM ScheduledTimes WHERE ConnectionFileName = @p0", cn).Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)).OrderBy(r => r).ToArray();
+            var editor = Get(main, "SyncSchedule1");
+            var grid = (RadGridView)Get(editor, "gridSchedule");
+            try
+            {
+                Call(Get(T("modRibbonBarMaster"), "ScheduleGroup"), "Schedule_Click");
+                SelectCompany(main, cn);
+                Call(Get(T("modRibbonBarMaster"), "ScheduleGroup"), "Schedule_Click");
+                Application.DoEvents();
+                // Shown again, the page shows the company's entry; it is moved to 6:45 PM and one is added for two minutes from now.
+                var table = (DataTable)grid.DataSource;
+                Assert.Equal("Monday", table.Rows.Cast<DataRow>().Single()["Weekday"]);
+                grid.Rows[0].Cells["StartTime"].Value = "6:45 PM";
+                DateTime soon = DateTime.Now.AddMinutes(2);
+                string time = soon.ToString("h:mm tt", System.Globalization.CultureInfo.InvariantCulture);
+                ((RadButton)Get(editor, "btnAddSchedule")).PerformClick();
+                grid.Rows[1].Cells["Weekday"].Value = soon.DayOfWeek.ToString().ToLower();
+                grid.Rows[1].Cells["StartTime"].Value = time;
+                ((RadButton)Get(editor, "btnSaveSchedule")).PerformClick();
+                Assert.Equal(new[] { "Monday 6:45 PM 1 1845 True", soon.DayOfWeek + " " + time + " " + (int)soon.DayOfWeek + " " + (soon.Hour * 100 + soon.Minute) + " True" }.OrderBy(r => r), stored());
+                Assert.Equal("Schedule Editor Company " + soon.ToShortTimeString(), Get(editor, "NextScheduledRunTimeCompany") + " " + Get(editor, "NextScheduledRunTime"));
+                foreach (DataRow row in ((DataTable)grid.DataSource).Rows)
+                    row.Delete();
+                ((RadButton)Get(editor, "btnSaveSchedule")).PerformClick();
+                Assert.Empty(stored());
+                Assert.Empty(grid.Rows);
+            }
+            finally
+            {
                 oVDB.ExecuteNonQuery("DELETE FROM ScheduledTimes WHERE ConnectionFileName = @p0", cn);
                 main.Close();
             }
