@@ -140,6 +140,7 @@ public class BarcodeTests
     [InlineData("98-05", "M")]        // alphanumeric, odd length
     [InlineData("AB12CD34", "Q")]     // alphanumeric, even length
     [InlineData("hello, wo", "H")]    // byte
+    [InlineData("AB0C00", "M")]       // alphanumeric, pairs beginning with 0
     public void Decoder_reads_each_mode_at_each_error_correction_level(string text, string level)
     {
         var ecl = new Dictionary<string, ErrorCorrectionLevel> { { "L", ErrorCorrectionLevel.L }, { "M", ErrorCorrectionLevel.M }, { "Q", ErrorCorrectionLevel.Q }, { "H", ErrorCorrectionLevel.H } }[level];

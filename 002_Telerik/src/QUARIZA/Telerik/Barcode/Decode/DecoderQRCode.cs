@@ -862,15 +862,15 @@ namespace QUARIZA.Telerik.Barcode.Decode
 
             foreach (string currentEntry in bytes)
             {
-                string newEntry = RemovePadding(currentEntry);
+                string newEntry = RemoveZeros(currentEntry);
                 characters.Add(Convert.ToInt32(newEntry, 2));
             }
 
             foreach (int character in characters)
             {
-                // Values of 45 or more are split into two base 45 digits, e.g. 1000 gives 22 and
-                // 10.
-                if (character < 45)
+                // Each 11 bit group is split into two base 45 digits, e.g. 1000 gives 22 and 10,
+                // and 12 gives 0 and 12; only the trailing 6 bit group of an odd length is one.
+                if (oddEncode && cleanedCharacters.Count == dataLength - 1)
                 {
                     cleanedCharacters.Add(character);
                 }
