@@ -141,6 +141,7 @@ public class BarcodeTests
     [InlineData("AB12CD34", "Q")]     // alphanumeric, even length
     [InlineData("hello, wo", "H")]    // byte
     [InlineData("AB0C00", "M")]       // alphanumeric, pairs beginning with 0
+    [InlineData("version 7 and up: two version blocks beside two finders, and alignment patterns that cross the timing lines.", "M")] // byte, version 7
     public void Decoder_reads_each_mode_at_each_error_correction_level(string text, string level)
     {
         var ecl = new Dictionary<string, ErrorCorrectionLevel> { { "L", ErrorCorrectionLevel.L }, { "M", ErrorCorrectionLevel.M }, { "Q", ErrorCorrectionLevel.Q }, { "H", ErrorCorrectionLevel.H } }[level];

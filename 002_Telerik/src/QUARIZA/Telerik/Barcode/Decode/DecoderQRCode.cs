@@ -371,13 +371,13 @@ namespace QUARIZA.Telerik.Barcode.Decode
             {
                 // Version bits - top right
                 if (colIndex <= binaryMatrixSize - 9 &&
-                    colIndex >= binaryMatrixSize - 11 && rowIndex >= 0 && rowIndex <= 3)
+                    colIndex >= binaryMatrixSize - 11 && rowIndex >= 0 && rowIndex <= 5)
                 {
                     return true;
                 }
 
                 // Version bits - bottom left
-                if (colIndex >= 0 && colIndex <= 7 &&
+                if (colIndex >= 0 && colIndex <= 5 &&
                     rowIndex <= binaryMatrixSize - 9 && rowIndex >= binaryMatrixSize - 11)
                 {
                     return true;
@@ -452,8 +452,8 @@ namespace QUARIZA.Telerik.Barcode.Decode
                     rowIndex <= (rowMatchPure + 2) &&
                     rowIndex >= rowMatchPure - 2)
                 {
-                    // An alignment pattern counts only where no module around its centre falls in
-                    // a reserved area, which excludes centres that overlap the finders.
+                    // A pattern module counts only where no module around it falls in a reserved
+                    // area, which excludes centres that overlap the finders.
                     if (IsValidPosition(colIndex, rowIndex, binaryMatrixSize))
                     {
                         return true;
@@ -465,7 +465,8 @@ namespace QUARIZA.Telerik.Barcode.Decode
         }
 
         /// <summary>
-        /// Checks the 3 by 3 neighbourhood of a point, not just the point itself.
+        /// Checks the 3 by 3 neighbourhood of a point, not just the point itself. The timing
+        /// lines, which the alignment patterns of version 7 and above cross, do not count.
         /// </summary>
         private static bool IsValidPosition(int colMatch, int rowMatch, int binaryMatrixSize)
         {
@@ -473,7 +474,7 @@ namespace QUARIZA.Telerik.Barcode.Decode
             {
                 for (int rowIndex = rowMatch - 1; rowIndex <= rowMatch + 1; rowIndex++)
                 {
-                    if (IsFormatElement(columnIndex, rowIndex, binaryMatrixSize))
+                    if (columnIndex != 6 && rowIndex != 6 && IsFormatElement(columnIndex, rowIndex, binaryMatrixSize))
                     {
                         return false;
                     }
