@@ -154,8 +154,11 @@ public class BarcodeTests
     }
 
     [Fact]
-    public void Decoder_gives_the_empty_result_without_a_code_and_for_kanji_mode()
+    public void Decoder_gives_the_empty_result_without_a_code_without_format_bits_and_for_kanji_mode()
     {
+        ByteMatrix unformatted = Encoder.encode("ORDER 4711", ErrorCorrectionLevel.M).Matrix;
+        for (int y = unformatted.Height - 7; y < unformatted.Height; y++)
+            unformatted[8, y] = 0;
         var blank = new int[120, 120];
         for (int r = 0; r < 120; r++)
             for (int c = 0; c < 120; c++)
@@ -164,6 +167,7 @@ public class BarcodeTests
         ByteMatrix kanji = Encoder.encode("\u70b9\u8317", ErrorCorrectionLevel.M, shiftJis).Matrix;
 
         Assert.Same(DecodeResult.Empty, DecodeQR(blank));
+        Assert.Same(DecodeResult.Empty, DecodeQR(Rasterise(unformatted, 4, 16)));
         Assert.Same(DecodeResult.Empty, DecodeQR(Rasterise(kanji, 4, 16)));
     }
 }

@@ -538,7 +538,7 @@ namespace QUARIZA.Telerik.Barcode.Decode
 
             string errorCorrectionLevel = GetECL(formatFullData);
             int version = DetermineVersion(binaryMatrixSize);
-            if (version < 1 || errorCorrectionLevel == null)
+            if (version < 1 || string.IsNullOrEmpty(errorCorrectionLevel))
             {
                 return DecodeResult.Empty;
             }
