@@ -136,6 +136,47 @@ namespace Telerik.Windows.Documents.Fixed.Model.Objects
     }
 }
 
+namespace Telerik.Windows.Documents.Fixed.Model.Editing
+{
+    using Telerik.Windows.Documents.Fixed.Model.Fonts;
+
+    internal class TextProperties
+    {
+        public FontBase Font { get; set; }
+    }
+}
+
+namespace Telerik.Windows.Documents.Fixed.Model.Editing.Flow
+{
+    using System.Drawing;
+    using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf;
+
+    // A block's text measured as one line through System.Drawing, in its font's name at the
+    // document's default font size.
+    partial class Block
+    {
+        private string text = string.Empty;
+
+        public TextProperties TextProperties { get; } = new TextProperties();
+
+        public void InsertText(string text)
+        {
+            this.text += text;
+        }
+
+        public System.Windows.Size Measure()
+        {
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            using (Font font = new Font((string)this.TextProperties.Font.Name, (float)FixedDocumentDefaults.FontSize, GraphicsUnit.Pixel))
+            {
+                SizeF size = graphics.MeasureString(this.text, font);
+                return new System.Windows.Size(size.Width, size.Height);
+            }
+        }
+    }
+}
+
 namespace Telerik.Windows.Documents.Fixed.Model.Text
 {
     using Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import;

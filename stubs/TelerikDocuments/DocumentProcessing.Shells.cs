@@ -707,7 +707,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf
     // Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.FixedDocumentDefaults`0
     internal partial class FixedDocumentDefaults {
         public FixedDocumentDefaults(params object[] args) { }
-        public static dynamic FontSize { get; set; }
+        public static dynamic FontSize { get; set; } = 12d;
         public static dynamic ImageQuality { get; set; }
         public static dynamic Password { get; set; }
     }
@@ -2241,7 +2241,6 @@ namespace Telerik.Windows.Documents.Fixed.Model.Editing.Flow
         public dynamic InsertText(params object[] args) { return null; }
         public dynamic Measure(params object[] args) { return null; }
         public dynamic Split(params object[] args) { return null; }
-        public dynamic TextProperties { get; set; }
     }
     // Telerik.Windows.Documents.Fixed.Model.Editing.Flow.Fill`0
     internal partial class Fill {
@@ -2306,7 +2305,8 @@ namespace Telerik.Windows.Documents.Fixed.Model.Fonts
     }
     // Telerik.Windows.Documents.Fixed.Model.Fonts.FontBase`0
     internal partial class FontBase {
-        public FontBase(params object[] args) { }
+        public FontBase(params object[] args) { this.Name = args.Length > 0 ? args[0] : null; }
+        public dynamic Name { get; set; }
         internal virtual FontType Type { get { return default; } set { } }
         internal virtual IFontSource GetActualFontSourceOverride() { return default; }
         internal virtual IGlyph CreateGlyph(CharCode charCode) { return default; }
@@ -2532,7 +2532,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Objects
         public FontsRepository(params object[] args) { }
         public static bool TryCreateFont<TO3>(object a0, object a1, object a2, out TO3 a3) { a3 = default(TO3); return false; }
         public static dynamic Courier { get; set; }
-        public static dynamic Helvetica { get; set; }
+        public static dynamic Helvetica { get; set; } = new FontBase("Helvetica");
         public static dynamic IsBoldSimulation(params object[] args) { return null; }
         public static dynamic IsItalicSimulation(params object[] args) { return null; }
         public static dynamic TimesRoman { get; set; }
@@ -2613,13 +2613,14 @@ namespace Telerik.Windows.Documents.Fixed.Model.Text
     // Telerik.Windows.Documents.Fixed.Model.Text.TextFragment`0
     public partial class TextFragment : Telerik.Windows.Documents.Fixed.Model.Common.PositionContentElement {
         public TextFragment(params object[] args) { }
-        public dynamic CalculateFontMatrix(params object[] args) { return null; }
+        // The stand-in fonts have no glyph program: a fragment maps no characters to glyphs, and its font matrix is the identity.
+        public dynamic CalculateFontMatrix(params object[] args) { return new System.Windows.Media.Matrix(); }
         public dynamic CharacterSpacing { get; set; }
         public dynamic Font { get; set; }
         public dynamic FontSize { get; set; }
         public dynamic HorizontalScaling { get; set; }
         public dynamic Text { get; set; }
-        public dynamic TextCollection { get; set; }
+        public dynamic TextCollection { get; set; } = new TextCollection { Characters = new ReadOnlyCollection<CharInfo>(new CharInfo[0]) };
         public dynamic TextMatrix { get; set; }
         public dynamic TextProperties { get; set; }
         public dynamic TextRise { get; set; }

@@ -26,6 +26,16 @@ public class FormSourceTests
         Assert.Contains(results, r => r.Value == "SHIP-0042");
     }
 
+    [Fact]
+    public void FromBarcode_with_its_text_measures_the_line_and_keeps_it_below_the_bars()
+    {
+        FormSource form = FormSource.FromBarcode(Symbology1DType.Code128, "SHOW 42", 300, 80, true);
+
+        var geometries = form.Content.OfType<Path>().Select(p => p.Geometry).ToList();
+        Assert.InRange(80 - geometries.OfType<RectangleGeometry>().Max(g => g.Rect.Bottom), 12, 20); // one line at 12 px
+        Assert.Single(geometries.OfType<PathGeometry>());
+    }
+
     /// <summary>
     /// ARGB pixels [row, column], the form's rectangles black on white, 20 px in from the left and top.
     /// </summary>
