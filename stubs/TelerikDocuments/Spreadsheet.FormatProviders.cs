@@ -151,7 +151,10 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx
 
         protected override void ExportOverride(Workbook workbook, Stream output, CancellationToken cancellationToken)
         {
-            new XlsxExporter().Export(output, new XlsxWorkbookExportContext(workbook, cancellationToken), new XlsxExportSettings());
+            using (new LicenseCheck(workbook))
+            {
+                new XlsxExporter().Export(output, new XlsxWorkbookExportContext(workbook, cancellationToken), new XlsxExportSettings());
+            }
         }
     }
 

@@ -193,7 +193,9 @@ public class SpreadsheetTests
             Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(document));
         }
 
-        Worksheet read = provider.Import(new MemoryStream(bytes)).Worksheets["Customers"];
+        Workbook readBook = provider.Import(new MemoryStream(bytes));
+        Assert.Contains("unlicensed", readBook.Worksheets[1].Cells[0, 0].GetValue().Value.RawValue);
+        Worksheet read = readBook.Worksheets["Customers"];
         Assert.Equal("Customer", read.Cells[0, 0].GetValue().Value.RawValue);
         Assert.Equal(new DateTime(2023, 12, 31).ToOADate(), ((NumberCellValue)read.Cells[0, 1].GetValue().Value).Value);
         Assert.Equal(Telerik.Windows.Documents.Spreadsheet.Formatting.FormatStrings.FormatStringType.DateTime, read.Cells[0, 1].GetFormat().Value.FormatStringInfo.FormatType);
