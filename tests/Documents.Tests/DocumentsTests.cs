@@ -113,6 +113,12 @@ public class FlateDecodeTests
         Assert.Equal(new byte[] { 10, 15, 20, 20, 21, 22 }, tiff);
     }
 
+    [Fact]
+    public void EncodesEmptyDataWithItsFinalEmptyBlock()
+    {
+        Assert.Equal(new byte[] { 0x78, 0x9C, 0x03, 0x00, 0x00, 0x00, 0x00, 0x01 }, new FlateDecode().Encode(null, new byte[0]));
+    }
+
     private static uint Adler32(byte[] data)
     {
         uint a = 1, b = 0;

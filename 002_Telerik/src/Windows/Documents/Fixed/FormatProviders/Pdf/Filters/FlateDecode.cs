@@ -171,6 +171,13 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Filters
                     deflateOutputStream.Write(inputData, 0, inputData.Length);
                 }
 
+                // Where the deflate stream wrote nothing (empty input), the data still needs its
+                // final block: an empty one with fixed codes, 03 00.
+                if (outputStream.Length == 2)
+                {
+                    outputStream.Write(new byte[] { 0x03, 0x00 }, 0, 2);
+                }
+
                 // The zlib stream ends with the big-endian Adler-32 checksum of the input.
                 uint a = 1, b = 0;
                 foreach (byte value in inputData)
