@@ -113,6 +113,12 @@ public class FlateDecodeTests
         Assert.Equal(new byte[] { 10, 15, 20, 20, 21, 22 }, tiff);
     }
 
+    [Fact]
+    public void EncodesEmptyDataWithItsFinalEmptyBlock()
+    {
+        Assert.Equal(new byte[] { 0x78, 0x9C, 0x03, 0x00, 0x00, 0x00, 0x00, 0x01 }, new FlateDecode().Encode(null, new byte[0]));
+    }
+
     private static uint Adler32(byte[] data)
     {
         uint a = 1, b = 0;
@@ -193,7 +199,9 @@ public class SpreadsheetTests
             Assert.Empty(new DocumentFormat.OpenXml.Validation.OpenXmlValidator().Validate(document));
         }
 
-        Worksheet read = provider.Import(new MemoryStream(bytes)).Worksheets["Customers"];
+        Workbook readBook = provider.Import(new MemoryStream(bytes));
+        Assert.Contains("unlicensed", readBook.Worksheets[1].Cells[0, 0].GetValue().Value.RawValue);
+        Worksheet read = readBook.Worksheets["Customers"];
         Assert.Equal("Customer", read.Cells[0, 0].GetValue().Value.RawValue);
         Assert.Equal(new DateTime(2023, 12, 31).ToOADate(), ((NumberCellValue)read.Cells[0, 1].GetValue().Value).Value);
         Assert.Equal(Telerik.Windows.Documents.Spreadsheet.Formatting.FormatStrings.FormatStringType.DateTime, read.Cells[0, 1].GetFormat().Value.FormatStringInfo.FormatType);
