@@ -156,6 +156,22 @@ namespace SELVETIA.Tests
             answer.Dispose();
         }
 
+        [Fact]
+        public void NewDatabase_SelectingTheCompanyFileOpensItInQuickBooks()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            CompanyFile = SampleCompany("Opened " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.True((bool)Call(Get(main, "CreateDatabase1"), "SelectCompanyFile"));
+            Assert.True(QuickBooksOpened(CompanyFile));
+            Call(Get("SELVETIA.modClassInitization", "oBELNELIXHelper"), "CloseQuickbooks");
+            CompanyFile = null;
+            main.Close();
+            answer.Dispose();
+        }
+
         /// <summary>Selects the company from the ribbon drop-down as a user does (the menu is rebuilt when it opens).</summary>
         private static void SelectCompany(string cn)
         {
@@ -305,7 +321,8 @@ namespace SELVETIA.Tests
             Application.DoEvents();
             var (dfq, server, db, cn) = NewDatabase(main);
             var helper = Get("SELVETIA.modClassInitization", "oBELNELIXHelper");
-            Assert.False((bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq));
+            Call(helper, "CloseQuickbooks");
+            Assert.True(QuickBooksClosed(dfq));
             Call(helper, "StartQuickBooks", false);
             Assert.True((bool)Call(Get(main, "CreateDatabase1"), "WaitForQBToOpen", 120), "waited");
             Assert.True((bool)Call(helper, "isQBRunning"));
@@ -321,6 +338,12 @@ namespace SELVETIA.Tests
         {
             for (int i = 0; i < 50 && (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
             return !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
+        }
+
+        private static bool QuickBooksOpened(string dfq)
+        {
+            for (int i = 0; i < 100 && !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
+            return (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
         }
 
         [Fact]

@@ -454,6 +454,7 @@ namespace SELVETIA
 				string filePath = ofd.FileName;
 				txtDFQ.Text = filePath;
 				modInstanceInfo.CompanyFileDFQ = filePath;
+				modClassInitization.oBELNELIXHelper.CompanyFileDFQ = filePath;
 				SelectCompanyFileRet = true;
 				SaveConnectionFile();
 				BuildQuickBooksConnectionString();
