@@ -157,6 +157,20 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void NewDatabase_ForASecondCompanyGivesOneRowNamedAfterItsOwnCompanyFile()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            NewDatabase(main);
+            var (dfq, server, db, cn) = NewDatabase(main);
+            Assert.Equal(ScalarIn(dfq, "SELECT CompanyName FROM Company") + "|" + cn, Settings("SELECT group_concat(CompanyName || '|' || ConnectionFileName) FROM LastUsedConnection WHERE CompanyFileName = '" + dfq + "'"));
+            main.Close();
+            answer.Dispose();
+        }
+
+        [Fact]
         public void NewDatabase_SelectingTheCompanyFileOpensItInQuickBooks()
         {
             var answer = Answer();

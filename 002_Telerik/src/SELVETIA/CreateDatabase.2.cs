@@ -456,7 +456,6 @@ namespace SELVETIA
 				modInstanceInfo.CompanyFileDFQ = filePath;
 				modClassInitization.oBELNELIXHelper.CompanyFileDFQ = filePath;
 				SelectCompanyFileRet = true;
-				SaveConnectionFile();
 				BuildQuickBooksConnectionString();
 			}
 
@@ -500,6 +499,7 @@ namespace SELVETIA
 				}
 
 				GetCompanyName();
+				SaveConnectionFile();
 				modInstanceInfo.InitializeNewCompanyInstance(_CompanyID, modInstanceInfo.CompanyDisplayName, ConnectionFileName, modInstanceInfo.CompanyFileDFQ);
 			}
 			catch (Exception)
