@@ -152,6 +152,7 @@ namespace SELVETIA.Tests
             Assert.Equal("Company,Customer,IX_Company_CompanyName,IX_Customer_FullName,IX_Customer_ListID,IX_Invoice_CustomerRefFullName,IX_Invoice_RefNumber,IX_Invoice_TxnDate,IX_Invoice_TxnID,Invoice,SELVETIA_BackOrderItems,SELVETIA_BackOrders,SELVETIA_BackOrdersLastRunTime,SELVETIA_Status", Tables(server, db));
             Assert.Equal("BackOrderItems,BackOrders,BackOrdersLastRunTime,DBInfo,OpenInvoices,SELVETIAStatus,ScheduledTimes,View_GlobalSyncSchedule", Tables(server, "SELVETIA"));
             Assert.Equal("pageCompanySync", Get(main, "pageViewGlobal").SelectedPage.Name);
+            Assert.False(Get(Get("SELVETIA.modELModal", "ElModalBox1"), "IsShowing"));
             main.Close();
             answer.Dispose();
         }

@@ -538,6 +538,7 @@ namespace SELVETIA
                 My.MyProject.Forms.MainForm.TotalCompletedProgressBar.Maximum = lvTables.Items.Count * 2;
                 Application.DoEvents();
                 My.MyProject.Forms.MainForm.UpdateSchema1.Scan(true);
+                modActivity.KillActivityForm();
                 SetCompanyDBCreated();
                 modTelerikHelper.ScrollListViewToTop(lvTables);
                 My.MyProject.Forms.MainForm.TotalCompletedProgressBar.Value1 = 0;
