@@ -152,6 +152,37 @@ namespace SELVETIA.Tests
             Assert.Equal("Company,Customer,IX_Company_CompanyName,IX_Customer_FullName,IX_Customer_ListID,IX_Invoice_CustomerRefFullName,IX_Invoice_RefNumber,IX_Invoice_TxnDate,IX_Invoice_TxnID,Invoice,SELVETIA_BackOrderItems,SELVETIA_BackOrders,SELVETIA_BackOrdersLastRunTime,SELVETIA_Status", Tables(server, db));
             Assert.Equal("BackOrderItems,BackOrders,BackOrdersLastRunTime,DBInfo,OpenInvoices,SELVETIAStatus,ScheduledTimes,View_GlobalSyncSchedule", Tables(server, "SELVETIA"));
             Assert.Equal("pageCompanySync", Get(main, "pageViewGlobal").SelectedPage.Name);
+            Assert.False(Get(Get("SELVETIA.modELModal", "ElModalBox1"), "IsShowing"));
+            main.Close();
+            answer.Dispose();
+        }
+
+        [Fact]
+        public void NewDatabase_ForASecondCompanyGivesOneRowNamedAfterItsOwnCompanyFile()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            NewDatabase(main);
+            var (dfq, server, db, cn) = NewDatabase(main);
+            Assert.Equal(ScalarIn(dfq, "SELECT CompanyName FROM Company") + "|" + cn, Settings("SELECT group_concat(CompanyName || '|' || ConnectionFileName) FROM LastUsedConnection WHERE CompanyFileName = '" + dfq + "'"));
+            main.Close();
+            answer.Dispose();
+        }
+
+        [Fact]
+        public void NewDatabase_SelectingTheCompanyFileOpensItInQuickBooks()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            CompanyFile = SampleCompany("Opened " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Assert.True((bool)Call(Get(main, "CreateDatabase1"), "SelectCompanyFile"));
+            Assert.True(QuickBooksOpened(CompanyFile));
+            Call(Get("SELVETIA.modClassInitization", "oBELNELIXHelper"), "CloseQuickbooks");
+            CompanyFile = null;
             main.Close();
             answer.Dispose();
         }
@@ -305,7 +336,8 @@ namespace SELVETIA.Tests
             Application.DoEvents();
             var (dfq, server, db, cn) = NewDatabase(main);
             var helper = Get("SELVETIA.modClassInitization", "oBELNELIXHelper");
-            Assert.False((bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq));
+            Call(helper, "CloseQuickbooks");
+            Assert.True(QuickBooksClosed(dfq));
             Call(helper, "StartQuickBooks", false);
             Assert.True((bool)Call(Get(main, "CreateDatabase1"), "WaitForQBToOpen", 120), "waited");
             Assert.True((bool)Call(helper, "isQBRunning"));
@@ -321,6 +353,12 @@ namespace SELVETIA.Tests
         {
             for (int i = 0; i < 50 && (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
             return !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
+        }
+
+        private static bool QuickBooksOpened(string dfq)
+        {
+            for (int i = 0; i < 100 && !(bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq); i++) System.Threading.Thread.Sleep(100);
+            return (bool)Call("SELVETIA.QBBOdbc", "isDFQOpen", dfq);
         }
 
         [Fact]

@@ -454,8 +454,8 @@ namespace SELVETIA
 				string filePath = ofd.FileName;
 				txtDFQ.Text = filePath;
 				modInstanceInfo.CompanyFileDFQ = filePath;
+				modClassInitization.oBELNELIXHelper.CompanyFileDFQ = filePath;
 				SelectCompanyFileRet = true;
-				SaveConnectionFile();
 				BuildQuickBooksConnectionString();
 			}
 
@@ -499,6 +499,7 @@ namespace SELVETIA
 				}
 
 				GetCompanyName();
+				SaveConnectionFile();
 				modInstanceInfo.InitializeNewCompanyInstance(_CompanyID, modInstanceInfo.CompanyDisplayName, ConnectionFileName, modInstanceInfo.CompanyFileDFQ);
 			}
 			catch (Exception)
