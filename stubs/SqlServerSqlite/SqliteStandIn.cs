@@ -190,16 +190,19 @@ namespace SqlServerSqlite
 			{
 				return null;
 			}
+			// Text literals are set aside while the statement is rewritten, so no rule changes the text they hold.
+			List<string> literals = new List<string>();
+			s = Regex.Replace(s, @"'(?:[^']|'')*'", m => { literals.Add(m.Value); return "'\u0001" + (literals.Count - 1) + "'"; });
+			Func<string, string> restore = x => x == null ? null : Regex.Replace(x, @"'\u0001(\d+)'", m => Regex.Replace(literals[int.Parse(m.Groups[1].Value)], @"^'(\d{4}-\d{1,2}-\d{1,2}|\d{1,2}/\d{1,2}/\d{4})((?:[ T]+\d{1,2}:\d{2}(?::\d{2})?(?:\.\d+)?(?:\s*[AaPp][Mm])?)?)'$", IsoDate));
 			s = Regex.Replace(s, @"\{\s*(?:d|ts|t)\s+('[^']*')\s*\}", "$1", I);
 			s = Regex.Replace(s, @"(?<![\w'])N'", "'");
-			s = Regex.Replace(s, @"'(\d{4}-\d{1,2}-\d{1,2}|\d{1,2}/\d{1,2}/\d{4})((?:[ T]+\d{1,2}:\d{2}(?::\d{2})?(?:\.\d+)?(?:\s*[AaPp][Mm])?)?)'", IsoDate);
 			s = Regex.Replace(s, @"\[dbo\]\.|\bdbo\.", "", I);
 			s = Regex.Replace(s, @"^TRUNCATE\s+TABLE\b", "DELETE FROM", I);
 			s = Regex.Replace(s, @"^SELECT\s+(.*?)\s+INTO\s+(\[[^\]]+\]|\S+)\s+FROM\b", "CREATE TABLE $2 AS SELECT $1 FROM", I);
 			Match match = Regex.Match(s, @"^ALTER\s+TABLE\s+(\[[^\]]+\]|\w+)\s+(ADD\s+CONSTRAINT\s+(?:\[[^\]]+\]|\w+)\s+(.*)|ALTER\s+COLUMN\s+(\[[^\]]+\]|\w+)\s+(.*))$", I);
 			if (match.Success)
 			{
-				AlterTable(Unquote(match.Groups[1].Value), match.Groups[3].Success ? match.Groups[3].Value : null, match.Groups[4].Value, match.Groups[5].Value);
+				AlterTable(Unquote(match.Groups[1].Value), match.Groups[3].Success ? restore(match.Groups[3].Value) : null, match.Groups[4].Value, restore(match.Groups[5].Value));
 				return null;
 			}
 			if (Regex.IsMatch(s, @"^(CREATE\s+TABLE|ALTER\s+TABLE)\b", I))
@@ -218,7 +221,7 @@ namespace SqlServerSqlite
 			{
 				s = s.Remove(top.Index, top.Length).TrimEnd() + " LIMIT " + top.Groups[1].Value;
 			}
-			return s;
+			return restore(s);
 		}
 
 		private static string IsoDate(Match m)

@@ -284,10 +284,10 @@ namespace SELVETIA.Tests
 
                 // A changed and a new invoice: the second run synchronizes just those into the company's database.
                 Sql(dfq, "UPDATE Invoice SET Subtotal = '8.00', TimeModified = '2024-02-01 10:00:00' WHERE TxnID = '1-101';"
-                    + "INSERT INTO Invoice (TxnID, TimeCreated, TimeModified, TxnDate, RefNumber, CustomerRefFullName, Subtotal) VALUES ('1-102', '2024-02-02 10:00:00', '2024-02-02 10:00:00', '2024-02-02', '1003', 'Customer 1', '1');");
+                    + "INSERT INTO Invoice (TxnID, TimeCreated, TimeModified, TxnDate, RefNumber, CustomerRefFullName, Subtotal, Memo) VALUES ('1-102', '2024-02-02 10:00:00', '2024-02-02 10:00:00', '2024-02-02', '1003', 'Customer 1', '1', 'Paid with (cash) + C++, TOP 5 N');");
                 Call(Get(T("modRibbonBarMaster"), "CodeGroup"), "ExecuteCode_Click");
-                rows = mirror.GetDataTable("SELECT TxnID, RefNumber, Subtotal FROM Invoice ORDER BY TxnID");
-                Assert.Equal(new[] { "1-100 1001 12.5", "1-101 1002 8.0", "1-102 1003 1.0" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToString))));
+                rows = mirror.GetDataTable("SELECT TxnID, RefNumber, Subtotal, Memo FROM Invoice ORDER BY TxnID");
+                Assert.Equal(new[] { "1-100 1001 12.5 ", "1-101 1002 8.0 ", "1-102 1003 1.0 Paid with (cash) + C++, TOP 5 N" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToString))));
             }
             finally
             {

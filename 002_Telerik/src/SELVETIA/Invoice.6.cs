@@ -156,9 +156,9 @@ namespace SELVETIA
                                 // therefore fetched.
                                 string qbFromDate = ConvertDateToQBDateString(Conversions.ToDate(_QBFromDate), BeginingOrEndingOfDay.BeginningOfDay, DateFormatStyle.DateTimeStamp);
                                 string qbToDate = ConvertDateToQBDateString(_QBToDate, BeginingOrEndingOfDay.EndOfDay, DateFormatStyle.DateTimeStamp);
-                                // _SQLWhere is built from _SQLFromDate, not from the current
-                                // window. Its value is the same on every pass.
-                                _SQLWhere = " WHERE " + dateField + " >= '" + _SQLFromDate + " 00:00:00.000'";
+                                // _SQLWhere is built from the date of _SQLFromDate, not from the
+                                // current window. Its value is the same on every pass.
+                                _SQLWhere = " WHERE " + dateField + " >= '" + _SQLFromDateString + " 00:00:00.000'";
                                 _QBWhere = " WHERE " + dateField + " >= " + qbFromDate + " and " + dateField + " <= " + qbToDate;
                             }
                             else

@@ -86,7 +86,7 @@ namespace SELVETIA
             _CurrentEvent = Detecting_Changes_Between_QuickBooks_And_SQL_Server_Data;
             _InstanceAction = Detecting_Changes_Between_QuickBooks_And_SQL_Server_Data;
             UpdateEventListBox(_InstanceAction);
-            modSynchronizeTables.Synchronize(_SQLDataTable, _QBDataTable, _NameOfTable, KeyValue, _QBTablePrimaryKey, cnSQL, _BitFactoryLogFilePath, pbMinor, txtInserted, txtDeleted, WriteToLogFile, ref _iDeleted, ref _iInserted);
+            modSynchronizeTables.Synchronize(_SQLDataTable, _QBDataTable, _NameOfTable, KeyValue, _QBTablePrimaryKey, _SQLConnectionString, _BitFactoryLogFilePath, pbMinor, txtInserted, txtDeleted, WriteToLogFile, ref _iDeleted, ref _iInserted);
             UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, _iInserted.ToString());
             UpdateGridRow(orgvTableLastStatus, GridFields.RecordsDeleted, _iDeleted.ToString());
         }
@@ -99,7 +99,7 @@ namespace SELVETIA
             _CurrentEvent = Detecting_Changes_Between_QuickBooks_And_SQL_Server_Data;
             _InstanceAction = Detecting_Changes_Between_QuickBooks_And_SQL_Server_Data;
             UpdateEventListBox(_InstanceAction);
-            modSynchronizeTables.Synchronize(_SQLDataTable, _QBDataTable, _NameOfTable, KeyValue, _QBTablePrimaryKey, cnSQL, _BitFactoryLogFilePath, pbMinor, txtInserted, txtDeleted, WriteToLogFile, ref _iDeleted, ref _iInserted);
+            modSynchronizeTables.Synchronize(_SQLDataTable, _QBDataTable, _NameOfTable, KeyValue, _QBTablePrimaryKey, _SQLConnectionString, _BitFactoryLogFilePath, pbMinor, txtInserted, txtDeleted, WriteToLogFile, ref _iDeleted, ref _iInserted);
             UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, _iInserted.ToString());
             UpdateGridRow(orgvTableLastStatus, GridFields.RecordsDeleted, _iDeleted.ToString());
         }
