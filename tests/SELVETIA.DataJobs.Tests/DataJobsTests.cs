@@ -158,20 +158,6 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
-        public void NewDatabase_ForASecondCompanyGivesOneRowNamedAfterItsOwnCompanyFile()
-        {
-            var answer = Answer();
-            var main = Main();
-            main.Show();
-            Application.DoEvents();
-            NewDatabase(main);
-            var (dfq, server, db, cn) = NewDatabase(main);
-            Assert.Equal(ScalarIn(dfq, "SELECT CompanyName FROM Company") + "|" + cn, Settings("SELECT group_concat(CompanyName || '|' || ConnectionFileName) FROM LastUsedConnection WHERE CompanyFileName = '" + dfq + "'"));
-            main.Close();
-            answer.Dispose();
-        }
-
-        [Fact]
         public void NewDatabase_SelectingTheCompanyFileOpensItInQuickBooks()
         {
             var answer = Answer();
@@ -206,6 +192,8 @@ namespace SELVETIA.Tests
             Application.DoEvents();
             var first = NewDatabase(main);
             var (dfq, server, db, cn) = NewDatabase(main);
+            // The second New Database gives one row, named after its own company file.
+            Assert.Equal(ScalarIn(dfq, "SELECT CompanyName FROM Company") + "|" + cn, Settings("SELECT group_concat(CompanyName || '|' || ConnectionFileName) FROM LastUsedConnection WHERE CompanyFileName = '" + dfq + "'"));
             string company = Settings("SELECT CompanyName FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'");
 
             SelectCompany(first.cn);
