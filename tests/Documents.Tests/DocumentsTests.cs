@@ -252,6 +252,7 @@ public class ValueTypeTests
     public void DocumentValueTypesCompareAndConvert()
     {
         Assert.Equal(new FontFamily("Arial"), new FontFamily("Arial"));
+        Assert.Equal(new FontFamily(null), new FontFamily(null));
         Assert.True(FontWeights.Bold > FontWeights.Normal);
         TextDecorationCollection decorations = new TextDecorationCollection();
         decorations.Add(new[] { new TextDecoration { Location = TextDecorationLocation.Underline } });

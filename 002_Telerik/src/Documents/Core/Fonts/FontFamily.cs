@@ -46,7 +46,7 @@ namespace Telerik.Documents.Core.Fonts
 		    }
 
 		    // Case is ignored using invariant culture rules, so "Serif" equals "SERIF".
-		    return this.familyName.ToLowerInvariant() == idx.familyName.ToLowerInvariant();
+		    return this.familyName?.ToLowerInvariant() == idx.familyName?.ToLowerInvariant();
         }
 
         /// <summary>
