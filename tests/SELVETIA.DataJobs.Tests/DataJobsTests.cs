@@ -282,6 +282,28 @@ namespace SELVETIA.Tests
         }
 
         [Fact]
+        public void CNManager_RenameOntoAnotherConnectionFile_ChangesNothing()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            var other = NewDatabase(main);
+            var (dfq, server, db, cn) = NewDatabase(main);
+            var edit = Activator.CreateInstance(App.GetType("SELVETIA.AddEdit_LastUsedConnection", true));
+            ((dynamic)edit).EditMode = (dynamic)Enum.Parse(App.GetType("SELVETIA.AddEdit_LastUsedConnection+eEditMode", true), "Edit");
+            ((dynamic)edit).ID = int.Parse(Settings("SELECT id FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
+            Call(edit, "GetData");
+            Get(edit, "txtConnectionFileName").Text = other.cn;
+            Call(edit, "BtnSave_Click", null, EventArgs.Empty);
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, cn)));
+            Assert.Equal("1", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
+            Assert.Equal("1", Settings("SELECT COUNT(*) FROM OptFileLocations WHERE ConnectionFileName = '" + other.cn + "'"));
+            main.Close();
+            answer.Dispose();
+        }
+
+        [Fact]
         public void UpdateSchema_BuildsCheckedNewTablesWithIndexes_SchemaViewerShowsColumns()
         {
             var answer = Answer();

@@ -299,6 +299,8 @@ namespace SELVETIA
             string strSQL = "";
             modClassInitization.InitializeVistaDB();
             var lReScan = false;
+            if (txtConnectionFileName.Tag is null)
+                return false;
 
             // First - if the ConnectionFileName has changed.....Re-Name the SELVETIA Connection File:
             string strConnectionFileLast = txtConnectionFileName.Text.Substring(Math.Max(0, txtConnectionFileName.Text.Length - 3));
@@ -317,12 +319,13 @@ namespace SELVETIA
                 try
                 {
                     // Renames the file in the startup folder. The new name is a bare file name,
-                    // not a path. If the rename throws, the exception is swallowed and the tables
-                    // below are still updated to the new name.
+                    // not a path. If the rename throws, the error is logged and nothing is updated.
                     SELVETIA.My.MyProject.Computer.FileSystem.RenameFile(System.Windows.Forms.Application.StartupPath + @"\" + Conversions.ToString(txtConnectionFileName.Tag), txtConnectionFileName.Text);
                 }
                 catch (Exception ex)
                 {
+                    modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+                    return false;
                 }
             }
 
@@ -340,11 +343,11 @@ namespace SELVETIA
                 modDatabase.oVDB.ExecuteNonQuery(strSQL);
 
 
-                // Failure is taken from the error count on oVDB, but the logged message reads the
-                // first error from oSQL.
+                // Failure is taken from the error count on oVDB, and the logged message reads the
+                // first error from oVDB.
                 if (modDatabase.oVDB.Errors.Count > 0)
                 {
-                    modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + modDatabase.oSQL.Errors[0] + "\r\n" + strSQL);
+                    modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + modDatabase.oVDB.Errors[0] + "\r\n" + strSQL);
                     result = false;
                 }
 
@@ -353,6 +356,7 @@ namespace SELVETIA
             catch (Exception ex)
             {
                 modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+                result = false;
             }
             finally
             {
