@@ -178,7 +178,7 @@ namespace SELVETIA
         }
 
         /// <summary>
-        /// CloseQB is never read here; closing the program depends only on ResetConnectionString.
+        /// With ResetConnectionString true, the program is closed when CloseQB is true.
         /// </summary>
         public void InitializeBELNELIX(bool ResetConnectionString = false, bool CloseQB = true)
         {
@@ -186,7 +186,8 @@ namespace SELVETIA
             {
                 // The program is closed before the new connection object is created so the driver
                 // does not attach to an already open session.
-                CloseQuickbooks();
+                if (CloseQB)
+                    CloseQuickbooks();
                 _BELNELIX = null;
             }
 

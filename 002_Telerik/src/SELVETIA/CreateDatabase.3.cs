@@ -11,14 +11,15 @@ namespace SELVETIA
     public partial class CreateDatabase : UserControl
     {
         /// <summary>
-        /// With ResetConnectionString true, Quickbooks is closed and the old connection object
+        /// With ResetConnectionString true, Quickbooks is closed (when CloseQB is true) and the old connection object
         /// dropped before a new one is built; with false, an existing connection is kept as is.
         /// </summary>
         public void InitializeBELNELIX(bool ResetConnectionString = false, bool CloseQB = true)
         {
             if (ResetConnectionString)
             {
-                CloseQuickbooks();
+                if (CloseQB)
+                    CloseQuickbooks();
                 _BELNELIX = null;
             }
 
