@@ -110,10 +110,10 @@ namespace SELVETIA.Tests
         private static string Tables(string server, string db) => ScalarIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", server, db + ".sqlite"), "SELECT group_concat(name, ',') FROM (SELECT name FROM sqlite_master WHERE type IN ('table', 'view', 'index') AND name NOT LIKE 'sqlite%' ORDER BY name)");
 
         /// <summary>New Database on the SQL tab: authorize picks the company file, then both databases and the connection are made.</summary>
-        private static (string dfq, string server, string db, string cn) NewDatabase(MainForm main)
+        private static (string dfq, string server, string db, string cn) NewDatabase(MainForm main, string serverPrefix = "test_")
         {
             string dfq = SampleCompany("Sample Rock Castle " + Guid.NewGuid().ToString("N").Substring(0, 6));
-            string server = "test_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string server = serverPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
             string db = "Rock" + Guid.NewGuid().ToString("N").Substring(0, 6);
             CompanyFile = dfq;
             try
@@ -153,6 +153,23 @@ namespace SELVETIA.Tests
             Assert.Equal("BackOrderItems,BackOrders,BackOrdersLastRunTime,DBInfo,OpenInvoices,SELVETIAStatus,ScheduledTimes,View_GlobalSyncSchedule", Tables(server, "SELVETIA"));
             Assert.Equal("pageCompanySync", Get(main, "pageViewGlobal").SelectedPage.Name);
             Assert.False(Get(Get("SELVETIA.modELModal", "ElModalBox1"), "IsShowing"));
+            main.Close();
+            answer.Dispose();
+        }
+
+        [Fact]
+        public void NewDatabase_ServerNameHoldingMaster_IsKeptInTheConnectionsAndGetsTheTables()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            var (dfq, server, db, cn) = NewDatabase(main, "SQLMaster_");
+
+            Assert.Equal("Data Source=" + server + ";Initial Catalog=" + db + ";Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", File.ReadAllText(Path.Combine(Application.StartupPath, cn))));
+            Assert.Equal("Data Source=" + server + ";Initial Catalog=SELVETIA;Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", Settings("SELECT SELVETIAConnection FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'")));
+            Assert.Contains("SELVETIA_Status", Tables(server, db).Split(','));
+            Assert.Contains("SELVETIAStatus", Tables(server, "SELVETIA").Split(','));
             main.Close();
             answer.Dispose();
         }

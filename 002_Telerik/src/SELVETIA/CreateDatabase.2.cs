@@ -273,14 +273,13 @@ namespace SELVETIA
 				string ConnectionNameCN = ActiveConnectionConfigFileName + ".cn";
 				ConnectionFileName = ConnectionNameCN;
 				CNSQLHide = ConnectionStringToMaster;
-				CNSQLHide = Strings.Replace(CNSQLHide, "Master", ActiveDatabaseName, 1, -1, CompareMethod.Binary);
-				CNSQLHide = Strings.Replace(CNSQLHide, "sys.databases", ActiveDatabaseName, 1, -1, CompareMethod.Binary);
+				CNSQLHide = Strings.Replace(CNSQLHide, "Initial Catalog=Master", "Initial Catalog=" + ActiveDatabaseName, 1, -1, CompareMethod.Binary);
+				CNSQLHide = Strings.Replace(CNSQLHide, "Initial Catalog=sys.databases", "Initial Catalog=" + ActiveDatabaseName, 1, -1, CompareMethod.Binary);
 				_UnencryptedSQLCN = CNSQLHide;
 				modDatabase._cnSQL = _UnencryptedSQLCN;
 				// Derives the connection to the SELVETIA database by replacing the active database
-				// name. Every occurrence is replaced, so a database name that also appears in the
-				// server name or elsewhere alters those parts too.
-				string UnencryptedSELVETIADatabaseConnectionString = Strings.Replace(modDatabase._cnSQL, ActiveDatabaseName, "SELVETIA", 1, -1, CompareMethod.Binary);
+				// name in the catalog only, so the server name and credentials stay as they are.
+				string UnencryptedSELVETIADatabaseConnectionString = Strings.Replace(modDatabase._cnSQL, "Initial Catalog=" + ActiveDatabaseName + ";", "Initial Catalog=SELVETIA;", 1, -1, CompareMethod.Binary);
 				CNSQLHide = modLicenseCommon.EncryptConnectionString(modDatabase._cnSQL);
 				EncryptedSELVETIADatabaseConnectionString = modLicenseCommon.EncryptConnectionString(UnencryptedSELVETIADatabaseConnectionString);
 				// Write out the File

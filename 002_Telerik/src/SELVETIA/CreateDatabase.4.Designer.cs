@@ -161,9 +161,9 @@ namespace SELVETIA
 
         private void ToggleCreateDatabaseButton()
         {
-            if (chkUseWindowsAuthentication.Checked && txtServerName.Text.Length > 0 && txtDatabaseNameNew.Text.Length > 0)
+            if (chkUseWindowsAuthentication.Checked)
             {
-                btnCreateNewDatabase.Enabled = true;
+                btnCreateNewDatabase.Enabled = txtServerName.Text.Length > 0 && (rbCreate.IsChecked || rbCreateAzure.IsChecked ? txtDatabaseNameNew.Text : cboDatabases.Text).Length > 0;
             }
 
             if (!chkUseWindowsAuthentication.Checked)
@@ -261,7 +261,10 @@ namespace SELVETIA
 
         private void cboDatabases_SelectedIndexChanged(object sender, Telerik.WinControls.UI.Data.PositionChangedEventArgs e)
         {
-            cboDatabases.Text = cboDatabases.SelectedText;
+            if (cboDatabases.SelectedItem != null)
+            {
+                cboDatabases.Text = cboDatabases.SelectedItem.Text;
+            }
             ToggleCreateDatabaseButton();
         }
 
@@ -279,7 +282,7 @@ namespace SELVETIA
                 }
                 else if (rbConnectAzure.IsChecked)
                 {
-                    ConnectionStringToMaster = "Data Source=" + txtServerName.Text + ";Initial Catalog=sys.databases;User ID=" + txtLogin.Text + ";Password=" + txtPassword.Text + ";";
+                    ConnectionStringToMaster = "Data Source=" + txtServerName.Text + ";Initial Catalog=Master;User ID=" + txtLogin.Text + ";Password=" + txtPassword.Text + ";";
                     ST = "SELECT [name] FROM sys.databases Where [name] <> 'master' and [name] <> 'tempdb' and [name] <> 'model' and  [name] <> 'msdb' ORDER BY [NAME]";
                 }
 
@@ -327,7 +330,7 @@ namespace SELVETIA
 
         private void txtDatabaseNameNew_Leave(object sender, EventArgs e)
         {
-            if (Operators.CompareString(txtDatabaseNameNew.Text, "SELVETIA", false) == 0)
+            if (Operators.CompareString(txtDatabaseNameNew.Text, "SELVETIA", true) == 0)
             {
                 modTelerikHelper.ShowMessageBox(My.MyProject.Forms.MainForm, "Database Name SELVETIA Is Not Valid", "<html><span style=color:#0000FF;font-family:Arial;><size=10>SELVETIA creats it's own database using the name SELVETIA.<br>You cannot use SELVETIA as the name for your company database.<br>Please use a different database name such as CompanyNameDB.</span></html>", 400, 16, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Info);
                 txtDatabaseNameNew.Text = "";
@@ -409,6 +412,7 @@ namespace SELVETIA
             catch (Exception ex)
             {
                 Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
+                return;
             }
 
             var QBSQLDBExists = oSQLMaster.DatabaseExists(QBSQLDBName);
@@ -431,8 +435,8 @@ namespace SELVETIA
             }
             else
             {
-                EncryptedSELVETIADatabaseConnectionString = Strings.Replace(ConnectionStringToMaster, "Master", QBSQLDBName, 1, -1, CompareMethod.Binary);
-                EncryptedSELVETIADatabaseConnectionString = Strings.Replace(EncryptedSELVETIADatabaseConnectionString, "sys.databases", QBSQLDBName, 1, -1, CompareMethod.Binary);
+                EncryptedSELVETIADatabaseConnectionString = Strings.Replace(ConnectionStringToMaster, "Initial Catalog=Master", "Initial Catalog=" + QBSQLDBName, 1, -1, CompareMethod.Binary);
+                EncryptedSELVETIADatabaseConnectionString = Strings.Replace(EncryptedSELVETIADatabaseConnectionString, "Initial Catalog=sys.databases", "Initial Catalog=" + QBSQLDBName, 1, -1, CompareMethod.Binary);
                 SetQBSQLDBCreated();
             }
 
@@ -440,7 +444,8 @@ namespace SELVETIA
             lblInstructions.Text = "<html><span><font=Arial><Color=White><size=16>Creating Database.  Please Wait...</span><span></html>";
             System.Windows.Forms.Application.DoEvents();
 
-            var CoDBExists = oSQLMaster.DatabaseExists(txtDatabaseNameNew.Text);
+            string CompanyDBName = rbCreate.IsChecked ? txtDatabaseNameNew.Text : cboDatabases.Text;
+            var CoDBExists = rbCreate.IsChecked && oSQLMaster.DatabaseExists(CompanyDBName);
             if (!CoDBExists)
             {
                 if (rbCreate.CheckState == System.Windows.Forms.CheckState.Checked)
@@ -452,8 +457,8 @@ namespace SELVETIA
                     }
                 }
 
-                ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "Master", txtDatabaseNameNew.Text, 1, -1, CompareMethod.Binary);
-                ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "sys.databases", txtDatabaseNameNew.Text, 1, -1, CompareMethod.Binary);
+                ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "Initial Catalog=Master", "Initial Catalog=" + CompanyDBName, 1, -1, CompareMethod.Binary);
+                ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "Initial Catalog=sys.databases", "Initial Catalog=" + CompanyDBName, 1, -1, CompareMethod.Binary);
                 this.oSQLMaster = new DAL.SQLServer();
                 this.oSQLMaster.ConnectionString = ConnectionStringToMaster;
                 System.Windows.Forms.Application.DoEvents();
@@ -582,6 +587,7 @@ namespace SELVETIA
                 TableCount = TableNamesArrayList.Count + TableNamesArrayList.Count;
                 int iTableCount = TableNamesArrayList.Count - 1;
                 int I;
+                lvTables.Items.Clear();
                 for (I = 0; I <= iTableCount; I++)
                 {
                     lvTables.Items.Add(RuntimeHelpers.GetObjectValue(TableNamesArrayList[I]));

@@ -35,10 +35,10 @@ namespace SELVETIA
             }
 
             // Rewrites the connection string in place so everything after this point targets the
-            // companion database. Replace with count -1 changes every occurrence,
-            // case-sensitively, so "master" in lower case is left as it is.
-            ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "Master", QBSQLDBName, 1, -1, CompareMethod.Binary);
-            ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "sys.databases", QBSQLDBName, 1, -1, CompareMethod.Binary);
+            // companion database. Only the catalog is replaced, case-sensitively, so a server name
+            // or credentials holding "Master" are left as they are.
+            ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "Initial Catalog=Master", "Initial Catalog=" + QBSQLDBName, 1, -1, CompareMethod.Binary);
+            ConnectionStringToMaster = Strings.Replace(ConnectionStringToMaster, "Initial Catalog=sys.databases", "Initial Catalog=" + QBSQLDBName, 1, -1, CompareMethod.Binary);
             EncryptedSELVETIADatabaseConnectionString = ConnectionStringToMaster;
 
             // A new SQLServer object is built so the later TableExists and ExecuteNonQuery calls
