@@ -587,6 +587,10 @@ namespace SELVETIA
 				{
 					sSQLCmd = sSQLCmd + CreateIndexOnQuickBooksTable(sTableName, "TxnDate");
 				}
+				if (bVendorRefListIDColExists)
+				{
+					sSQLCmd = sSQLCmd + CreateIndexOnQuickBooksTable(sTableName, "VendorRefListID");
+				}
 				if (bVendorRefFullNameColExists)
 				{
 					sSQLCmd = sSQLCmd + CreateIndexOnQuickBooksTable(sTableName, "VendorRefFullName");
