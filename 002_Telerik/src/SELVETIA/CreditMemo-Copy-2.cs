@@ -340,9 +340,9 @@ namespace SELVETIA
 					{
 						sMinTimeCreated2 = "01/01/1900";
 					}
-					// This uses sMinTimeCreated, the company file value, not sMinTimeCreated2, so
-					// the SQL Server from-date follows the company file.
-					this._SQLFromDate = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
+					// This uses sMinTimeCreated2, the SQL Server value, so the SQL Server from-date
+					// follows the SQL Server table.
+					this._SQLFromDate = Conversions.ToString(Conversions.ToDate(sMinTimeCreated2));
 					this._SQLFromDateString = Conversions.ToString(Strings.FormatDateTime(Conversions.ToDate(this._SQLFromDate), DateFormat.ShortDate));
 					this._SQLFromTimeStampString = this.ConvertDateToTimeStamp(Conversions.ToDate(this._SQLFromDate), 0);
 					if (!Information.IsDate(sMaxTimeCreated2))
@@ -576,7 +576,7 @@ namespace SELVETIA
 
 		/// <summary>
 		/// TRUNCATE removes every row with no filter, so call BackupSQLTable first when the data
-		/// must be kept. The return value is always -1, whether or not the truncate worked.
+		/// must be kept. The return value is 0 when the truncate ran and -1 when it failed.
 		/// </summary>
 		internal int DeleteAllRecordsFromSQLTable()
 		{
@@ -589,6 +589,7 @@ namespace SELVETIA
 				this._InstanceAction = "DeleteAllRecordsFromSQLTable(" + this.AddBracesToTableName() + ") Function Executing";
 				this.UpdateEventListBox(this._InstanceAction);
 				oSQL.ExecuteNonQuery("TRUNCATE TABLE " + this.AddBracesToTableName());
+				returnResult = 0;
 			}
 			catch (Exception ex)
 			{
@@ -619,7 +620,7 @@ namespace SELVETIA
 			{
 				this._InstanceAction = "BackupSQLTableBackupSQLTable(" + this._NameOfTable + ") Function Executing";
 				this.UpdateEventListBox(this._InstanceAction);
-				oSQL.GetRecordCountForTables(this._NameOfTable);
+				oSQL.GetRecordCountForTables(this.RemoveBracesFromTableName());
 				if (oSQL.RecordCount > 0)
 				{
 					oSQL.ExecuteNonQuery(string.Concat(new string[]

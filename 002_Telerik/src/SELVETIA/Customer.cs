@@ -512,8 +512,8 @@ namespace SELVETIA
         }
 
         /// <summary>
-        /// TRUNCATE removes every row with no condition. The result stays -1 whether or not it
-        /// succeeds, so callers cannot use it to check success.
+        /// TRUNCATE removes every row with no condition. The result is 0 when it ran and -1 when
+        /// it failed.
         /// </summary>
         internal int DeleteAllRecordsFromSQLTable()
         {
@@ -527,6 +527,7 @@ namespace SELVETIA
                 _InstanceAction = "DeleteAllRecordsFromSQLTable(" + AddBracesToTableName() + ") Function Executing";
                 UpdateEventListBox(_InstanceAction);
                 oSQL.ExecuteNonQuery("TRUNCATE TABLE " + AddBracesToTableName());
+                functionReturnValue = 0;
             }
             catch (Exception e)
             {
@@ -553,9 +554,8 @@ namespace SELVETIA
                 _InstanceAction = "BackupSQLTableBackupSQLTable(" + _NameOfTable + ") Function Executing";
                 UpdateEventListBox(_InstanceAction);
 
-                // The count uses _NameOfTable as it is, while the copy below uses the name with
-                // braces removed and then added, so the name must work in both forms.
-                oSQL.GetRecordCountForTables(_NameOfTable);
+                // The count uses the name with braces removed, like GetRecordCountFromSQLTable.
+                oSQL.GetRecordCountForTables(RemoveBracesFromTableName());
 
                 if (oSQL.RecordCount > 0)
                 {

@@ -487,8 +487,8 @@ namespace SELVETIA
         }
 
         /// <summary>
-        /// Empties the table with TRUNCATE. The return value is -1 whether or not the call
-        /// succeeds.
+        /// Empties the table with TRUNCATE. The return value is 0 when the call succeeds and -1
+        /// when it fails.
         /// </summary>
         internal int DeleteAllRecordsFromSQLTable()
         {
@@ -503,6 +503,7 @@ namespace SELVETIA
                 _InstanceAction = "DeleteAllRecordsFromSQLTable(" + AddBracesToTableName() + ") Function Executing";
                 UpdateEventListBox(_InstanceAction);
                 server.ExecuteNonQuery("TRUNCATE TABLE " + AddBracesToTableName());
+                result = 0;
             }
             catch (Exception ex)
             {
@@ -533,9 +534,8 @@ namespace SELVETIA
             {
                 _InstanceAction = "BackupSQLTableBackupSQLTable(" + _NameOfTable + ") Function Executing";
                 UpdateEventListBox(_InstanceAction);
-                // The count is read with the table name as stored, while the backup name below
-                // uses the unbraced form.
-                server.GetRecordCountForTables(_NameOfTable);
+                // The count is read with the unbraced table name, like the backup name below.
+                server.GetRecordCountForTables(RemoveBracesFromTableName());
                 if (server.RecordCount > 0)
                 {
                     // SELECT INTO creates a new table named after the source with a _Backup_
