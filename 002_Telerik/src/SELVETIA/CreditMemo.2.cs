@@ -34,6 +34,11 @@ namespace SELVETIA
             {
                 _InstanceAction = "Refreshing Data On Table ";
                 UpdateEventListBox(_InstanceAction);
+                if (_QBDataTable == null)
+                {
+                    return;
+                }
+
                 DeleteAllRecordsFromSQLTable();
                 try
                 {
@@ -253,6 +258,7 @@ namespace SELVETIA
 
                                 WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex6.ToString());
                                 ProjectData.ClearProjectError();
+                                continue;
                             }
 
                             itype = checked(itype + 1);
@@ -312,8 +318,8 @@ namespace SELVETIA
             txtRecordsScanned.Text = _QBTotalRecordCount.ToString();
             txtInserted.Text = DeepScanRecordsInsertedCount.ToString();
             txtDeleted.Text = "0";
-            _InstanceAction = "Data Refresh On Table  Executed With " + iRefreshCount.ToString() +
-                              " Records Inserted Out Of: " + Conversions.ToString(iRefreshCount);
+            _InstanceAction = "Data Refresh On Table  Executed With " + iInserted.ToString() +
+                              " Records Inserted Out Of: " + Conversions.ToString(_QBTableRecordCount);
             UpdateEventListBox(_InstanceAction);
             _PerformingDeepScan = false;
             NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { 0 }, null, null);
@@ -469,6 +475,7 @@ namespace SELVETIA
                 catch (Exception ex3)
                 {
                     ProjectData.SetProjectError(ex3);
+                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex3.ToString());
                     ProjectData.ClearProjectError();
                 }
 
