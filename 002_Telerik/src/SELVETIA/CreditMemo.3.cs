@@ -132,8 +132,7 @@ namespace SELVETIA
             // from an earlier run is not appended twice.
             _QBSelect = _SQLSelectOriginal;
             _QBSelect = _QBSelect + _QBWhere + strOrderBy;
-            // Any exception from the deep scan or the fetch is swallowed here, so execution
-            // continues with whatever _QBDataTable holds, possibly null.
+            // Any exception from the deep scan or the fetch is logged here and ends the run.
             try
             {
                 // An empty SQL table facing more than 80000 source rows skips the normal fetch and
@@ -154,6 +153,8 @@ namespace SELVETIA
             }
             catch (Exception ex)
             {
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
+                return;
             }
 
             // Error3260 set during the fetch ends the run before any SQL rows are read or deleted.
