@@ -1350,11 +1350,11 @@ namespace SELVETIA
 
                 DateTime vDateVal;
 
-                // The string is built from the current clock, with separators replaced so it fits
+                // The string is built from vDate, with separators replaced so it fits
                 // both file names and SQL text. The format "yyyy-MM-dd HH:mm" turns into
                 // yyyy_MM_dd_HH_mm. Because it has minute precision, two calls within the same
                 // minute return the same identifier.
-                vDateVal = Convert.ToDateTime(DateAndTime.Now);
+                vDateVal = vDate;
                 string sDate;
                 sDate = vDateVal.ToString(sDateFormat);
                 sDate = Strings.Replace(sDate, "-", "_", 1, -1, CompareMethod.Binary);

@@ -1256,8 +1256,7 @@ namespace SELVETIA
 
         /// <summary>
         /// Builds a stamp for use in names, with "-", " " and ":" replaced by "_". For example
-        /// 2015-03-07 09:05 gives 2015_03_07_09_05. The vDate argument is ignored and the current
-        /// clock time is always used.
+        /// 2015-03-07 09:05 gives 2015_03_07_09_05, built from vDate.
         /// </summary>
         public string GetDateTimeString(DateTime vDate)
         {
@@ -1266,7 +1265,7 @@ namespace SELVETIA
             {
                 string format = "yyyy-MM-dd HH:mm";
 
-                DateTime time = Convert.ToDateTime(DateAndTime.Now);
+                DateTime time = vDate;
                 string str2 = time.ToString(format);
 
                 str2 = Strings.Replace(str2, "-", "_", 1, -1, CompareMethod.Binary);
