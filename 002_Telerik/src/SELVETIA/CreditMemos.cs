@@ -292,7 +292,7 @@ namespace SELVETIA
         private int GetQuickBooksData()
         {
             int returnValue = 0;
-            string nbrLines = "";
+            string nbrLines = "0";
             GCCollect();
             try
             {
@@ -324,11 +324,15 @@ namespace SELVETIA
                 if (Conversions.ToInteger(nbrLines) > 0)
                 {
                     UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
-                    // At 150000 rows or more nothing is fetched here, and _QBDataTable keeps
-                    // whatever it held before.
+                    // At 150000 rows or more nothing is fetched here, and _QBDataTable is
+                    // cleared.
                     if (Conversions.ToInteger(nbrLines) < 150000)
                     {
                         _QBDataTable = (DataTable)NewLateBinding.LateGet(oODBC, null, "GetDataTable", new object[] { FixODBCReservedWordFieldName(_QBSelect) }, null, null, null);
+                    }
+                    else
+                    {
+                        _QBDataTable = null;
                     }
                     // A null table means the fetch failed or was skipped. If the driver's first
                     // error mentions 3260, Error3260 is set so the caller can react to it.

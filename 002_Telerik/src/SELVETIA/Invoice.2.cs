@@ -386,7 +386,7 @@ namespace SELVETIA
         {
             int returnval = 0;
 
-            string sCount = "";
+            string sCount = "0";
 
             // Forces a full collection before a possibly large fetch so memory from earlier tables
             // is released first.
@@ -450,11 +450,15 @@ namespace SELVETIA
                     {
                         _with13.UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
 
-                        // Only counts below 150000 fetch rows here. A larger count leaves
-                        // _QBDataTable as it was and goes on to the null check below.
+                        // Only counts below 150000 fetch rows here. A larger count clears
+                        // _QBDataTable and goes on to the null check below.
                         if (Conversions.ToInteger(sCount) < 150000)
                         {
                             _QBDataTable = (DataTable)NewLateBinding.LateGet(oODBC, null, "GetDataTable", new object[] { FixODBCReservedWordFieldName(_QBSelect) }, null, null, null);
+                        }
+                        else
+                        {
+                            _QBDataTable = null;
                         }
 
                         // A null table after a positive count means the fetch failed or was
@@ -501,8 +505,8 @@ namespace SELVETIA
             }
 
             // The count is returned even when the fetch threw, since the catch only clears the
-            // error. A failure before sCount is set returns 0. A non-numeric count throws here,
-            // outside the try.
+            // error. A failure before sCount is set returns 0. A non-numeric count still throws
+            // here, outside the try.
             returnval = Conversions.ToInteger(sCount);
 
             return returnval;
