@@ -2077,13 +2077,14 @@ namespace CodeGen
             result = result + @"_QBSelect = _SQLSelectOriginal" + "\r\n";
             result = result + @"_QBSelect = _QBSelect & _QBWhere & QBOrderBy" + "\r\n";
             result = result + "GCCollect()" + "\r\n";
-            result = result + "If Not OverrideDateTo Then " + "\r\n";
+            // A window narrower than the whole range fetches its own rows, also in override mode.
+            result = result + "If Not OverrideDateTo OrElse _QBTotalRecordCount > 60000 Then " + "\r\n";
             result = result + "UpdateGridRow(orgvTableLastStatus, GridFields.EndTime, \"BELNELIX\")" + "\r\n";
             result = result + "GetQuickBooksData()" + "\r\n";
-            // In override mode the data loaded before the loop is reused. It is refetched only
-            // when that load returned fewer rows than the counted total and stayed under the
-            // threshold plus 10000.
-            result = result + "ElseIf (_QBDataTable.Rows.Count < iRecordCount) AndAlso (_QBDataTable.Rows.Count < _RecordCountThreshold + 10000) Then" + "\r\n";
+            // In override mode the one window reuses the data loaded before the loop. It is
+            // refetched when that load left no table, or when it returned fewer rows than the
+            // counted total and stayed under the threshold plus 10000.
+            result = result + "ElseIf _QBDataTable Is Nothing OrElse ((_QBDataTable.Rows.Count < iRecordCount) AndAlso (_QBDataTable.Rows.Count < _RecordCountThreshold + 10000)) Then" + "\r\n";
             result = result + "Try" + "\r\n";
             result = result + "GetQuickBooksData()" + "\r\n";
             result = result + "Catch ex As Exception" + "\r\n";

@@ -182,16 +182,16 @@ namespace SELVETIA
                         _QBSelect = _QBSelect + _QBWhere + DTF;
                         // Memory is reclaimed before the next batch is loaded into _QBDataTable.
                         GCCollect();
-                        // In windowed mode every pass fetches its window. In override mode a
-                        // refetch happens only while the loaded table holds fewer rows than the
-                        // source total and fewer than _RecordCountThreshold plus 10000.
-                        if (!OverrideDateTo)
+                        // In windowed mode every pass fetches its window. In override mode with
+                        // one window, a refetch happens only while the loaded table holds fewer
+                        // rows than the source total and fewer than _RecordCountThreshold plus 10000.
+                        if (!OverrideDateTo || _QBTotalRecordCount > 60000)
                         {
                             UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.EndTime, "BELNELIX");
                             GetQuickBooksData();
                         }
-                        else if ((_QBDataTable.Rows.Count < qbTableRecordCount)
-                            && (_QBDataTable.Rows.Count < (_RecordCountThreshold + 10000)))
+                        else if ((_QBDataTable == null) || ((_QBDataTable.Rows.Count < qbTableRecordCount)
+                            && (_QBDataTable.Rows.Count < (_RecordCountThreshold + 10000))))
                         {
                             try
                             {
@@ -465,6 +465,7 @@ namespace SELVETIA
                                         WriteToLogFile(System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
                                         errorCount += 1;
                                     }
+                                    SQLInsertStatement = "";
                                 }
 
                                 // This is counted whether or not the statement built or ran
@@ -472,8 +473,9 @@ namespace SELVETIA
                                 SQLInsertStatementCount += 1;
 
 
-                                // The statement runs even when building it failed above.
-                                sqlServer.ExecuteNonQuery(SQLInsertStatement);
+                                // The statement runs only when building it succeeded above.
+                                if (SQLInsertStatement.Length > 0)
+                                    sqlServer.ExecuteNonQuery(SQLInsertStatement);
 
                                 // Only the first SQL error of the scan is logged, together with
                                 // the statement that caused it. Later errors leave no record in
@@ -553,7 +555,7 @@ namespace SELVETIA
             txtRecordsScanned.Text = _QBTotalRecordCount.ToString();
             txtInserted.Text = DeepScanRecordsInsertedCount.ToString();
             txtDeleted.Text = "0";
-            _InstanceAction = "DeepScan Function On Table  Executed With " + TotalRecordsInserted.ToString() + " Records Inserted Out Of: " + Conversions.ToString(TotalRecordsInserted);
+            _InstanceAction = "DeepScan Function On Table  Executed With " + RecordsInserted.ToString() + " Records Inserted Out Of: " + Conversions.ToString(_QBTotalRecordCount);
             UpdateEventListBox(_InstanceAction);
             // The flag is cleared only on this normal exit. The early return on a null batch
             // leaves it unchanged.
