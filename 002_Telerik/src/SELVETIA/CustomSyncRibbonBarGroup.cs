@@ -170,8 +170,9 @@ namespace SELVETIA
         /// </summary>
         internal void Sync_CircularClick()
         {
-            // Sync Now is re-enabled on both start and cancel of a circular sync.
-            modUI.ButtonElementSync.Enabled = true;
+            // Sync Now is re-enabled on both start and cancel of a circular sync when the company
+            // file is ready to sync.
+            modUI.ButtonElementSync.Enabled = MyProject.Forms.MainForm.UcTableSelection1.CompanyFileReadyToSync;
             MyProject.Forms.MainForm.pageViewGlobal.SelectedPage = MyProject.Forms.MainForm.pageCompanySync;
             if (modUI.ButtonElementExecuteCircularSync.Text == "Circular" + '\r' + '\n' + "Sync")
             {
@@ -183,8 +184,8 @@ namespace SELVETIA
 
                 // ExecuteCircularSync runs on the UI thread, so the caption and image change above
                 // must happen first for the user to see Cancel.
-                MyProject.Forms.MainForm.UcSync1.ExecuteCircularSync();
                 Application.DoEvents();
+                MyProject.Forms.MainForm.UcSync1.ExecuteCircularSync();
             }
             else
             {
