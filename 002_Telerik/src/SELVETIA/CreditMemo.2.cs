@@ -288,6 +288,7 @@ namespace SELVETIA
                     catch (Exception ex9)
                     {
                         ProjectData.SetProjectError(ex9);
+                        WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex9.ToString());
                         ProjectData.ClearProjectError();
                     }
 

@@ -24,6 +24,10 @@ namespace SELVETIA
             {
                 _InstanceAction = "Refreshing Data On Table ";
                 UpdateEventListBox(_InstanceAction);
+                if (_QBDataTable == null)
+                {
+                    return;
+                }
                 DeleteAllRecordsFromSQLTable();
                 try
                 {
@@ -323,6 +327,7 @@ namespace SELVETIA
                                     WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
                                     vFieldErrors = (vFieldErrors + 1);
                                 }
+                                continue;
                             }
                         
                             vRecordCount += 1;
@@ -347,8 +352,9 @@ namespace SELVETIA
                         UpdateGridRow(orgvTableLastStatus, GridFields.SQL, GetRecordCountFromSQLTable().ToString());
                         UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, vRecordsInserted.ToString());
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                     }
                     _QBToDate = DateAndTime.DateAdd(DateInterval.Day, 1.0d, _QBToDate);
                     _QBToDate = DateTime.Parse(_QBToDate.ToShortDateString() + StartDateSuffix);
