@@ -130,8 +130,9 @@ namespace SELVETIA
                 }
             }
 
-            catch (Exception)
+            catch (Exception ex)
             {
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex.ToString());
             }
 
             functionReturnValue = iDeleted;
