@@ -228,7 +228,9 @@ namespace SELVETIA
             }
             catch (Exception ex)
             {
-
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable);
+                UpdateEventListBox(_NameOfTable + " " + ex.Message);
+                return;
             }
 
 
