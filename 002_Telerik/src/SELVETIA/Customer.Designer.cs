@@ -20,6 +20,7 @@ namespace SELVETIA
 					int TempQBRecordCount = Conversions.ToInteger( NewLateBinding.LateGet(NewLateBinding.LateGet( orgvTableLastStatus, null, "Rows", new object[ 0 ], null, null, null ), null, "Count", new object[ 0 ], null, null, null ));
 					int tmpQBRecordCount;
 					DateTime EndDate;
+					bool WindowAdvanced = false;
 		
 					OrderByStatementDefault = "TimeCreated";
 					var SQLSR = new DAL.SQLServer();
@@ -48,6 +49,7 @@ namespace SELVETIA
 					EndDate = DateAndTime.DateAdd(DateInterval.Day, 1d, EndDate);
 					while (DateTime.Compare( Conversions.ToDate(_QBFromDate), EndDate) <= 0)
 					{
+						WindowAdvanced = false;
 						UpdateGridRow( orgvTableLastStatus, GridFields.SQL, Conversions.ToString( GetRecordCountFromSQLTable() ) );
 						UpdateGridRow( orgvTableLastStatus, GridFields.RecordsInserted, Conversions.ToString( NumberOfInserts ) );
 						try
@@ -94,14 +96,14 @@ namespace SELVETIA
 							_QBSelect = _QBSelect + _QBWhere + OrderByStatement;
 		
 							GCCollect();
-							if ((OverrideDateTo) == false)
+							if ((OverrideDateTo) == false || _QBTotalRecordCount > 60000)
 							{
 								UpdateGridRow( orgvTableLastStatus, GridFields.EndTime, "BELNELIX" );
 								GetQuickBooksData();
 							}
 							else
 							{
-								if ((_QBDataTable.Rows.Count < tmpQBRecordCount) && _QBDataTable.Rows.Count < checked(_RecordCountThreshold + 10000))
+								if (_QBDataTable == null || ((_QBDataTable.Rows.Count < tmpQBRecordCount) && _QBDataTable.Rows.Count < checked(_RecordCountThreshold + 10000)))
 								{
 		
 									try
@@ -425,6 +427,7 @@ namespace SELVETIA
 													ExceptionCount = ExceptionCount + 1;
 												}
 												ProjectData.ClearProjectError();
+												continue;
 											}
 		
 											SQLInsertCount = SQLInsertCount + 1;
@@ -475,6 +478,7 @@ namespace SELVETIA
 							_QBToDate = Conversions.ToDate(_QBToDate.ToShortDateString() + StartDateSuffix);
 		
 							_QBFromDate = Conversions.ToString( _QBToDate );
+							WindowAdvanced = true;
 							_QBDataTable = null;
 							NewLateBinding.LateSet(pbMinor, null, "value1", new object[]{ 0 }, null, null);
 							System.Windows.Forms.Application.DoEvents();
@@ -485,6 +489,13 @@ namespace SELVETIA
 							Exception Ex = ex;
 							WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), Ex.ToString());
 							ProjectData.ClearProjectError();
+							if (!WindowAdvanced)
+							{
+								_QBToDate = DateAndTime.DateAdd(DateInterval.Day, 1d, _QBToDate);
+								_QBToDate = Conversions.ToDate(_QBToDate.ToShortDateString() + StartDateSuffix);
+								_QBFromDate = Conversions.ToString( _QBToDate );
+								_QBDataTable = null;
+							}
 						}
 					}// End While
 		
@@ -492,7 +503,7 @@ namespace SELVETIA
 					txtRecordsScanned.Text = Conversions.ToString(_QBTotalRecordCount);
 					txtInserted.Text = Conversions.ToString(DeepScanRecordsInsertedCount);
 					txtDeleted.Text = "0";
-					_InstanceAction = "DeepScan Function On Table  Executed With " + RecordsFoundInQB.ToString() + " Records Inserted Out Of: " + Conversions.ToString( RecordsFoundInQB );
+					_InstanceAction = "DeepScan Function On Table  Executed With " + NumberOfInserts.ToString() + " Records Inserted Out Of: " + Conversions.ToString( _QBTotalRecordCount );
 					UpdateEventListBox(_InstanceAction);
 					_PerformingDeepScan = false;
 					UpdateGridRow( orgvTableLastStatus, GridFields.SQL, Conversions.ToString( GetRecordCountFromSQLTable() ) );

@@ -384,6 +384,8 @@ namespace SELVETIA
                                             fieldErrorCount++;
                                         }
                                         ProjectData.ClearProjectError();
+                                        // The half-built statement is not run.
+                                        continue;
                                     }
                                     // rowsProcessed counts attempted rows, not successful ones. It
                                     // drives the progress bar for the current window and restarts
