@@ -17,9 +17,9 @@ namespace SELVETIA
 		public CreditMemo()
 		{
 			this.disposed = false;
-			// Month and day are not zero-padded, so 2024-01-15 gives 2024115, and different dates
-			// can produce the same string.
-			this.dateToday = Conversions.ToString(DateAndTime.DatePart(DateInterval.Year, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Month, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Day, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
+			// Month and day are zero-padded, so 2024-01-15 gives 20240115, and different dates
+			// produce different strings.
+			this.dateToday = Strings.Format(DateTime.Now, "yyyyMMdd");
 			this.StartTime = Conversions.ToString(DateAndTime.DatePart(DateInterval.Hour, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Minute, DateTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
 			this.LogToFile = false;
 			this.cnSQL = "Data Source=sqlserver.example;Initial Catalog=SampleTest;User ID=sa;Password=<password>;";
@@ -71,7 +71,7 @@ namespace SELVETIA
 		/// <summary>
 		/// Counts rows in the company file that match _QBWhere. The leading "WHERE " is stripped
 		/// because DBLookup takes only the condition. A blank count means 0, and any error returns
-		/// 0 after logging.
+		/// -1 after logging.
 		/// </summary>
 		internal int GetRecordCountFromQBTable()
 		{
@@ -119,6 +119,7 @@ namespace SELVETIA
 			{
 				ProjectData.SetProjectError(ex);
 				Exception e = ex;
+				returnValue = -1;
 				this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), e.ToString());
 				ProjectData.ClearProjectError();
 			}

@@ -34,12 +34,13 @@ namespace SELVETIA
                 {
                     strRecordCount = "0";
                 }
-                // On any failure the result stays 0, so a failed count cannot be told apart from
-                // an empty table.
+                // On any failure the result is -1, so a failed count can be told apart from an
+                // empty table.
                 functionReturnValue = Conversions.ToInteger(strRecordCount);
             }
             catch (Exception e)
             {
+                functionReturnValue = -1;
                 dynamic argETable = e;
                 WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argETable.ToString());
             }
@@ -655,9 +656,9 @@ namespace SELVETIA
         public Customer()
         {
             disposed = false;
-            // The parts are joined without zero padding, so 5 March 2024 gives "202435", and
-            // different dates can produce the same string.
-            dateToday = Conversions.ToString(DateAndTime.DatePart(DateInterval.Year, DateAndTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Month, DateAndTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Day, DateAndTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1));
+            // The parts are joined with zero padding, so 5 March 2024 gives "20240305", and
+            // different dates produce different strings.
+            dateToday = Strings.Format(DateAndTime.Now, "yyyyMMdd");
             StartTime = Conversions.ToString(DateAndTime.DatePart(DateInterval.Hour, DateAndTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Minute, DateAndTime.Now, Microsoft.VisualBasic.FirstDayOfWeek.Sunday, Microsoft.VisualBasic.FirstWeekOfYear.Jan1));
             LogToFile = false;
             cnSQL = "Data Source=sqlserver.example;Initial Catalog=QB2023;User ID=sa;Password=<password>;";

@@ -36,8 +36,7 @@ namespace SELVETIA
                     pClause = Conversions.ToString(arguments[2]);
                 }
                 string lookupResult = Conversions.ToString(lookupValue);
-                // An empty lookup result is counted as zero rows. Any exception also leaves the
-                // count at 0.
+                // An empty lookup result is counted as zero rows. Any exception gives -1.
                 if (Operators.CompareString(lookupResult, "", false) == 0)
                 {
                     lookupResult = "0";
@@ -47,6 +46,7 @@ namespace SELVETIA
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
+                recordCount = -1;
                 WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
@@ -608,9 +608,9 @@ namespace SELVETIA
         public Invoice()
         {
             disposed = false;
-            // The date parts are joined without zero padding. Month 3 and day 5 come out as the
-            // year followed by "35".
-            dateToday = Conversions.ToString(DateAndTime.DatePart(DateInterval.Year, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Month, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Day, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
+            // The date parts are joined with zero padding. Month 3 and day 5 come out as the
+            // year followed by "0305".
+            dateToday = Strings.Format(DateAndTime.Now, "yyyyMMdd");
             // Also unpadded: hour 9 and minute 5 give "95".
             StartTime = Conversions.ToString(DateAndTime.DatePart(DateInterval.Hour, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) + Conversions.ToString(DateAndTime.DatePart(DateInterval.Minute, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
             LogToFile = false;
