@@ -285,10 +285,11 @@ namespace SELVETIA
                     sRecCount = "0";
                 }
                 // Only tables with fewer than 150000 rows are fetched in this branch. At or above
-                // that count, _QBDataTable keeps whatever it held before and is not reset.
+                // that count, _QBDataTable is left null.
                 if (Conversions.ToInteger(sRecCount) > 0)
                 {
                     UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
+                    _QBDataTable = null;
                     if (Conversions.ToInteger(sRecCount) < 150000)
                     {
                         _QBDataTable = (DataTable)NewLateBinding.LateGet(oODBC, null, "GetDataTable", new object[] { FixODBCReservedWordFieldName(_QBSelect) }, null, null, null);
@@ -326,10 +327,18 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
-            // Exceptions above are swallowed without logging. The return value is still the parsed
-            // count, which can throw here if sRecCount is not numeric.
-            iRetCode = Conversions.ToInteger(sRecCount);
+            // Exceptions above are logged. The return value is the parsed count, or 0 when
+            // sRecCount cannot be converted.
+            try
+            {
+                iRetCode = Conversions.ToInteger(sRecCount);
+            }
+            catch (Exception e)
+            {
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), e.ToString());
+            }
             return iRetCode;
         }
         bool TableHasTimeModifiedField(string TableName)

@@ -501,6 +501,8 @@ namespace SELVETIA
 
                 var _with14 = ex;
 
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), _with14.ToString());
+
                 ProjectData.ClearProjectError();
             }
 
