@@ -220,7 +220,7 @@ namespace SELVETIA
 
         #region "CONVERT TIME"
         /// <summary>
-        /// Turns a time string into an HHmm integer, or HH:mm when WithColon is set. With WithColon
+        /// Turns a time string into an HHmm integer; with WithColon set, midnight hours stay 00. With WithColon
         /// false, midnight hours become 24; for example "12:05 AM" becomes 2405 and "1:30 PM"
         /// becomes 1330.
         /// </summary>
@@ -247,9 +247,9 @@ namespace SELVETIA
                     Result = "24" + Strings.Mid(Result, 3, 4);
                 }
             }
-            // With WithColon true the value still holds a colon, so converting it to an integer
-            // fails.
-            int tc = Conversions.ToInteger(Result);
+            // With WithColon true the value still holds a colon, which is dropped for the integer
+            // conversion.
+            int tc = Conversions.ToInteger(Strings.Replace(Result, ":", "", 1, -1, Microsoft.VisualBasic.CompareMethod.Binary));
             return tc;
         }
         #endregion
