@@ -645,6 +645,16 @@ namespace SELVETIA {
             }
             catch (Exception ex) {
                 modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+                modTelerikHelper.ShowMessageBox(My.MyProject.Forms.MainForm,
+                                "Save Failed",
+                                "<html><span style=color:#0000FF;font-family:Arial;>" +
+                                  "<size=10>The Email Recipient Could Not Be Saved.<br>" +
+                                    "Please Try Again." +
+                                  "</span></html>",
+                                320,
+                                4,
+                                MessageBoxButtons.OK,
+                                Telerik.WinControls.RadMessageIcon.Error);
             }
             finally {
             }
