@@ -1192,7 +1192,7 @@ namespace CodeGen
             result = result + @"_SQLTotalRecordCount = CInt(sTotalRecordCount)" + "\r\n";
             result = result + @"If bHasTimeModifiedField OrElse bHasTxnDateOnly Then" + "\r\n";
             result = result + @"If Not IsDate(sFromDateSQL) Then sFromDateSQL = ""01/01/1900""" + "\r\n";
-            result = result + @"_SQLFromDate = CDate(sFromDate)" + "\r\n";
+            result = result + @"_SQLFromDate = CDate(sFromDateSQL)" + "\r\n";
             result = result + @"_SQLFromDateString = FormatDateTime(_SQLFromDate, DateFormat.ShortDate).ToString" + "\r\n";
             result = result + @"_SQLFromTimeStampString = ConvertDateToTimeStamp(_SQLFromDate, 0)" + "\r\n";
             result = result + @"If Not IsDate(sMaxCreatedDateSQL) Then sMaxCreatedDateSQL = ""01/01/1900""" + "\r\n";

@@ -266,9 +266,9 @@ namespace SELVETIA
                     {
                         sqlMinTimeCreated = "01/01/1900";
                     }
-                    // The SQL from-date comes from qbMinTimeCreated, not sqlMinTimeCreated. After
-                    // the empty-table branch above, the two hold the same value.
-                    _SQLFromDate = Conversions.ToString(Conversions.ToDate(qbMinTimeCreated));
+                    // The SQL from-date comes from sqlMinTimeCreated. After the empty-table branch
+                    // above, it matches qbMinTimeCreated.
+                    _SQLFromDate = Conversions.ToString(Conversions.ToDate(sqlMinTimeCreated));
                     _SQLFromDateString = Strings.FormatDateTime(Conversions.ToDate(_SQLFromDate), DateFormat.ShortDate).ToString();
                     _SQLFromTimeStampString = ConvertDateToTimeStamp(Conversions.ToDate(_SQLFromDate), 0);
                     if (!Information.IsDate(sqlMaxTimeCreated))
