@@ -33,6 +33,8 @@ namespace SELVETIA
             {
                 _InstanceAction = "Refreshing Data On Table ";
                 UpdateEventListBox(_InstanceAction);
+                if (_QBDataTable is null)
+                    return;
                 // Delete That Table's Records From SQL:
                 DeleteAllRecordsFromSQLTable();
                 // Good To Insert The Records;
@@ -270,6 +272,9 @@ namespace SELVETIA
                                                 WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), Ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
                                                 j = checked(j + 1);
                                             }
+
+                                            i = checked(i + 1);
+                                            continue;
                                         }
 
                                         i = checked(i + 1);
@@ -296,6 +301,8 @@ namespace SELVETIA
                             }
                             catch (Exception ex)
                             {
+                                WriteToLogFile(MethodInfo.GetCurrentMethod().ToString(), ex.ToString());
+                                UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, Conversions.ToString(m));
                             }
 
                             _QBToDate = DateAndTime.DateAdd(DateInterval.Day, 1d, _QBToDate);
@@ -325,7 +332,7 @@ namespace SELVETIA
             txtRecordsScanned.Text = _QBTotalRecordCount.ToString();
             txtInserted.Text = DeepScanRecordsInsertedCount.ToString();
             txtDeleted.Text = "0";
-            _InstanceAction = "Data Refresh On Table  Executed With " + iNewRecordsCount.ToString() + " Records Inserted Out Of: " + Conversions.ToString(iNewRecordsCount);
+            _InstanceAction = "Data Refresh On Table  Executed With " + m.ToString() + " Records Inserted Out Of: " + Conversions.ToString(_QBTableRecordCount);
             UpdateEventListBox(_InstanceAction);
             _PerformingDeepScan = false;
             NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { 0 }, null, null);
@@ -453,6 +460,7 @@ namespace SELVETIA
             }
             catch (Exception ex)
             {
+                WriteToLogFile(MethodInfo.GetCurrentMethod().ToString(), ex.ToString());
             }
 
             functionReturnValue = iDeleted;
