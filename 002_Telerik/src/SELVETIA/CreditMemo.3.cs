@@ -429,9 +429,8 @@ namespace SELVETIA
                             strSQLInsert += " VALUES ";
                             strSQLInsert += "( ";
 
-                            // A missing column throws partway through; the row then keeps a
-                            // partial statement, since the assignment to dr["SQL"] still runs
-                            // after the catch.
+                            // A missing column throws partway through; the row then gets an
+                            // empty statement instead of the partial one.
                             try
                             {
                                 // Text and dates go through SQLText, numbers through FixInt32Value
@@ -539,6 +538,7 @@ namespace SELVETIA
                                     WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
                                     Z = Z + 1;
                                 }
+                                strSQLInsert = "";
                             }
 
                             dr["SQL"] = strSQLInsert;

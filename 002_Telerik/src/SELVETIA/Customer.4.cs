@@ -732,6 +732,7 @@ namespace SELVETIA
                                     WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
                                     CurrentCounter = CurrentCounter + 1;
                                 }
+                                SQL = "";
                             }
 
                             // The insert text is kept on the row itself so SynchronizeTables can

@@ -191,6 +191,8 @@ namespace SELVETIA
 
             catch (Exception ex)
             {
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable);
+                return;
             }
 
             // This returns before any table is read or changed, so nothing is deleted or inserted
@@ -589,14 +591,11 @@ namespace SELVETIA
 
                                 catch (Exception ex)
                                 {
-                                    // The first field error in a call is logged and later ones are
-                                    // not. The statement text built up to the failing field is
-                                    // still stored in the row below.
-                                    if (intFieldErrorCount == 0)
-                                    {
-                                        WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
-                                        intFieldErrorCount += 1;
-                                    }
+                                    // Every field error is logged. The row below gets an empty
+                                    // statement instead of the text built up to the failing field.
+                                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
+                                    intFieldErrorCount += 1;
+                                    strSQLQuery = "";
                                 }
 
                                 // The finished statement is stored on the row itself, so
