@@ -164,6 +164,9 @@ namespace SELVETIA.Tests
             DataTable rows = Mirror(database);
             Assert.True(rows.Rows.Count == 3, string.Join("\n", Dialogs));
             Assert.Equal(new[] { "800001-1", "800002-1", "800003-1" }, rows.Rows.Cast<DataRow>().Select(r => r["ListID"].ToString()));
+            // The empty mirror was filled by a deep scan: the row says so, and the scan reports its rows.
+            Assert.Equal("Deep Scan Occurred", Get(Get(main, "UcSync1"), "_SuccessFailMessage"));
+            Assert.Contains("Customer: DeepScan Function On Table  Executed With 3 Records Inserted Out Of: 3", ((RadListView)Get(main, "EventsList")).Items.Select(x => x.Text));
 
             // A renamed and a new customer: the second run copies just those two.
             Sql(dfq, "UPDATE Customer SET Name = 'Renamed', TimeModified = '2025-03-01 10:00:00' WHERE ListID = '800002-1';"
@@ -281,6 +284,8 @@ namespace SELVETIA.Tests
                 Assert.True(rows.Rows.Count == 2, string.Join("\n", Dialogs));
                 Assert.Equal(new[] { "1-100 1001 12.5", "1-101 1002 7.25" }, rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray.Select(Convert.ToString))));
                 Assert.Equal("", ((Control)Get(Get(main, "UcSync1"), "txtErrors")).Text);
+                // The deep scan that fills the empty table reports the rows it inserted.
+                Assert.Contains("Invoice: DeepScan Function On Table  Executed With 2 Records Inserted Out Of: 2", ((RadListView)Get(main, "EventsList")).Items.Select(x => x.Text));
 
                 // A changed and a new invoice: the second run synchronizes just those into the company's database.
                 Sql(dfq, "UPDATE Invoice SET Subtotal = '8.00', TimeModified = '2024-02-01 10:00:00' WHERE TxnID = '1-101';"

@@ -2030,6 +2030,7 @@ namespace CodeGen
             // A deep scan truncates the mirror first and rebuilds it entirely from the source in
             // date windows.
             result = result + @"DeleteAllRecordsFromSQLTable()" + "\r\n";
+            result = result + @"DeepScanOccurred = True" + "\r\n";
             result = result + "_DeepScanDaysBack =  DaysBack" + "\r\n";
             // Tables with under 40000 source rows use one window of 5475 days (15 × 365) so that a
             // single fetch covers them. Larger tables use DaysBack per window.
@@ -2166,7 +2167,7 @@ namespace CodeGen
             result = result + "txtRecordsScanned.Text = _QBTotalRecordCount.ToString" + "\r\n";
             result = result + "txtInserted.Text = DeepScanRecordsInsertedCount.ToString" + "\r\n";
             result = result + "txtDeleted.Text = " + dblQuote + "0" + dblQuote + " " + "\r\n";
-            result = result + "_InstanceAction = " + dblQuote + "DeepScan Function On Table " + _NameOfTable + " Executed With " + dblQuote + " & DeepScanRecordCount.ToString & " + dblQuote + " Records Inserted Out Of: " + dblQuote + " & DeepScanRecordCount " + "\r\n";
+            result = result + "_InstanceAction = " + dblQuote + "DeepScan Function On Table " + _NameOfTable + " Executed With " + dblQuote + " & iTotalRowsProcessed.ToString & " + dblQuote + " Records Inserted Out Of: " + dblQuote + " & _QBTotalRecordCount " + "\r\n";
             result = result + "UpdateEventListBox(_InstanceAction)" + "\r\n";
             result = result + "_PerformingDeepScan = False" + "\r\n";
             result = result + "UpdateGridRow(orgvTableLastStatus, GridFields.SQL, GetRecordCountFromSQLTable())" + "\r\n";
@@ -2266,7 +2267,7 @@ namespace CodeGen
             result = result + "txtRecordsScanned.Text = _QBTotalRecordCount.ToString" + "\r\n";
             result = result + "txtInserted.Text = DeepScanRecordsInsertedCount.ToString" + "\r\n";
             result = result + "txtDeleted.Text = " + dblQuote + "0" + dblQuote + " " + "\r\n";
-            result = result + "_InstanceAction = " + dblQuote + "Data Refresh On Table " + _NameOfTable + " Executed With " + dblQuote + " & DeepScanRecordCount.ToString & " + dblQuote + " Records Inserted Out Of: " + dblQuote + " & DeepScanRecordCount " + "\r\n";
+            result = result + "_InstanceAction = " + dblQuote + "Data Refresh On Table " + _NameOfTable + " Executed With " + dblQuote + " & iTotalRowsProcessed.ToString & " + dblQuote + " Records Inserted Out Of: " + dblQuote + " & _QBTotalRecordCount " + "\r\n";
             result = result + "UpdateEventListBox(_InstanceAction)" + "\r\n";
             result = result + "_PerformingDeepScan = False" + "\r\n";
             result = result + "pbMinor.value1 = 0" + "\r\n";

@@ -110,6 +110,7 @@ namespace SELVETIA
             // The table is emptied before anything is read, so every row present afterwards came
             // from this scan. If the scan stops early, the mirror is left partly filled.
             DeleteAllRecordsFromSQLTable();
+            DeepScanOccurred = true;
 
 
 
@@ -127,10 +128,10 @@ namespace SELVETIA
             TheEndDate = DateAndTime.DateAdd(DateInterval.Day, 1d, TheEndDate);
 
             // _QBFromDate is moved forward at the bottom of each pass. A pass that throws before
-            // that point leaves the window unchanged, so the same window is fetched again on the
-            // next pass.
+            // that point moves it forward in its catch, so the loop goes on to the next window.
             while (DateTime.Compare(Conversions.ToDate(_QBFromDate), TheEndDate) <= 0)
             {
+                string windowFrom = Conversions.ToString(_QBFromDate);
                 UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.SQL, Conversions.ToString(GetRecordCountFromSQLTable()));
                 UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.RecordsInserted, Conversions.ToString(RecordsInserted));
                 // The nested try blocks keep one failing batch from ending the scan. Each
@@ -541,6 +542,12 @@ namespace SELVETIA
                     catch (Exception ex)
                     {
                         WriteToLogFile(System.Reflection.MethodInfo.GetCurrentMethod().ToString(), ex.ToString());
+                        if (Operators.CompareString(Conversions.ToString(_QBFromDate), windowFrom, false) == 0)
+                        {
+                            _QBToDate = DateAndTime.DateAdd(DateInterval.Day, 1d, _QBToDate);
+                            _QBToDate = Conversions.ToDate(_QBToDate.ToShortDateString() + StartDateSuffix);
+                            _QBFromDate = Conversions.ToString(_QBToDate);
+                        }
                     }
                 }
                 catch (Exception ex)

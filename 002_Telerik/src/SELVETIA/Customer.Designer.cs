@@ -36,6 +36,7 @@ namespace SELVETIA
 					_InstanceAction = "DeepScan Function Executing On Table ";
 					UpdateEventListBox(_InstanceAction);
 					DeleteAllRecordsFromSQLTable();
+					DeepScanOccurred = true;
 					_DeepScanDaysBack = DaysBack;
 					bool argob1 = _QBTotalRecordCount < 40000;
 					if (argob1)

@@ -95,6 +95,7 @@ namespace SELVETIA
                 // table stays empty or partly filled. That is why RecordsDeleted is always
                 // reported as 0 below.
                 DeleteAllRecordsFromSQLTable();
+                DeepScanOccurred = true;
                 _DeepScanDaysBack = DaysBack;
                 // This first fetch runs before any window is set. Its row count becomes
                 // initialRecordCount, which only the override branch compares against. It also
@@ -110,6 +111,7 @@ namespace SELVETIA
                 {
                     UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.SQL, Conversions.ToString(GetRecordCountFromSQLTable()));
                     UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.RecordsInserted, Conversions.ToString(sqlRecordCount));
+                    string windowFrom = Conversions.ToString(_QBFromDate);
                     try
                     {
                         try
@@ -173,7 +175,7 @@ namespace SELVETIA
                             // stops filters from earlier windows piling up.
                             _QBSelect = _QBSelect + _QBWhere + orderBy;
                             GCCollect();
-                            if (!OverrideDateTo)
+                            if (!OverrideDateTo || _QBTotalRecordCount > 60000)
                             {
                                 UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.EndTime, "BELNELIX");
                                 GetQuickBooksData();
@@ -181,13 +183,14 @@ namespace SELVETIA
                             else
                             {
                                 bool refetch;
-                                if (_QBDataTable.Rows.Count < initialRecordCount)
+                                if (_QBDataTable == null || _QBDataTable.Rows.Count < initialRecordCount)
                                 {
-                                    // In override mode a refetch happens only when the current
+                                    // In override mode a refetch happens when the table was
+                                    // released by the previous window, or when the current
                                     // table holds fewer rows than the first fetch and fewer than
                                     // _RecordCountThreshold plus 10000. In every other case the
                                     // rows already in _QBDataTable are inserted again unchanged.
-                                    refetch = (_QBDataTable.Rows.Count < _RecordCountThreshold + 10000);
+                                    refetch = (_QBDataTable == null || _QBDataTable.Rows.Count < _RecordCountThreshold + 10000);
                                 }
                                 else
                                 {
@@ -456,6 +459,12 @@ namespace SELVETIA
                         {
                             ProjectData.SetProjectError(scanEx);
                             WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), scanEx.ToString());
+                            if (Operators.CompareString(Conversions.ToString(_QBFromDate), windowFrom, false) == 0)
+                            {
+                                _QBToDate = DateAndTime.DateAdd(DateInterval.Day, 1.0, _QBToDate);
+                                _QBToDate = Conversions.ToDate(_QBToDate.ToShortDateString() + StartDateSuffix);
+                                _QBFromDate = Conversions.ToString(_QBToDate);
+                            }
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -472,9 +481,8 @@ namespace SELVETIA
                 txtRecordsScanned.Text = _QBTotalRecordCount.ToString();
                 txtInserted.Text = DeepScanRecordsInsertedCount.ToString();
                 txtDeleted.Text = "0";
-                // The message reports recordsInserted twice. That variable is never changed in
-                // this method, so it always shows 0.
-                _InstanceAction = "DeepScan Function On Table  Executed With " + recordsInserted.ToString() + " Records Inserted Out Of: " + Conversions.ToString(recordsInserted);
+                // The message reports the SQL table count out of the total from the first fetch.
+                _InstanceAction = "DeepScan Function On Table  Executed With " + recordCountFromSQLTable.ToString() + " Records Inserted Out Of: " + Conversions.ToString(_QBTotalRecordCount);
                 UpdateEventListBox(_InstanceAction);
                 _PerformingDeepScan = false;
                 UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus), GridFields.SQL, Conversions.ToString(GetRecordCountFromSQLTable()));
