@@ -11,7 +11,7 @@ namespace SELVETIA.My
 	[global::System.Runtime.CompilerServices.CompilerGenerated]
 	[global::System.CodeDom.Compiler.GeneratedCode("MyTemplate", "11.0.0.0")]
 	[global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-	internal class MyApplication : WindowsFormsApplicationBase
+	internal partial class MyApplication : WindowsFormsApplicationBase
 	{
 		private static EncryptedLicense _license;
 
