@@ -145,10 +145,9 @@ namespace SELVETIA
 
         private void btnOptimize_Click(object sender, EventArgs e)
         {
-            // This check runs before Optimize All is looked at, so at least one table must be
-            // checked even for an ALL run. The list is disabled then, but its check states stay as
-            // they were.
-            if (lvTables.CheckedItems.Count == 0)
+            // At least one table must be checked unless Optimize All is on. The list is disabled
+            // then, but its check states stay as they were.
+            if (!chkOptimizeAll.Checked && lvTables.CheckedItems.Count == 0)
             {
                 return;
             }
@@ -166,6 +165,7 @@ namespace SELVETIA
                     }
                     else
                     {
+                        bool anyFailed = false;
                         foreach (Telerik.WinControls.UI.ListViewDataItem item in lvTables.CheckedItems)
                         {
                             // Table names are pasted straight into the command text, so only
@@ -176,19 +176,31 @@ namespace SELVETIA
                                 continue;
                             }
 
-                            // Each table runs as its own command, in the list's checked order. The
-                            // loop sits inside the try, so the first failure is logged and the
-                            // remaining tables are not run.
-                            modClassInitization.oBELNELIXHelper.oBELNELIX.ExecuteNonQuery("SP_OPTIMIZEUPDATESYNC " + item.Text);
+                            // Each table runs as its own command, in the list's checked order. A
+                            // failure is logged and the remaining tables still run.
+                            try
+                            {
+                                modClassInitization.oBELNELIXHelper.oBELNELIX.ExecuteNonQuery("SP_OPTIMIZEUPDATESYNC " + item.Text);
+                            }
+                            catch (Exception exTable)
+                            {
+                                anyFailed = true;
+                                modLogging.Logger.Log(LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod().ToString() + "\r\n" + exTable.ToString());
+                            }
+                        }
+
+                        if (anyFailed)
+                        {
+                            RadMessageBox.Show(My.MyProject.Forms.MainForm, "One or more tables could not be synchronized. See the log for details.", "Optimizer Date Sync", MessageBoxButtons.OK, RadMessageIcon.Error);
                         }
 
                     }
                 }
                 catch (Exception ex)
                 {
-                    // The error is only logged. The user sees no message, whether some tables
-                    // finished or none did.
+                    // The error is logged and the user is told the synchronization did not finish.
                     modLogging.Logger.Log(LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+                    RadMessageBox.Show(My.MyProject.Forms.MainForm, "The synchronization could not be completed. See the log for details.", "Optimizer Date Sync", MessageBoxButtons.OK, RadMessageIcon.Error);
                 }
             }
         }
