@@ -135,8 +135,9 @@ namespace SELVETIA
 				catch (Exception ex)
 				{
 					// Each table runs as its own command. A failure stops the remaining tables,
-					// while those already reloaded stay done, and the failure is only logged.
+					// while those already reloaded stay done, and the failure is logged and shown to the user.
 					modLogging.Logger.Log(LogSeverity.Error, MethodInfo.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+					RadMessageBox.Show(My.MyProject.Forms.MainForm, "The full sync did not complete. Remaining tables were not reloaded." + "\r\n" + ex.Message, "Optimizer Full Sync", MessageBoxButtons.OK, RadMessageIcon.Error);
 				}
 				finally
 				{
@@ -190,13 +191,14 @@ namespace SELVETIA
 		private void RadMenuItemSelectAll_Click(object sender, EventArgs e)
 		{
 			lvTables.CheckAllItems();
-			// This throws on an empty TablesArray, and nothing catches it here.
-			ScrollToFirstChecedTable(Conversions.ToString(TablesArray[0]));
+			if (TablesArray.Count > 0)
+				ScrollToFirstChecedTable(Conversions.ToString(TablesArray[0]));
 		}
 		private void RadMenuItemDeselectAll_Click(object sender, EventArgs e)
 		{
 			lvTables.UncheckAllItems();
-			ScrollToFirstChecedTable(Conversions.ToString(TablesArray[0]));
+			if (TablesArray.Count > 0)
+				ScrollToFirstChecedTable(Conversions.ToString(TablesArray[0]));
 		}
 		private void RadMenuItemReset_Click(object sender, EventArgs e)
 		{
