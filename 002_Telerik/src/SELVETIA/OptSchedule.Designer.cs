@@ -1000,6 +1000,10 @@ namespace SELVETIA
 			{
 				H = (Conversions.ToInteger(H) - 12).ToString();
 			}
+			else if (Conversions.ToInteger(H) == 0)
+			{
+				H = "12";
+			}
 			cboHour.Text = H;
 			cboMinutes.Text = Conversions.ToString(DateAndTime.DatePart(DateInterval.Minute, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
 			if (IsMidnight(DateAndTime.Now) | Conversions.ToDouble(DateAndTime.DatePart(DateInterval.Hour, DateAndTime.Now, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1)) < 12)
@@ -1445,6 +1449,7 @@ namespace SELVETIA
 					sSQL += "," + modDatabase.SQLText(modInstanceInfo.OptFileBackupPath);
 					sSQL = Conversions.ToString((Operators.ConcatenateObject(sSQL + ",", cboRetention.SelectedItem.Tag)));
 					sSQL += ")";
+					modDatabase.oVDB.ExecuteNonQuery(sSQL);
 				}
 				else
 				{
@@ -1923,7 +1928,6 @@ namespace SELVETIA
 				int mDay = Conversions.ToInteger(rgvSchedule.Rows[I].Cells[(int)(GridFields.DayValue)].Value);
 				int mTimeAsInt = Conversions.ToInteger(rgvSchedule.Rows[I].Cells[(int)(GridFields.TimeAsInteger)].Value);
 				string mBackupLocation = Conversions.ToString(rgvSchedule.Rows[I].Cells[(int)(GridFields.BackupLocation)].Value);
-				returnValue = mBackupLocation;
 				if (mDay == modClassInitization.oDateTimes.DayNumberToday & mTimeAsInt == modClassInitization.oDateTimes.CurrentMilitaryTimeAsInteger)
 				{
 					returnValue = mBackupLocation;
@@ -1988,7 +1992,7 @@ namespace SELVETIA
 			}
 			catch (Exception ex)
 			{
-
+				modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
 			}
 		}
 
@@ -1996,6 +2000,8 @@ namespace SELVETIA
 		{
 			if (modInstanceInfo.CnFileName.Length == 0)
 			{
+				if (rgvSchedule.SelectedRows.Count == 0)
+					return;
 				modInstanceInfo.CnFileName = Conversions.ToString(rgvSchedule.SelectedRows[0].Cells[(int)(GridFields.ConnectionString)].Value);
 			}
 			ExecuteOptFileBackup(GetCompanyQBWFileName(modInstanceInfo.CnFileName), modInstanceInfo.CnFileName);
@@ -2030,16 +2036,19 @@ namespace SELVETIA
 
 		private async void CopyOptFileToBackup(string OptimizerFullPath, string OptFileBackupFullPath)
 		{
-			if (File.Exists(OptFileBackupFullPath))
-				return;
 			try
 			{
+				if (File.Exists(OptFileBackupFullPath))
+					return;
 				await FileHelper.CopyAsync(OptimizerFullPath, OptFileBackupFullPath);
-				BackupIsRunning = false;
 			}
 			catch (Exception ex)
 			{
-
+				modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+			}
+			finally
+			{
+				BackupIsRunning = false;
 			}
 		}
 
