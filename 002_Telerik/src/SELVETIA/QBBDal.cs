@@ -88,7 +88,7 @@ namespace SELVETIA
                 string cnQB;
                 // OptimizerFolder is computed but not placed in the string; the optimizer is
                 // always turned off.
-                var OptimizerFolder = Conversions.ToString(Interaction.IIf(DFQ.Length > 0 && File.Exists(DFQ), Path.Combine(Path.GetDirectoryName(DFQ), "Optimizer"), ""));
+                var OptimizerFolder = Conversions.ToString(DFQ.Length > 0 && File.Exists(DFQ) ? Path.Combine(Path.GetDirectoryName(DFQ), "Optimizer") : "");
                 var optimizerOn = "OptimizerOn=No;";
                 cnQB = "Driver={BELNELIX Driver for QuickBooks};DFQ=" + m_dfq + ";" + "OpenMode=F;" + optimizerOn;
 
