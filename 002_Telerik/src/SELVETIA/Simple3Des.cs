@@ -29,9 +29,12 @@ namespace SELVETIA
         {
             byte[] plaintextBytes = Encoding.Unicode.GetBytes(plaintext);
             var memoryStream = new MemoryStream();
-            var encryptStream = new CryptoStream(memoryStream, TripleDes.CreateEncryptor(), CryptoStreamMode.Write);
-            encryptStream.Write(plaintextBytes, 0, plaintextBytes.Length);
-            encryptStream.FlushFinalBlock();
+            using (var encryptor = TripleDes.CreateEncryptor())
+            using (var encryptStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write))
+            {
+                encryptStream.Write(plaintextBytes, 0, plaintextBytes.Length);
+                encryptStream.FlushFinalBlock();
+            }
             return Convert.ToBase64String(memoryStream.ToArray());
         }
 
@@ -47,16 +50,19 @@ namespace SELVETIA
 
                 byte[] encryptedBytes = Convert.FromBase64String(encryptedtext);
                 var memoryStream = new MemoryStream();
-                var decryptStream = new CryptoStream(memoryStream, TripleDes.CreateDecryptor(), CryptoStreamMode.Write);
-                decryptStream.Write(encryptedBytes, 0, encryptedBytes.Length);
-                try
+                using (var decryptor = TripleDes.CreateDecryptor())
+                using (var decryptStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Write))
                 {
-                    decryptStream.FlushFinalBlock();
+                    decryptStream.Write(encryptedBytes, 0, encryptedBytes.Length);
+                    try
+                    {
+                        decryptStream.FlushFinalBlock();
+                    }
+                    catch (Exception)
+                    {
+                    }
+                    returnValue = Encoding.Unicode.GetString(memoryStream.ToArray());
                 }
-                catch (Exception)
-                {
-                }
-                returnValue = Encoding.Unicode.GetString(memoryStream.ToArray());
             }
             catch (Exception)
             {
