@@ -22,14 +22,14 @@ namespace SELVETIA
 
         /// <summary>
         /// Runs after the designer has built the frames, which replaces the designer's green border
-        /// with the header colour and resets the inner panel to the system control colour.
+        /// and the inner panel colour with the values held in the backing fields.
         /// </summary>
         private void UCFrame_Load(object sender, EventArgs e)
         {
-            // This overwrites any OuterFrameBackColor set before Load, though the backing field
-            // keeps the earlier value, so the getter and the screen can then differ.
-            OuterFrame.BackColor = this.ApplicatiopnHeaderRGB();
-            InnerFrame.BackColor = System.Drawing.SystemColors.Control;
+            // The backing fields start as the header colour and the system control colour, and keep
+            // any value set before Load, so the getter and the screen agree.
+            OuterFrame.BackColor = _OuterFrameBackColor;
+            InnerFrame.BackColor = _InnerFrameBackColor;
         }
 
         public System.Windows.Forms.Padding OuterFramePadding
