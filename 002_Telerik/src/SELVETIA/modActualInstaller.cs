@@ -21,7 +21,9 @@ namespace SELVETIA
                 x.Arguments = ActualUpdateCheckVar;
                 x.UseShellExecute = true;
                 x.WindowStyle = ProcessWindowStyle.Normal;
-                var mx = Process.Start(x);
+                using (var mx = Process.Start(x))
+                {
+                }
             }
             catch (Exception ex)
             {
