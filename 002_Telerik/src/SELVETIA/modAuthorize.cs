@@ -27,10 +27,13 @@ namespace SELVETIA
         internal static void ShowAuthorizeForm()
         {
             oAuthorize = new Authorizer();
+            var oForm = oAuthorize;
             oAuthorize.CloseClicked += CloseAuthorizeForm;
             oAuthorize.ShowDialog();
             if (oAuthorize is object)
                 modClassInitization.oBELNELIXHelper.GetCompanyName(false);
+            oAuthorize = null;
+            oForm.Dispose();
         }
 
         private static void CloseAuthorizeForm()
