@@ -2368,7 +2368,7 @@ namespace CodeGen
             result = result + "minutes = DateAndTime.Minute(vDate).ToString" + "\r\n";
             result = result + "If (Strings.Len(minutes) = 1) Then minutes = (" + dblQuote + "0" + dblQuote + @" & minutes)" + "\r\n";
             result = result + @"If InStr(vDate.ToString, ""PM"") > 0 Then" + "\r\n";
-            result = result + @"HoursAndMinutes = ConvertStandardTimeToMilitaryTime(hours & "":"" & minutes & "" PM"", False)" + "\r\n";
+            result = result + @"HoursAndMinutes = ConvertStandardTimeToMilitaryTime(hours & "":"" & minutes, False)" + "\r\n";
             result = result + "Else" + "\r\n";
             result = result + "HoursAndMinutes = hours & minutes" + "\r\n";
             result = result + "End If" + "\r\n";

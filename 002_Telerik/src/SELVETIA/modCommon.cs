@@ -84,14 +84,22 @@ namespace SELVETIA
         }
 
         /// <summary>
-        /// Returns only the host name. The address lookup still runs and throws if the host has no
-        /// addresses, so this can fail even though the address is never used.
+        /// Returns only the host name. The address lookup still runs, but a failure there is
+        /// ignored because the address is never used.
         /// </summary>
         internal static string GetComputerName()
         {
             string result = "";
             string hostName = Dns.GetHostName();
-            string address = Dns.GetHostEntry(hostName).AddressList[0].ToString();
+            try
+            {
+                string address = Dns.GetHostEntry(hostName).AddressList[0].ToString();
+            }
+            catch (Exception ex)
+            {
+                ProjectData.SetProjectError(ex);
+                ProjectData.ClearProjectError();
+            }
             result = hostName;
             return result;
         }
@@ -169,10 +177,10 @@ namespace SELVETIA
                     bool isPM = Strings.InStr(vDate.ToString(), "PM", CompareMethod.Binary) > 0;
                     if (isPM)
                     {
-                        // The conversion returns an int, so leading zeros are dropped: "12:05 PM"
+                        // The conversion returns an int, so leading zeros are dropped: "12:05"
                         // becomes 1205, but a value like "00:30" would lose digits. Date and time
                         // concatenation relies on these lengths.
-                        time = Conversions.ToString(modCommon.ConvertStandardTimeToMilitaryTime(hour + ":" + minute + " PM", false));
+                        time = Conversions.ToString(modCommon.ConvertStandardTimeToMilitaryTime(hour + ":" + minute, false));
                     }
                     else
                     {
