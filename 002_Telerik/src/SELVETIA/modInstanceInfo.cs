@@ -449,10 +449,12 @@ namespace SELVETIA
                 }
                 catch (Exception ex)
                 {
+                    modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodInfo.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+                    Interaction.MsgBox(ex.Message, MsgBoxStyle.OkOnly);
                 }
 
                 // This runs even when the SQL Server block above failed, because that block
-                // swallows its exceptions.
+                // catches its exceptions.
                 SQL = "SELECT OptFileLocation, OptFileBackupLocation FROM OptFileLocations WHERE ConnectionFileName = " + modDatabase.SQLText(_CnFileName);
                 DT = modDatabase.oVDB.GetDataTable(SQL);
                 foreach (System.Data.DataRow DR in DT.Rows)
