@@ -108,10 +108,18 @@ namespace SELVETIA
 
 		internal static void WriteToLogFile(string OriginatingRoutine, string ErrorMessage, string LogFileName)
 		{
-			// Changes the shared logger's file name, and the change persists, so later Logger.Log
-			// calls also write to this file.
-			Logger.FileName = BitFactoryLogFilePath + LogFileName;
-			Logger.Log(LogSeverity.Error, OriginatingRoutine + "\r\n" + ErrorMessage);
+			// Changes the shared logger's file name for this call only, then restores the
+			// previous file name so later Logger.Log calls write to the main log.
+			string previousFileName = Logger.FileName;
+			try
+			{
+				Logger.FileName = BitFactoryLogFilePath + LogFileName;
+				Logger.Log(LogSeverity.Error, OriginatingRoutine + "\r\n" + ErrorMessage);
+			}
+			finally
+			{
+				Logger.FileName = previousFileName;
+			}
 		}
 	}
 }
