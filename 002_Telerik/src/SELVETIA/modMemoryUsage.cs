@@ -22,7 +22,7 @@ namespace SELVETIA
 			functionReturnValue = 0L;
 			try
 			{
-				var oproc = Process.GetCurrentProcess();
+				using (var oproc = Process.GetCurrentProcess())
 
 				switch (eMemoryType)
 				{
@@ -139,7 +139,7 @@ namespace SELVETIA
 					}
 
 					char[] cZeroDot = new char[] { '0', '.' };
-					string sNum = Strings.Format(fileSize, "Standard").TrimEnd(cZeroDot);
+					string sNum = fileSize.ToString("N0");
 					functionReturnValue = Conversions.ToString(Math.Round(NewNumber)) + Interaction.IIf(IncludeByteSize == true, " bytes", "") + Interaction.IIf(IncludeByteSize == true, " (" + sNum + " bytes)", "");
 					return functionReturnValue;
 				}
@@ -152,7 +152,7 @@ namespace SELVETIA
 					}
 
 					char[] cZeroDot = new char[] { '0', '.' };
-					string sNum = Strings.Format(fileSize, "Standard").TrimEnd(cZeroDot);
+					string sNum = fileSize.ToString("N0");
 					functionReturnValue = Conversions.ToString(Math.Round(NewNumber)) + Interaction.IIf(IncludeByteSize == true, " kb", "") + Interaction.IIf(IncludeByteSize == true, " (" + sNum + " bytes)", "");
 					return functionReturnValue;
 				}
@@ -165,7 +165,7 @@ namespace SELVETIA
 					}
 
 					char[] cZeroDot = new char[] { '0', '.' };
-					string sNum = Strings.Format(fileSize, "Standard").TrimEnd(cZeroDot);
+					string sNum = fileSize.ToString("N0");
 					functionReturnValue = Conversions.ToString(Math.Round(NewNumber)) + Interaction.IIf(IncludeByteSize == true, " MB", "") + Interaction.IIf(IncludeByteSize == true, " (" + sNum + " bytes)", "");
 					return functionReturnValue;
 				}
@@ -178,7 +178,7 @@ namespace SELVETIA
 					}
 
 					char[] cZeroDot = new char[] { '0', '.' };
-					string sNum = Strings.Format(fileSize, "Standard").TrimEnd(cZeroDot);
+					string sNum = fileSize.ToString("N0");
 					functionReturnValue = Conversions.ToString(Math.Round(NewNumber)) + Interaction.IIf(IncludeByteSize == true, " GB", "") + Interaction.IIf(IncludeByteSize == true, " (" + sNum + " bytes)", "");
 					return functionReturnValue;
 				}
@@ -191,7 +191,7 @@ namespace SELVETIA
 					}
 
 					char[] cZeroDot = new char[] { '0', '.' };
-					string sNum = Strings.Format(fileSize, "Standard").TrimEnd(cZeroDot);
+					string sNum = fileSize.ToString("N0");
 					functionReturnValue = Conversions.ToString(Math.Round(NewNumber)) + Interaction.IIf(IncludeByteSize == true, " TB", "") + Interaction.IIf(IncludeByteSize == true, " (" + sNum + " bytes)", "");
 					return functionReturnValue;
 				}
