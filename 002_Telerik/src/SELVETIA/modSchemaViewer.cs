@@ -10,7 +10,7 @@ namespace SELVETIA
         public static void ShowSchemaViewer()
         {
             // Null only before the first call.
-            if (oSchemaViewer == null)
+            if (oSchemaViewer == null || oSchemaViewer.IsDisposed)
             {
                 oSchemaViewer = new FormSchema();
             }
