@@ -292,10 +292,10 @@ namespace SELVETIA
 				if (gridRowElement != null)
 				{
 					oRadGridView.GridNavigator.SelectRow(gridRowElement.RowInfo);
-					// Row 0 of the Rows collection is made current, which may differ from the
-					// visual row selected above when the grid is sorted or filtered.
-					oRadGridView.Rows[0].IsCurrent = true;
-					oRadGridView.Rows[0].IsSelected = true;
+					// The same visual row selected above is made current and selected, even when
+					// the grid is sorted or filtered.
+					gridRowElement.RowInfo.IsCurrent = true;
+					gridRowElement.RowInfo.IsSelected = true;
 				}
 			}
 			catch (Exception ex)
@@ -439,6 +439,7 @@ namespace SELVETIA
 					Exception ex4 = ex3;
 					ProjectData.ClearProjectError();
 				}
+				oGridView.ResumeLayout();
 				num = num2;
 			}
 			catch (Exception ex5)
@@ -682,7 +683,7 @@ namespace SELVETIA
 			case MessageBoxButtons.AbortRetryIgnore:
 				RadMessageBox.Instance.Controls["radButton1"].BackColor = Color.LightPink;
 				RadMessageBox.Instance.Controls["radButton2"].BackColor = modUI.ApplicatiopnHeaderRGB();
-				RadMessageBox.Instance.Controls["radButton1"].ForeColor = Color.White;
+				RadMessageBox.Instance.Controls["radButton2"].ForeColor = Color.White;
 				RadMessageBox.Instance.Controls["radButton3"].BackColor = Color.LightGray;
 				break;
 			case MessageBoxButtons.YesNoCancel:
@@ -811,6 +812,7 @@ namespace SELVETIA
 				// row.
 				e.VisualItem.ResetValue(LightVisualElement.NumberOfColorsProperty);
 				e.VisualItem.ResetValue(VisualElement.BackColorProperty);
+				e.VisualItem.ResetValue(VisualElement.ForeColorProperty);
 				e.VisualItem.ResetValue(LightVisualElement.DrawFillProperty);
 			}
 		}
@@ -1227,7 +1229,7 @@ namespace SELVETIA
 		}
 
 		/// <summary>
-		/// Each call with Visible adds another Click handler to the main form's ribbon help button.
+		/// Calling with Visible attaches one Click handler to the main form's ribbon help button.
 		/// The handler is attached to that ribbon, not to oRibbonBar.
 		/// </summary>
 		internal static void EnableDisableRadRibbonHelpButton(RadRibbonBar oRibbonBar, ElementVisibility VisibleOrCollapsed)
@@ -1235,8 +1237,14 @@ namespace SELVETIA
 			oRibbonBar.RibbonBarElement.RibbonCaption.HelpButton.Visibility = VisibleOrCollapsed;
 			if (VisibleOrCollapsed == ElementVisibility.Visible)
 			{
-				MyProject.Forms.MainForm.RadRibbonBar1.HelpButton.Click += (sender, e) => RibbonCaption_HelpButtonClicked(sender, (CancelEventArgs)e);
+				MyProject.Forms.MainForm.RadRibbonBar1.HelpButton.Click -= RibbonHelpButton_Click;
+				MyProject.Forms.MainForm.RadRibbonBar1.HelpButton.Click += RibbonHelpButton_Click;
 			}
+		}
+
+		private static void RibbonHelpButton_Click(object sender, EventArgs e)
+		{
+			RibbonCaption_HelpButtonClicked(sender, new CancelEventArgs());
 		}
 
 		private static void RibbonCaption_HelpButtonClicked(object sender, CancelEventArgs e)
