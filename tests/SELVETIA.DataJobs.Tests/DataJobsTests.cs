@@ -375,6 +375,30 @@ namespace SELVETIA.Tests
             answer.Dispose();
         }
 
+        [Fact]
+        public void CNManager_DeleteRemovesTheSelectedConnectionNotTheOneSelectedBeforeAReload()
+        {
+            var answer = Answer();
+            var main = Main();
+            main.Show();
+            Application.DoEvents();
+            var kept = NewDatabase(main);
+            var (dfq, server, db, cn) = NewDatabase(main);
+
+            // The kept connection was selected, then a reload selected another row while the grid was loading.
+            var page = CNManagerRow(main, kept.cn);
+            var grid = Get(page, "gridData");
+            page._GridLoading = true;
+            grid.GridNavigator.SelectRow(((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().Single(r => Convert.ToString(r.Cells[4].Value) == cn));
+            Application.DoEvents();
+            page._GridLoading = false;
+            Call(page, "Delete");
+            Assert.Equal("0", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
+            Assert.Equal("1", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + kept.cn + "'"));
+            main.Close();
+            answer.Dispose();
+        }
+
         /// <summary>The stand-in holds the company file's lock until it ends.</summary>
         private static bool QuickBooksClosed(string dfq)
         {

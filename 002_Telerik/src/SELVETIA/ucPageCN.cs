@@ -171,9 +171,16 @@ public partial class ucPageCN
         try
         {
             GridLoadingEvents();
-            // If the query fails, dtData is null, and GridLoadedEvents throws on dtData.Rows. The
-            // catch below handles it, and _GridLoading stays true until a later load finishes.
+            // If the query fails, dtData is null. GetGridData has already reported the error, so
+            // the load ends here with the cursor and _GridLoading reset.
             await GetGridData();
+            if (dtData is null)
+            {
+                this.Cursor = Cursors.Default;
+                lblRecordCount.Text = RecordCount + " Records";
+                _GridLoading = false;
+                return;
+            }
             gridData.DataSource = dtData;
             GridLoadedEvents();
 
@@ -351,7 +358,9 @@ public partial class ucPageCN
             oEditCN.ID = Conversions.ToInteger(gridData.SelectedRows[0].Cells[0].Value);
             oEditCN.GetData();
             // The dialog is modal. Through CancelClicked it closes itself and triggers a reload.
-            oEditCN.ShowDialog();
+            var editor = oEditCN;
+            editor.ShowDialog();
+            editor.Dispose();
         }
         catch (Exception ex)
         {
@@ -567,8 +576,9 @@ public partial class ucPageCN
     {
         this.Cursor = Cursors.Default;
         // If the new count equals the old one (for example 0 after the reset in
-        // GridLoadingEvents), the setter skips the label, and "Loading..." stays shown.
+        // GridLoadingEvents), the setter skips the label, so the label is also written here.
         RecordCount = dtData.Rows.Count;
+        lblRecordCount.Text = RecordCount + " Records";
 
         FormatGridColumns();
 
@@ -850,7 +860,7 @@ public partial class ucPageCN
             {
                 // ContextMenu for Delete
                 RadMenuItem mnuDeleteRecord = modTelerikHelper.CreateContextMenu(cMenu, "Delete", imgDelete, false, ContextMenuFont);
-                // Delete acts on the stored ID and file name, not on the row under the mouse.
+                // Delete acts on the selected row, not on the row under the mouse.
                 mnuDeleteRecord.Click += (s, e) => Delete();
             }
         }
@@ -866,12 +876,16 @@ public partial class ucPageCN
     }
 
     /// <summary>
-    /// Deletes the saved connection and every row tied to its connection file name. ID comes from
-    /// the last selection change, so a value below 1 means no row has been selected yet and nothing
+    /// Deletes the saved connection and every row tied to its connection file name. ID and the
+    /// file name are read from the selected row, so with no selected row or an id below 1 nothing
     /// is asked or deleted.
     /// </summary>
     private void Delete()
     {
+        if (gridData.SelectedRows.Count == 0)
+            return;
+        ID = Conversions.ToInteger(gridData.SelectedRows[0].Cells[0].Value);
+        ConnectionFileName = Conversions.ToString(gridData.SelectedRows[0].Cells[4].Value);
         if (ID < 1)
             return;
         try
