@@ -196,13 +196,14 @@ namespace SELVETIA
 
 			try
 			{
-				// Takes the text between "Initial Catalog=" and the next semicolon. For example,
+				// Takes the text between "Initial Catalog=" and the next semicolon or the end of
+				// the string. For example,
 				// "Data Source=x;Initial Catalog=Sales;..." gives "Sales".
 				intFirst = Strings.InStr(SQLConnectionString, "Initial Catalog=", CompareMethod.Binary);
 				strA = Strings.Mid(SQLConnectionString, intFirst, SQLConnectionString.Length);
 				strA = Strings.Replace(strA, "Initial Catalog=", "", 1, -1, CompareMethod.Binary);
 				intFirst = Strings.InStr(strA, ";");
-				strDBName = Strings.Mid(strA, 1, intFirst - 1);
+				strDBName = intFirst == 0 ? strA : Strings.Mid(strA, 1, intFirst - 1);
 			}
 			catch (Exception ex2)
 			{
