@@ -668,6 +668,8 @@ namespace SELVETIA
                 strvalue = Strings.Mid(SQLConnectionString, intStart, SQLConnectionString.Length);
                 strvalue = Strings.Replace(strvalue, "Initial Catalog=", "", 1, -1, Constants.vbBinaryCompare);
                 intStart = Strings.InStr(strvalue, ";", Constants.vbBinaryCompare);
+                if (intStart == 0)
+                    intStart = strvalue.Length + 1;
                 strReplyValue = Strings.Mid(strvalue, 1, intStart - 1);
             }
             catch (Exception)
@@ -856,8 +858,8 @@ namespace SELVETIA
                     strTableName = "[Check]";
                 if ((strTableName ?? "") == (@"Transaction" ?? ""))
                     strTableName = "[Transaction]";
-                strTable2Copy = strTableName;
-                strAlias = strTableName;
+                strTable2Copy = strTableName.StartsWith("[") ? strTableName : "[" + strTableName.Replace("]", "]]") + "]";
+                strAlias = strTable2Copy;
                 strSQL = "TRUNCATE TABLE " + strAlias;
                 DALTarget.ExecuteNonQuery(strSQL);
                 strSQL = "SELECT * FROM " + strTable2Copy;
