@@ -70,6 +70,7 @@ namespace SELVETIA
             }
             catch (Exception ex)
             {
+                modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex);
             }
             return functionReturnValue;
         }
@@ -138,7 +139,7 @@ namespace SELVETIA
 
         private string Remove_cls_FromTableName(string NameOfTable)
         {
-            string FixedTableName = _NameOfTable;
+            string FixedTableName = NameOfTable;
 
             if (Operators.CompareString(NameOfTable, "clsClass", false) == 0)
             {
@@ -193,7 +194,7 @@ namespace SELVETIA
         private bool TableHasTimeModifiedField(string TableName)
         {
             // NOTE:  If new tables are added this sub must be updated. Some Quickbooks ODBC/SQL tables do not have a TimeModified field.
-            bool TableHasTimeModifiedFieldReturn = !TABLE_MISSING_MODIFIED_FIELD.Contains(string.Format("|{0}|", _NameOfTable));
+            bool TableHasTimeModifiedFieldReturn = !TABLE_MISSING_MODIFIED_FIELD.Contains(string.Format("|{0}|", TableName));
             return TableHasTimeModifiedFieldReturn;
         }
 
@@ -444,6 +445,7 @@ namespace SELVETIA
             }
             catch (Exception ex)
             {
+                modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex);
             }
 
             return functionReturnValue;
