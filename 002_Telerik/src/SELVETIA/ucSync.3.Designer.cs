@@ -80,7 +80,7 @@ public partial class ucSync : UserControl
 				}
 
 				//No Change
-				else if (Conversions.ToInteger(txtInserted.Text) == 0 & Conversions.ToInteger(txtDeleted.Text) == 0) {
+				else if (Conversions.ToInteger(txtInserted.Text) == 0 & Conversions.ToInteger(txtDeleted.Text) == 0 & _SuccessFailMessage != "Failed") {
 					_SuccessFailImage = My.Resources.Resources.NoRecordsUpdated;
 					_SuccessFailMessage = "No Change";
 				}
@@ -162,6 +162,7 @@ public partial class ucSync : UserControl
 
 
 		} catch (Exception Ex) {
+			modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + Ex.ToString());
 		} finally {
 			Application.DoEvents();
 
@@ -235,7 +236,7 @@ public partial class ucSync : UserControl
 	{
 
 		gridData.Rows[0].Cells[(int)GridFields.EndTime].Value = ElapsedTimeTableSync.EndDateTimeAmPm;
-		gridData.Rows[0].Cells[(int)GridFields.ElapsedTime].Value = ElapsedTimeTableSync.ElapsedTimeSpanAsString;
+		gridData.Rows[0].Cells[(int)GridFields.ElapsedTime].Value = ElapsedTimeTotalSync.ElapsedTimeSpanAsString;
 
 		int MyRowIndex = Convert.ToInt32(gridData.Rows.Count - 1);
 
@@ -366,6 +367,7 @@ public partial class ucSync : UserControl
 			}
 
 		} catch (Exception Ex) {
+			modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + Ex.ToString());
 		}
 
 
