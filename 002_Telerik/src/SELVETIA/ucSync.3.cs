@@ -191,6 +191,7 @@ public partial class ucSync
                                 UpdateGridRow(GridFields.SQL, Conversions.ToString(0));
                                 UpdateRowForSyncGrid_SyncEnding();
                                 CalculateSyncTimeForTable();
+                                continue;
                             }
                         }
 
@@ -286,6 +287,7 @@ public partial class ucSync
                             finally
                             {
                                 // -- Why put this here.  Because here - it is garaunteed to run.
+                                (_CodeDomExecutingInstance as IDisposable)?.Dispose();
                                 _CodeDomExecutingInstance = null;
                                 _CodeDomAssembly = null;
                                 // The provider is disposed on every path, so a new provider is
@@ -337,14 +339,17 @@ public partial class ucSync
             }
             catch (Exception ex)
             {
-                // Any error from the whole run is swallowed here without logging, and the cleanup
+                // Any error from the whole run is logged here, and the cleanup
                 // in finally still runs.
                 ProjectData.SetProjectError(ex);
+                modLogging.Logger.Log(LogSeverity.Error,
+                    MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString() + " " + "Version3Sync");
                 ProjectData.ClearProjectError();
             }
             finally
             {
                 lblRecordCount.Text = "Idle...";
+                SyncIsRunning = false;
 
                 // -- Refresh The Quickbooks Data Only Once
                 modInstanceInfo.BuildCompanyFileInfo();
