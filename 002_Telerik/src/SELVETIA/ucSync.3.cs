@@ -170,8 +170,8 @@ public partial class ucSync
                         ElapsedTimeTableSync.ReStartElapsedTime();
                         AddRowToSyncgrid_SyncStarting();
 
-                        // The counts are read only for tables with a modified-time field. For
-                        // other tables the count comes from state left by earlier calls.
+                        // Both counts are read for tables with a modified-time field; other
+                        // tables read only their QuickBooks count.
                         if (TableHasTimeModifiedField(_NameOfTable))
                         {
                             GetSQLRecordCountForTable(_NameOfTable);
@@ -193,6 +193,10 @@ public partial class ucSync
                                 CalculateSyncTimeForTable();
                                 continue;
                             }
+                        }
+                        else
+                        {
+                            GetQuickBooksRecordCountForTable(Conversions.ToString(TableItem));
                         }
 
                         // -- See if there is any records to Sync.

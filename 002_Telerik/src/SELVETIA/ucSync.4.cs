@@ -90,9 +90,9 @@ namespace SELVETIA
                 };
                 try
                 {
-                    // The lookup reads SELVETIAStatus while the writes target SELVETIA_Status. An empty
+                    // The lookup and the writes both target SELVETIA_Status. An empty
                     // id means no status row exists yet, so one is inserted instead of updated.
-                    string idFromDB = dal.DBLookup("id", "SELVETIAStatus", "", "", true);
+                    string idFromDB = modDatabase.oSQL.DBLookup("id", "SELVETIA_Status", "", "", true);
                     bool insertMode = Operators.CompareString(idFromDB, "", false) == 0;
                     if (insertMode)
                     {
@@ -105,6 +105,7 @@ namespace SELVETIA
                         {
                             ProjectData.SetProjectError(ex1);
                             var ex = ex1;
+                            modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
                             ProjectData.ClearProjectError();
                         }
                     }
@@ -179,6 +180,7 @@ namespace SELVETIA
                 {
                     ProjectData.SetProjectError(ex1);
                     var ex = ex1;
+                    modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
                     ProjectData.ClearProjectError();
                 }
 
@@ -383,7 +385,8 @@ namespace SELVETIA
                         // Record counts are compared only for tables with a TimeCreated or
                         // TimeModified field; an empty source table is unchecked and saved so
                         // later syncs skip it.
-                        if (this.TableHasTimeModifiedField(this._NameOfTable))
+                        bool hasTimeModifiedField = this.TableHasTimeModifiedField(this._NameOfTable);
+                        if (hasTimeModifiedField)
                         {
                             this.GetSQLRecordCountForTable(this._NameOfTable);
                             // We need to see if there are any records in QB that aren't in SQL, this only works for tables with TimeCreated or TimeModified field, but those are most of the tables
@@ -400,12 +403,14 @@ namespace SELVETIA
                                 this.CalculateSyncTimeForTable();
                             }
                         }
+                        else
+                        {
+                            this.GetQuickBooksRecordCountForTable(Conversions.ToString(table));
+                        }
 
-                        // This runs even when the block above already handled an empty table, so
-                        // an empty table with a time-modified field is unchecked, saved and
-                        // counted in progress twice. It also reads _QBRecordCount left from the
-                        // previous table when the field check above is false.
-                        if (this._QBRecordCount == 0)
+                        // Tables without a time-modified field are checked here against their own
+                        // record count; empty tables with that field were handled above.
+                        if (!hasTimeModifiedField && this._QBRecordCount == 0)
                         {
                             // It's empty...uncheck
                             SELVETIA.My.MyProject.Forms.MainForm.UcTableSelection1.UnCheckCurrentTable(_NameOfTable, true);
