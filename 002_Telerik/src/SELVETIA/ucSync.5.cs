@@ -322,8 +322,8 @@ namespace SELVETIA
 
         /// <summary>
         /// Compiles the generated source. Compiler messages are shown in a message box, but the
-        /// method carries on. It returns false only when the results hold any entries. Errors.Count
-        /// also counts warnings, so a warning alone marks the compile as failed.
+        /// method carries on. It returns false when the results hold errors or an exception is
+        /// thrown. Warnings alone do not mark the compile as failed.
         /// </summary>
         private bool InitializeCodeDomProvider()
         {
@@ -361,7 +361,7 @@ namespace SELVETIA
                     }
                     _CodeDomScriptType = _CodeDomAssembly.GetType(_NameOfTable);
                     _CodeDomInstance = _CodeDomAssembly.CreateInstance(_NameOfTable);
-                    if (_CodeDomResults.Errors.Count == 0)
+                    if (!_CodeDomResults.Errors.HasErrors)
                     {
                         _CodeDomAssembly = _CodeDomResults.CompiledAssembly;
                         My.MyProject.Forms.MainForm.EventsList.Items.Add("Synchronization Started  On Table " + _NameOfTable + " At " + Conversions.ToString(DateAndTime.Now));
@@ -379,6 +379,7 @@ namespace SELVETIA
             catch (Exception ex)
             {
                 modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod() + "\r\n" + ex.ToString());
+                bSuccess = false;
             }
             finally
             {
