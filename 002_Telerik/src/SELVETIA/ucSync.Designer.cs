@@ -107,9 +107,9 @@ namespace SELVETIA
             this.TableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
             this.TableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140f));
             this.TableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 140f));
-            this.TableLayoutPanel2.Controls.Add(this.ElapsedTimeTableSync, 0, 0);
+            this.TableLayoutPanel2.Controls.Add(this.ElapsedTimeTableSync, 1, 0);
             this.TableLayoutPanel2.Controls.Add(this.lblRecordCount, 0, 0);
-            this.TableLayoutPanel2.Controls.Add(this.ElapsedTimeTotalSync, 1, 0);
+            this.TableLayoutPanel2.Controls.Add(this.ElapsedTimeTotalSync, 2, 0);
             this.TableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.TableLayoutPanel2.Location = new System.Drawing.Point(0, 556);
             this.TableLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
