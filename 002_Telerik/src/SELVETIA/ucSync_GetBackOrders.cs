@@ -4,6 +4,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 using System;
 using System.Data;
+using System.Globalization;
 using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Windows.Forms;
@@ -75,12 +76,17 @@ namespace SELVETIA
                 modDatabase.oSQL.ConnectionString = SELVETIADatabaseConnectionString;
 
                 // The join returns one row per linked invoice, so one sales order can show up here
-                // several times. Each time, every one of its invoices is looked up and inserted
-                // again. The later loops therefore handle each order number only once.
+                // several times. Only its first row is used, so each of its invoices is inserted
+                // once. The later loops therefore handle each order number only once.
+                System.Collections.Generic.HashSet<string> OrdersAlreadyAdded = new System.Collections.Generic.HashSet<string>();
                 foreach (DataRow drw in dt.Rows)
                 {
                     int SalesOrderRefNumber = Conversions.ToInteger(drw["RefNumber"]);
                     string CustomerListID = Conversions.ToString(drw["CustomerRefListID"]);
+                    if (!OrdersAlreadyAdded.Add(Conversions.ToString(SalesOrderRefNumber) + "|" + CustomerListID))
+                    {
+                        continue;
+                    }
                     string CustomerRefFullName = Conversions.ToString(drw["CustomerRefFullName"]);
                     DateTime Dte = Conversions.ToDate(drw["TxnDate"]);
 
@@ -315,10 +321,10 @@ namespace SELVETIA
                     oNewSQL.ConnectionString = modDatabase._cnSQL;
                     string SalesOrderLineCustomerRefFullName = oNewSQL.DBLookup("CustomerRefFullName", "SalesOrderLine", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
                     string SalesOrderLineItemRefFullName = drw["SalesOrderLineItemRefFullName"].ToString();
-                    string SalesOrderLineDesc = oNewSQL.DBLookup("SalesOrderLineDesc", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName));
+                    string SalesOrderLineDesc = oNewSQL.DBLookup("SalesOrderLineDesc", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
                     // The quantity and amount are summed over every line of this item on this
                     // order. For example, lines of 3 and 2 give 5.
-                    int SalesOrderLineQuantity = Conversions.ToInteger(oNewSQL.DBLookup("SUM(SalesOrderLineQuantity)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber)));
+                    double SalesOrderLineQuantity = Conversions.ToDouble(oNewSQL.DBLookup("SUM(SalesOrderLineQuantity)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber)));
                     double SalesOrderLineAmount = Conversions.ToDouble(oNewSQL.DBLookup("SUM(SalesOrderLineAmount)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber)));
                     string SalesRepRefFullName = oNewSQL.DBLookup("SalesRepRefFullName", "SalesOrderLine", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
                     // The invoiced sums cover only the invoices in the filter. An item with no
@@ -341,9 +347,9 @@ namespace SELVETIA
                         AmountVariation = 0;
                     }
 
-                    // The invoiced quantity is compared as a whole number with the summed order
+                    // The invoiced quantity is compared with the summed order
                     // quantity.
-                    if (Conversions.ToInteger(InvoiceLineQuantity) != SalesOrderLineQuantity)
+                    if (Conversions.ToDouble(InvoiceLineQuantity) != SalesOrderLineQuantity)
                     {
                         // The insert goes to the SELVETIA database, so the connection is switched
                         // only for this statement.
@@ -355,12 +361,12 @@ namespace SELVETIA
                         SQL = SQL + "," + modDatabase.SQLText(SalesOrderLineCustomerRefFullName);
                         SQL = SQL + "," + modDatabase.SQLText(SalesOrderLineItemRefFullName);
                         SQL = SQL + "," + modDatabase.SQLText(SalesOrderLineDesc);
-                        SQL = SQL + "," + Conversions.ToString(SalesOrderLineQuantity);
-                        SQL = SQL + "," + Conversions.ToString(SalesOrderLineAmount);
-                        // These sums are put into the SQL as their raw text, without quoting.
-                        SQL = SQL + "," + InvoiceLineQuantity;
-                        SQL = SQL + "," + InvoiceLineAmount;
-                        SQL = SQL + "," + Conversions.ToString(AmountVariation);
+                        SQL = SQL + "," + SalesOrderLineQuantity.ToString(CultureInfo.InvariantCulture);
+                        SQL = SQL + "," + SalesOrderLineAmount.ToString(CultureInfo.InvariantCulture);
+                        // These sums are put into the SQL without quoting, in invariant format.
+                        SQL = SQL + "," + Conversions.ToDouble(InvoiceLineQuantity).ToString(CultureInfo.InvariantCulture);
+                        SQL = SQL + "," + Conversions.ToDouble(InvoiceLineAmount).ToString(CultureInfo.InvariantCulture);
+                        SQL = SQL + "," + AmountVariation.ToString(CultureInfo.InvariantCulture);
                         SQL = SQL + "," + modDatabase.SQLText(LastUsedCNFile);
                         SQL = SQL + "," + modDatabase.SQLText(modCommon._ComputerName);
                         SQL = SQL + ")";
