@@ -913,6 +913,8 @@ public class ucTableSelection : System.Windows.Forms.UserControl
         }
         catch (Exception ex)
         {
+            modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
+            return;
         }
 
 
