@@ -363,7 +363,7 @@ namespace SELVETIA
                     isScheduled = false;
                     Sequence = Conversions.ToInteger(oDataRow["Sequence"]);
 
-                    dtData.Rows.Add(new object[] { Key, CompanyID, ConnectionFileName, CompanyDisplayName, DatabaseName, DayValue, sDayValue, StartTime, EndTime, CircularSyncCount, SyncTimeInSeconds, sTime, isCircularSync, isScheduled, Sequence });
+                    dtData.Rows.Add(new object[] { Key, CompanyID, ConnectionFileName, CompanyDisplayName, DatabaseName, DayValue, sDayValue, StartTime, EndTime, CircularSyncCount, SyncTimeInSeconds, sTime, "", isCircularSync, isScheduled, Sequence });
                     _CircularSyncExists = true;
                 }
 
@@ -405,7 +405,7 @@ namespace SELVETIA
                     isScheduled = false;
                     Sequence = Conversions.ToInteger(oDataRow["Sequence"]);
 
-                    dtData.Rows.Add(new object[] { Key, CompanyID, ConnectionFileName, CompanyDisplayName, DatabaseName, DayValue, sDayValue, StartTime, EndTime, CircularSyncCount, SyncTimeInSeconds, sTime, isCircularSync, isScheduled, Sequence });
+                    dtData.Rows.Add(new object[] { Key, CompanyID, ConnectionFileName, CompanyDisplayName, DatabaseName, DayValue, sDayValue, StartTime, EndTime, CircularSyncCount, SyncTimeInSeconds, sTime, "", isCircularSync, isScheduled, Sequence });
                     _CircularSyncExists = true;
                 }
 
@@ -456,7 +456,7 @@ namespace SELVETIA
                     isScheduled = true;
                     Sequence = 0;
 
-                    dtData.Rows.Add(new object[] { Key, CompanyID, ConnectionFileName, CompanyDisplayName, DatabaseName, DayValue, sDayValue, StartTime, EndTime, CircularSyncCount, SyncTimeInSeconds, sTime, isCircularSync, isScheduled, Sequence });
+                    dtData.Rows.Add(new object[] { Key, CompanyID, ConnectionFileName, CompanyDisplayName, DatabaseName, DayValue, sDayValue, StartTime, EndTime, CircularSyncCount, SyncTimeInSeconds, sTime, "", isCircularSync, isScheduled, Sequence });
                     _ScheduledSyncExists = true;
                     ++iRowIndex;
                 }
@@ -731,6 +731,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
                 Exception ex2 = ex;
+                Cursor = Cursors.Default;
                 // Errors are logged with the method name. Subscribers to GridError are then told,
                 // and the exception is not rethrown.
                 modLogging.Logger.Log(LogSeverity.Error, (object)(MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex2.ToString()));
@@ -803,8 +804,8 @@ namespace SELVETIA
         {
             Cursor = Cursors.WaitCursor;
             // The data source is detached first, so the rows are cleared on an unbound grid. The
-            // wait cursor stays until GridLoadedEvents restores it. If a load fails, the cursor is
-            // not restored.
+            // wait cursor stays until GridLoadedEvents restores it. If LoadGrid fails, its catch
+            // restores the cursor.
             gridData.DataSource = null;
             gridData.Rows.Clear();
             Application.DoEvents();
