@@ -63,6 +63,7 @@ namespace Microsoft.WindowsAPICodePack.Taskbar
         public void SetProgressState(TaskbarProgressBarState state, System.Windows.Window window) { State = state; }
         public void SetProgressValue(int currentValue, int maximumValue) { CurrentValue = currentValue; MaximumValue = maximumValue; }
         public void SetProgressValue(int currentValue, int maximumValue, IntPtr windowHandle) { SetProgressValue(currentValue, maximumValue); }
+        public void SetProgressValue(int currentValue, int maximumValue, System.Windows.Window window) { SetProgressValue(currentValue, maximumValue); }
         public void SetOverlayIcon(IntPtr windowHandle, Icon icon, string accessibilityText) { }
     }
 }

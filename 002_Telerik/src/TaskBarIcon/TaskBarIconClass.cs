@@ -30,8 +30,8 @@ namespace TaskBarIcon
 
         public void SetTaskBarIconIndeterminateW(System.Windows.Window WindowsForm)
         {
+            windowsTaskbar.SetProgressValue(10, 100, WindowsForm);
             windowsTaskbar.SetProgressState(Microsoft.WindowsAPICodePack.Taskbar.TaskbarProgressBarState.Indeterminate, WindowsForm as System.Windows.Window);
-            windowsTaskbar.SetProgressValue(100, 10);
         }
 
         /// <summary>
