@@ -158,9 +158,7 @@ namespace TimeElapsed
         {
             get
             {
-                // This is overwritten with the current time of day on each read, not the moment
-                // Finish ran.
-                _EndTimeAsTimeSpan = DateTime.Now.TimeOfDay;
+                // This is the time of day at the moment Finish ran.
                 return _EndTimeAsTimeSpan;
             }
         }
@@ -171,11 +169,8 @@ namespace TimeElapsed
         {
             get
             {
-                // This is the current clock time on each read, not the end time recorded by
-                // Finish.
-                TimeSpan dtTimeSpan = DateTime.Now.TimeOfDay;
-                string laTimeSpan = string.Format("{0:00}:{1:00}:{2:00}", dtTimeSpan.Hours, dtTimeSpan.Minutes, dtTimeSpan.Seconds);
-                return laTimeSpan;
+                // This is the end time recorded by Finish.
+                return _EndTimeAsTimeSpanAsString;
             }
         }
 
@@ -185,9 +180,9 @@ namespace TimeElapsed
         {
             get
             {
-                // This is a wall clock difference from the start, not the stopwatch. It keeps
-                // growing after Finish, and before any start it measures from DateTime.MinValue.
-                _ElapsedTimeAsTimeSpan = DateTime.Now - _StartDateTime;
+                // This is the stopwatch time, so it stops growing after Finish and is zero before
+                // any start.
+                _ElapsedTimeAsTimeSpan = this.ElapsedTimeStopWatch.Elapsed;
                 return _ElapsedTimeAsTimeSpan;
             }
         }
