@@ -248,6 +248,11 @@ namespace Telerik.WinControls.Export
                         image.Width,
                         image.Height,
                         0);
+
+                    if (!(cellInfo.Value is Image))
+                    {
+                        image.Dispose();
+                    }
                 }
                 else
                 {
