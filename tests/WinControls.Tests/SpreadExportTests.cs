@@ -52,6 +52,13 @@ namespace WinControls.Tests
             Assert.Equal("Group A", read.Worksheets[0].Cells[0, 0].GetValue().Value.RawValue);
             Assert.Equal("pen", read.Worksheets[0].Cells[1, 0].GetValue().Value.RawValue);
             Assert.Equal(".xlsx", renderer.GetFileExtension(SpreadExportFormat.Xlsx));
+
+            // Panes freeze on the sheet being exported, not on the first sheet.
+            renderer.AddWorksheet("Totals");
+            renderer.CreateFreezePanes(1, 0);
+            Worksheet totals = (Worksheet)renderer.GetWorksheet();
+            Assert.Equal(1, totals.ViewState.FrozenCellIndex.RowIndex);
+            Assert.Null(totals.Workbook.Worksheets[0].ViewState.FrozenCellIndex);
         }
     }
 }

@@ -549,9 +549,8 @@ namespace Telerik.WinControls.Export
         /// <param name="columnsCount">The count of frozen columns.</param>
         public virtual void CreateFreezePanes(int rowsCount, int columnsCount)
         {
-            // Panes are frozen on the active worksheet, which may differ from the current
-            // worksheet field.
-            this.workbook.ActiveWorksheet.ViewState.FreezePanes(rowsCount, columnsCount);
+            // Panes are frozen on the current worksheet.
+            this.worksheet.ViewState.FreezePanes(rowsCount, columnsCount);
         }
 
         /// <summary>
