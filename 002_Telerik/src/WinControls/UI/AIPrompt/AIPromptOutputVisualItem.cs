@@ -454,7 +454,9 @@ namespace Telerik.WinControls.UI.AIPrompt
             this.Title = outputItem.Title;
             this.InputText = outputItem.InputText;
             this.ResponseText = outputItem.ResponseText;
+            this.suspendToggle = true;
             this.UpdateRatingButtonsState(outputItem.Rating);
+            this.suspendToggle = false;
         }
         #endregion
     }
