@@ -129,7 +129,7 @@ namespace Telerik.WinControls.UI.AIPrompt
             {
                 // The close button is placed in whatever width the items left, aligned by its own
                 // Alignment, right by default.
-                RectangleF closeButtonBounds = LayoutUtils.VAlign(this.closeButton.DesiredSize, arrangeSpace, this.closeButton.Alignment);
+                RectangleF closeButtonBounds = LayoutUtils.Align(this.closeButton.DesiredSize, arrangeSpace, this.closeButton.Alignment);
                 this.closeButton.Arrange(closeButtonBounds);
             }
 
