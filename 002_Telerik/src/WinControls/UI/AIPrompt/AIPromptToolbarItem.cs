@@ -94,6 +94,7 @@ namespace Telerik.WinControls.UI.AIPrompt
         /// skip the rework.
         /// </summary>
         private System.Drawing.Color cachedSvgColor = System.Drawing.Color.Empty;
+        private object cachedSvgImage;
         protected virtual void SyncSvgColor()
         {
             if (this.SvgImage == null)
@@ -102,19 +103,23 @@ namespace Telerik.WinControls.UI.AIPrompt
             }
 
             var controlForeColor = this.ForeColor;
-            if (this.cachedSvgColor == controlForeColor)
+            if (this.cachedSvgColor == controlForeColor && ReferenceEquals(this.cachedSvgImage, this.SvgImage))
             {
                 // No change, no need to sync colors
                 return;
             }
 
             cachedSvgColor = controlForeColor;
+            cachedSvgImage = this.SvgImage;
 
             var svgImage = this.SvgImage;
 
             // Only the first path in the document is recoloured; other shapes keep their own fill.
             SvgPath svgPath = svgImage.Document.Children.FindSvgElementOf<SvgPath>();
-            svgPath.Fill = new SvgColourServer(this.ForeColor);
+            if (svgPath != null)
+            {
+                svgPath.Fill = new SvgColourServer(this.ForeColor);
+            }
 
             // SVG is cached, so must refresh it manually (cache is by object reference)
             svgImage.ClearCache();
