@@ -329,11 +329,11 @@ namespace Telerik.WinControls.UI
             this.SelectFirstItem();
             if (this.List.Count > 0)
             {
-                // stackItemIndex is always -1 while the index is 0 or more, so the loop ends only
-                // on an editable part. SelectNextItem does nothing if no editable part follows, so
-                // an all read-only list never leaves this loop.
+                // stackItemIndex holds the index before each step, so the loop ends on an editable
+                // part or when SelectNextItem finds no editable part after the current one.
                 while (this.List[this.SelectedItemIndex].readOnly && this.SelectedItemIndex != stackItemIndex)
                 {
+                    stackItemIndex = this.SelectedItemIndex;
                     this.SelectNextItem();
                 }
             }
@@ -348,6 +348,7 @@ namespace Telerik.WinControls.UI
             {
                 while (this.List[this.SelectedItemIndex].readOnly && this.SelectedItemIndex != stackItemIndex)
                 {
+                    stackItemIndex = this.SelectedItemIndex;
                     this.SelectPrevEditableItem();
                 }
             }
@@ -370,6 +371,7 @@ namespace Telerik.WinControls.UI
                         break;
                     }
 
+                    stackItemIndex = this.SelectedItemIndex;
                     this.SelectPrevItem();
                 }
             }
@@ -384,14 +386,15 @@ namespace Telerik.WinControls.UI
             {
                 while (this.List[this.SelectedItemIndex].readOnly && this.SelectedItemIndex != stackItemIndex)
                 {
-                    // At the last part the search turns back. If both directions only find
-                    // read-only parts, the calls keep going back and forth.
+                    // At the last part the search turns back. If the list is one read-only part,
+                    // the calls keep going back and forth.
                     if (this.SelectedItemIndex + 1 == this.List.Count)
                     {
                         this.SelectPrevEditableItem();
                         break;
                     }
 
+                    stackItemIndex = this.SelectedItemIndex;
                     this.SelectNextItem();
                 }
             }

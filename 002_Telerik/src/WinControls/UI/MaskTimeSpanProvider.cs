@@ -1119,14 +1119,16 @@ namespace Telerik.WinControls.UI
             this.SelectFirstItem();
             if (this.MaskParts.Count > 0)
             {
-                // tempSelectedItemIndex is never updated from -1, so this loop stops only when an
-                // editable part is reached. The same holds for the loops below.
+                // tempSelectedItemIndex holds the index before each step, so this loop stops on an
+                // editable part or when the step leaves the index unchanged. The same holds for
+                // the loops below.
                 while (this.MaskParts[this.SelectedItemIndex].ReadOnly)
                 {
                     if (this.SelectedItemIndex == tempSelectedItemIndex)
                     {
                         break;
                     }
+                    tempSelectedItemIndex = this.SelectedItemIndex;
                     this.SelectNextItem();
                 }
             }
@@ -1146,6 +1148,7 @@ namespace Telerik.WinControls.UI
                     {
                         break;
                     }
+                    tempSelectedItemIndex = this.SelectedItemIndex;
                     this.SelectPrevEditableItem();
                 }
             }
@@ -1173,6 +1176,7 @@ namespace Telerik.WinControls.UI
                         this.SelectNextEditableItem();
                         break;
                     }
+                    tempSelectedItemIndex = this.SelectedItemIndex;
                     this.SelectPrevItem();
                 }
             }
@@ -1202,6 +1206,7 @@ namespace Telerik.WinControls.UI
                         this.SelectPrevEditableItem();
                         break;
                     }
+                    tempSelectedItemIndex = this.SelectedItemIndex;
                     this.SelectNextItem();
                 }
             }
