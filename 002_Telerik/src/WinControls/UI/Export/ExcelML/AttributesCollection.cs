@@ -175,7 +175,7 @@ namespace Telerik.WinControls.UI.Export.ExcelML
 
         public void CopyTo(string[] array, int index)
         {
-            this.table.CopyTo(array, index);
+            this.table.Values.CopyTo(array, index);
         }
 
         public int Count
