@@ -181,7 +181,7 @@ namespace Telerik.WinControls.UI.Export.HTML
         #region ICollection Implementations
         public void CopyTo(string[] array, int index)
         {
-            this._dTable.CopyTo(array, index);
+            this._dTable.Values.CopyTo(array, index);
         }
         public int Count
         {
@@ -279,7 +279,12 @@ namespace Telerik.WinControls.UI.Export.HTML
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            int hash = 0;
+            foreach (DictionaryEntry item in this._dTable)
+            {
+                hash ^= item.Key.GetHashCode() ^ (item.Value == null ? 0 : item.Value.GetHashCode());
+            }
+            return hash;
         }
     }
 }
