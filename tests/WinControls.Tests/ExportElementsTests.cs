@@ -26,6 +26,13 @@ namespace WinControls.Tests
             Assert.Contains("<tr><td>a&lt;b</td>", html);
             Assert.EndsWith("</table>" + Environment.NewLine, html);
 
+            // A table whose caption was removed renders without one.
+            table.Caption = null;
+            sb.Clear();
+            table.Render(sb);
+            Assert.DoesNotContain("<caption", sb.ToString());
+            Assert.Contains("<tr><td>a&lt;b</td>", sb.ToString());
+
             StyleElement style = new StyleElement();
             StyleValuesCollection td = new StyleValuesCollection();
             td.Add("color", "red");

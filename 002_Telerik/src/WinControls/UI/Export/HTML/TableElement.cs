@@ -133,7 +133,10 @@ namespace Telerik.WinControls.UI.Export.HTML
         /// </summary>
         protected override void RenderChildElements(System.Text.StringBuilder sb)
         {
-            this._captionElement.Render(sb);
+            if (this._captionElement != null)
+            {
+                this._captionElement.Render(sb);
+            }
 
             // Reading Columns first creates the collection if needed, so the loop below can use
             // the field directly.
