@@ -41,6 +41,9 @@ namespace WinControls.Tests
 
                 FilterViewNumericCategoryElement price = (FilterViewNumericCategoryElement)view.Categories[1];
                 price.MinValueSpinEditor.Value = 10m;
+                // Prices span 2..30, fewer than 50 steps, so the one range of the track bar holds raw values.
+                Assert.Equal(1, price.TrackBarElement.Ranges.Count);
+                Assert.Equal(10f, price.TrackBarElement.Ranges[0].Start);
                 Assert.Contains("[Price] >= 10", target.FilterDescriptors.Expression);
                 Assert.Contains("[InStock] = True", target.FilterDescriptors.Expression);
             }

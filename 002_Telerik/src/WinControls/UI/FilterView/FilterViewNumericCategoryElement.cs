@@ -56,9 +56,8 @@ namespace Telerik.WinControls.UI.FilterView
 
             this.minValueSpinEditor.ValueChanged -= this.Editor_ValueChanged;
             this.maxValueSpinEditor.ValueChanged -= this.Editor_ValueChanged;
-            // The track bar handler is attached to RangeValueChanged but detached here from
-            // ValueChanged, so that subscription is not removed.
-            this.trackBarElement.ValueChanged -= this.Editor_ValueChanged;
+            // The track bar handler is attached to RangeValueChanged and detached here from it.
+            this.trackBarElement.RangeValueChanged -= this.Editor_ValueChanged;
         }
 
         #region RadElement Overrides
@@ -356,9 +355,9 @@ namespace Telerik.WinControls.UI.FilterView
             }
             else if (sender == this.minValueSpinEditor)
             {
-                // Value is read without a null check, so an editor cleared to null will throw
-                // here.
-                decimal minValue = this.GetMinEditorValue().Value - this.minValue;
+                // An editor cleared to null falls back to the data minimum. Track positions are
+                // offsets from the minimum only when steps are used.
+                decimal minValue = (this.GetMinEditorValue() ?? this.minValue) - (this.OneStepValue > 1 ? this.minValue : 0);
                 this.trackBarElement.Ranges[0].Start = (float)(minValue / this.OneStepValue);
 
                 //correct editors values if needed
@@ -369,7 +368,7 @@ namespace Telerik.WinControls.UI.FilterView
             }
             else if (sender == this.maxValueSpinEditor)
             {
-                decimal maxValue = this.GetMaxEditorValue().Value - this.minValue;
+                decimal maxValue = (this.GetMaxEditorValue() ?? this.maxValue) - (this.OneStepValue > 1 ? this.minValue : 0);
                 this.trackBarElement.Ranges[0].End = (float)(maxValue / this.OneStepValue);
 
                 //correct editors values if needed
@@ -459,10 +458,8 @@ namespace Telerik.WinControls.UI.FilterView
             // Suppresses sync so that setting the limits and values of the editors does not raise
             // filter changes.
             this.suspendEditorsSync = true;
-            if ((this.mode & FilterViewNumericCategoryMode.SpinEditors) == FilterViewNumericCategoryMode.SpinEditors)
-            {
-                this.AdjustSpinEditorProperties();
-            }
+            // The spin editors hold the filter values, so they are set up in every mode.
+            this.AdjustSpinEditorProperties();
             if ((this.mode & FilterViewNumericCategoryMode.TrackBar) == FilterViewNumericCategoryMode.TrackBar)
             {
                 this.AdjustTrackBarProperties();
