@@ -212,6 +212,10 @@ namespace Telerik.WinControls.UI.FilterView
             {
                 return false;
             }
+            else if (filterDescriptor.PropertyName != this.PropertyName)
+            {
+                return false;
+            }
 
             return true;
         }
