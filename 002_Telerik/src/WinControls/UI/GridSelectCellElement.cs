@@ -94,10 +94,14 @@ namespace Telerik.WinControls.UI
         {
             base.UpdateInfo();
 
-            // This only collapses the box; nothing here makes it visible again.
+            // The box is collapsed for new, filtering and summary rows and shown for any other row.
             if (this.RowInfo is GridViewNewRowInfo || this.RowInfo is GridViewFilteringRowInfo || this.RowInfo is GridViewSummaryRowInfo)
             {
                 this.CheckBoxElement.Visibility = ElementVisibility.Collapsed;
+            }
+            else
+            {
+                this.CheckBoxElement.Visibility = ElementVisibility.Visible;
             }
         }
 
