@@ -106,8 +106,8 @@ namespace Telerik.WinControls.UI
             for (int i = 0; i < this.Count; i++)
             {
                 // Matching follows the template's CaseSensitive setting: ordinal, or ordinal
-                // ignoring case.
-                if (string.Equals(fieldName, this[i].Name, this.template.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase))
+                // ignoring case. Without a template, case is ignored.
+                if (string.Equals(fieldName, this[i].Name, this.template != null && this.template.CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase))
                 {
                     result.Add(this[i]);
                 }
