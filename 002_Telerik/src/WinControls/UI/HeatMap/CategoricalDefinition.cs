@@ -284,15 +284,15 @@ namespace Telerik.WinControls.UI.HeatMap
 
         private void Source_ValueChanged(object sender, ValueChangedEventArgs e)
         {
-            // Reset is raised before the cache is touched, on every value change, relative or
+            // Reset is raised after the cache is updated, on every value change, relative or
             // absolute.
-            this.RaiseReset();
 
             // In relative mode the whole cache is discarded, because the range may have moved and
             // any cached color may be stale.
             if (this.Colorizer != null && !this.Colorizer.IsAbsolute)
             {
                 this.cachedColors = null;
+                this.RaiseReset();
                 return;
             }
 
@@ -306,6 +306,7 @@ namespace Telerik.WinControls.UI.HeatMap
                 this.cachedColors[e.RowIndex, e.ColumnIndex] = newColor;
             }
 
+            this.RaiseReset();
             this.RaiseColorChanged(new ColorChangedEventArgs(e.RowIndex, e.ColumnIndex, newColor));
         }
 
