@@ -23,6 +23,7 @@ namespace Telerik.WinControls.UI.HeatMap
         public HeatMapItem()
         {
             this.valuePathsSet = new HashSet<string>();
+            this.values = new List<double>();
         }
 
         /// <summary>
