@@ -126,6 +126,7 @@ namespace Telerik.WinControls.UI.HeatMap
                     for (int index = 0; index < e.OldItems.Count; ++index)
                     {
                         this.projectedItemToIndex.Remove(e.OldItems[index] as HeatMapItem);
+                        (e.OldItems[index] as HeatMapItem).PropertyChanged -= new PropertyChangedEventHandler(ProjectedItem_PropertyChanged);
                     }
                     // Indices are renumbered from the removal point, after the removed items are
                     // dropped from the map.
