@@ -597,6 +597,7 @@ namespace Telerik.WinControls.UI.HeatMap
 
             foreach (HeatMapColorizer colorizer in minMaxContainingReplacedRow)
             {
+                this.ClearCachedColorsForColorizer(colorizer);
                 colorizerToRegionInfo.Remove(colorizer);
             }
             // Skipped once some change is already known to need a reset, since the whole table
