@@ -565,6 +565,7 @@ namespace Telerik.WinControls.UI.HeatMap
             {
                 this.projectedView.Items.CollectionChanged -= this.ProjectedView_CollectionChanged;
                 this.projectedView.HeatMapDataItemValueChanged -= this.ProjectedView_ValueChanged;
+                this.projectedView.HeatMapDataItemHeaderChanged -= this.ProjectedView_HeaderChanged;
 
                 this.projectedView.Dispose();
                 this.projectedView = null;
