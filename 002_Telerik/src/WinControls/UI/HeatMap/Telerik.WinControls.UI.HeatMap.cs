@@ -862,6 +862,9 @@ namespace Telerik.WinControls.UI.HeatMap
                     this.MemberSource.ReplaceValueMemberAndColorizer(e.NewStartingIndex, newMapping.ValueMember, newMapping.Colorizer);
                     break;
                 case NotifyCollectionChangedAction.Move:
+                    MemberMapping movedItem = (MemberMapping)e.NewItems[0];
+                    this.MemberSource.RemoveValueMemberAndColorizer(e.OldStartingIndex);
+                    this.MemberSource.InsertValueMemberAndColorizer(e.NewStartingIndex, movedItem.ValueMember, movedItem.Colorizer);
                     break;
                 // This re-adds every current mapping. It relies on MemberMappings_Resetting having
                 // already removed the old entries, which the collection guarantees by raising
