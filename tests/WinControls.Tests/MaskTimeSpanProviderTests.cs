@@ -32,6 +32,16 @@ namespace WinControls.Tests
             Assert.Equal(17, ((TimeSpan)provider.Value).Hours);
 
             Assert.Equal("1.02:03:04.005", MaskTimeSpanProvider.ToString(new TimeSpan(1, 2, 3, 4, 5), MaskTimeSpanProvider.GetSpecificFormat("c"), CultureInfo.InvariantCulture));
+
+            // Typing 1 and 2 into a two-digit fraction stores 120 ms and shows "12".
+            MaskTimeSpanProvider fraction = new MaskTimeSpanProvider("ss\\.ff", CultureInfo.InvariantCulture, owner);
+            owner.Provider = fraction;
+            fraction.Value = new TimeSpan(0, 0, 0, 5);
+            fraction.SelectLastEditableItem();
+            fraction.KeyPress(this, new KeyPressEventArgs('1'));
+            fraction.KeyPress(this, new KeyPressEventArgs('2'));
+            Assert.Equal(new TimeSpan(0, 0, 0, 5, 120), fraction.Value);
+            Assert.Equal("05.12", owner.TextBoxItem.Text);
         }
     }
 }

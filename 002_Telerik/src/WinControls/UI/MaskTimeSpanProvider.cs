@@ -1671,9 +1671,9 @@ namespace Telerik.WinControls.UI
                         sb.Append(s.ToString().PadLeft(part.Lenght, '0'));
                         continue;
                     case TimeSpanPartType.Millisecond:
-                        // The millisecond value is kept to the last Lenght digits. For example,
-                        // 123 ms under "ff" shows "23".
-                        var ms = value.Milliseconds % (int)Math.Pow(10, part.Lenght);
+                        // The millisecond value is kept to the first Lenght digits. For example,
+                        // 123 ms under "ff" shows "12".
+                        var ms = value.Milliseconds / (int)Math.Pow(10, Math.Max(0, 3 - part.Lenght));
                         ms = MaskTimeSpanProvider.GetAbsoluteValue(ms);
                         sb.Append(ms.ToString().PadLeft(part.Lenght, '0'));
                         continue;
