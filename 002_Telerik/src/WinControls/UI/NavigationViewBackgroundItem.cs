@@ -38,9 +38,9 @@ namespace Telerik.WinControls.UI
         /// </summary>
         protected override void CreateChildElements()
         {
-            // Created with new directly, so an override of CreateSeparatorElement is not called
-            // here and does not change the separator used.
-            this.separator = new SeparatorElement();
+            // Created through CreateSeparatorElement, so an override of it supplies the
+            // separator used.
+            this.separator = this.CreateSeparatorElement();
            
             Children.Add(this.separator);
             base.CreateChildElements();
