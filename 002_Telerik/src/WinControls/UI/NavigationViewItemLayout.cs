@@ -469,10 +469,10 @@ namespace Telerik.WinControls.UI
 		}
 
 		/// <summary>
-		/// The offset is clamped to at most layoutLength minus the visible length once it would
-		/// pass the content plus both background heights, and it is never below 0. For example,
+		/// The offset is clamped to at most layoutLength plus both background heights minus the
+		/// visible length once it would pass that total, and it is never below 0. For example,
 		/// with available 300, border 2 and padding 8 the visible length is 290. With layout 800
-		/// and extra 20, an offset of 600 gives 890, which is over 820, so the offset becomes 510.
+		/// and extra 20, an offset of 600 gives 890, which is over 820, so the offset becomes 530.
 		/// </summary>
 		protected override int CoerceScrollOffset(int offset)
 		{
@@ -482,7 +482,7 @@ namespace Telerik.WinControls.UI
                 float extraHeight = this.headerItemsBackground.DesiredSize.Height + this.footerItemsBackground.DesiredSize.Height;
                 if (offset + boundsValue > this.LayoutInfo.layoutLength + extraHeight)
                 {
-                    offset = (int)(this.LayoutInfo.layoutLength - boundsValue);
+                    offset = (int)(this.LayoutInfo.layoutLength + extraHeight - boundsValue);
                 }
                 offset = Math.Max(0, offset);
             }
