@@ -61,9 +61,13 @@ namespace Telerik.WinControls.UI
         {
             base.DisposeManagedResources();
 
-            if (this.worker != null && this.worker.IsBusy)
+            if (this.worker != null)
             {
-                this.worker.CancelAsync();
+                if (this.worker.IsBusy)
+                {
+                    this.worker.CancelAsync();
+                }
+
                 this.worker.Dispose();
             }
 
@@ -861,7 +865,7 @@ namespace Telerik.WinControls.UI
                 return;
             }
 
-            this.initializedCategories.Clear();
+            this.initializedCategories = new List<BaseFilterViewCategoryElement>();
 
             if (this.Categories.Count > 0)
             {
@@ -1257,7 +1261,7 @@ namespace Telerik.WinControls.UI
 
         protected virtual void ProcessMouseWheelScroll(MouseEventArgs e, RadScrollBarElement scrollBar)
         {
-            int wheelClicks = Math.Max(1, e.Delta / SystemInformation.MouseWheelScrollDelta);
+            int wheelClicks = Math.Max(1, Math.Abs(e.Delta) / SystemInformation.MouseWheelScrollDelta);
             int delta = Math.Sign(e.Delta) * wheelClicks * SystemInformation.MouseWheelScrollLines;
             int newValue = scrollBar.Value - delta * scrollBar.SmallChange;
             int maxValue = scrollBar.Maximum - scrollBar.LargeChange + 1;
