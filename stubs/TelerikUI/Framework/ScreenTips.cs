@@ -116,6 +116,8 @@ namespace Telerik.WinControls.UI
             if (control != null) { this.toolTip.Hide(control); }
             this.Active = false;
         }
+
+        public void Dispose() { this.toolTip.Dispose(); }
     }
 
 }

@@ -199,6 +199,10 @@ namespace Telerik.WinControls.UI {
                 this.definition.Dispose();
                 this.definition = null;
             }
+            if (this.toolTip != null) {
+                this.toolTip.Dispose();
+                this.toolTip = null;
+            }
         }
 
         /// <summary>
@@ -1939,22 +1943,23 @@ namespace Telerik.WinControls.UI {
             // The text is inset 4 pixels from the left edge only. The right, top and bottom edges
             // are not inset.
             RectangleF textRect = new RectangleF(headerRect.X + paddingSpace, headerRect.Y, headerRect.Width - paddingSpace, headerRect.Height);
-            StringFormat sf = new StringFormat();
-            sf.Trimming = trimming;
-            sf.FormatFlags = formatFlags;
+            using (StringFormat sf = new StringFormat()) {
+                sf.Trimming = trimming;
+                sf.FormatFlags = formatFlags;
 
-            sf.Alignment = TelerikAlignHelper.TranslateAlignment(textAlignment);
-            sf.LineAlignment = TelerikAlignHelper.TranslateLineAlignment(textAlignment);
+                sf.Alignment = TelerikAlignHelper.TranslateAlignment(textAlignment);
+                sf.LineAlignment = TelerikAlignHelper.TranslateLineAlignment(textAlignment);
 
-            SizeF textSize = (graphics as Telerik.WinControls.Paint.RadGdiGraphics).MeasureString(headerText, font, (int)textRect.Width, sf);
-            // Text areas under 4 pixels in either dimension are not drawn.
-            if (textRect.Width < 4 || textRect.Height < 4) {
-                return;
+                SizeF textSize = (graphics as Telerik.WinControls.Paint.RadGdiGraphics).MeasureString(headerText, font, (int)textRect.Width, sf);
+                // Text areas under 4 pixels in either dimension are not drawn.
+                if (textRect.Width < 4 || textRect.Height < 4) {
+                    return;
+                }
+                graphics.DrawString(
+                    headerText, textRect, font,
+                    foreColor,
+                    sf, Orientation.Horizontal, false);
             }
-            graphics.DrawString(
-                headerText, textRect, font,
-                foreColor,
-                sf, Orientation.Horizontal, false);
         }
 
         protected virtual void PaintHeaderCellBorder(Telerik.WinControls.UI.HeatMap.CellIndex cellIndex, Telerik.WinControls.Paint.IGraphics graphics,
@@ -2041,11 +2046,12 @@ namespace Telerik.WinControls.UI {
             bcgColor = cpea.BackColor;
             foreColor = cpea.ForeColor;
             borderColor = cpea.BorderColor;
+            borderWidth = cpea.BorderWidth;
             font = cpea.Font;
             formattedText = cpea.Text;
 
-            // The border width is not read back from the args, so a handler can change only the
-            // border color.
+            // The border color and width are read back from the args, so a handler can change
+            // both.
             bool paintBorder = this.CanPaintColor(borderColor) && borderWidth > 0;
 
             // Background rectangle
@@ -2101,25 +2107,26 @@ namespace Telerik.WinControls.UI {
             // Cell text is inset 2 pixels on every side from the cell rectangle.
             textRect.Inflate(-2, -2);
 
-            StringFormat sf = new StringFormat();
-            sf.Trimming = StringTrimming.EllipsisCharacter;
-            if (this.WrapCellText) {
-                sf.FormatFlags |= StringFormatFlags.LineLimit;
-            } else {
-                sf.FormatFlags |= StringFormatFlags.NoWrap;
-            }
+            using (StringFormat sf = new StringFormat()) {
+                sf.Trimming = StringTrimming.EllipsisCharacter;
+                if (this.WrapCellText) {
+                    sf.FormatFlags |= StringFormatFlags.LineLimit;
+                } else {
+                    sf.FormatFlags |= StringFormatFlags.NoWrap;
+                }
 
-            sf.Alignment = TelerikAlignHelper.TranslateAlignment(textAlignment);
-            sf.LineAlignment = TelerikAlignHelper.TranslateLineAlignment(textAlignment);
+                sf.Alignment = TelerikAlignHelper.TranslateAlignment(textAlignment);
+                sf.LineAlignment = TelerikAlignHelper.TranslateLineAlignment(textAlignment);
 
-            SizeF textSize = (graphics as Telerik.WinControls.Paint.RadGdiGraphics).MeasureString(text, font, (int)textRect.Width, sf);
-            if (textRect.Width < 4 || textRect.Height < 4) {
-                return;
+                SizeF textSize = (graphics as Telerik.WinControls.Paint.RadGdiGraphics).MeasureString(text, font, (int)textRect.Width, sf);
+                if (textRect.Width < 4 || textRect.Height < 4) {
+                    return;
+                }
+                graphics.DrawString(
+                    text, textRect, font,
+                    foreColor,
+                    sf, Orientation.Horizontal, false);
             }
-            graphics.DrawString(
-                text, textRect, font,
-                foreColor,
-                sf, Orientation.Horizontal, false);
         }
 
         protected virtual void PaintCellBorder(CellIndex cellIndex, Telerik.WinControls.Paint.IGraphics graphics, 
