@@ -668,10 +668,10 @@ namespace Telerik.WinControls.UI
                 this.isDisposed = true;
                 Application.ApplicationExit -= this.OnApplicationExit;
 
-                // The message window is disposed before RemoveIcon. RemoveIcon still reads it
-                // while hiding the context menu.
-                this.WindowsMessagesWindow.Dispose();
+                // RemoveIcon runs before the message window is disposed, so the balloon hide and
+                // icon delete are still sent while the callback window exists.
                 this.RemoveIcon();
+                this.WindowsMessagesWindow.Dispose();
             }
         }
 
@@ -733,9 +733,11 @@ namespace Telerik.WinControls.UI
         /// </summary>
         private Icon CreateDefaultIcon()
         {
-            Stream stream = Assembly.GetExecutingAssembly()
-                .GetManifestResourceStream("Telerik.WinControls.UI.RadNotifyIcon.placeholder.ico");
-            return new Icon(stream);
+            using (Stream stream = Assembly.GetExecutingAssembly()
+                .GetManifestResourceStream("Telerik.WinControls.UI.RadNotifyIcon.placeholder.ico"))
+            {
+                return new Icon(stream);
+            }
         }
 
         /// <summary>
@@ -770,7 +772,7 @@ namespace Telerik.WinControls.UI
                             int num = RadNotifyIcon.ShellNotifyIcon(NotifyIconMessage.Add, this.data);
                             // Version 4 is only requested once the Add call has succeeded, and
                             // only then is the icon treated as added.
-                            if (num >= 0)
+                            if (num != 0)
                             {
                                 this.data.TimeoutOrVersion = 4;
                                 RadNotifyIcon.ShellNotifyIcon(NotifyIconMessage.SetVersion, this.data);
