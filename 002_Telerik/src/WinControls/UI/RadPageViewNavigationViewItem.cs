@@ -533,6 +533,17 @@ namespace Telerik.WinControls.UI
         {
             base.PerformDispose(disposing);
             this.UnwireEvents();
+
+            if (disposing && this.popup != null)
+            {
+                if (currentShownPopup == this.popup)
+                {
+                    currentShownPopup = null;
+                }
+
+                this.popup.Dispose();
+                this.popup = null;
+            }
         }
 
         protected internal virtual void UnwireEvents()
