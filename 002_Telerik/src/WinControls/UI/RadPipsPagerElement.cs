@@ -266,10 +266,10 @@ namespace Telerik.WinControls.UI
 
         private void ProcessAnimation(NavigationDirection direction, int pipsToCreateCount)
         {
-            // The shift is the width of the new pips minus the spacing between them. For example,
-            // with ItemSize 15, ElementSpacing 4 and 2 new pips, the result is -30 + 4 = -26. With
-            // no new pips the spacing would otherwise become negative, so it is forced to 0.
-            int spacing = this.pipsContainer.ElementSpacing * (pipsToCreateCount - 1);
+            // The shift is the width of the new pips plus one spacing for each of them. For example,
+            // with ItemSize 15, ElementSpacing 4 and 2 new pips, the result is -30 - 8 = -38. With
+            // no new pips the spacing is 0.
+            int spacing = this.pipsContainer.ElementSpacing * pipsToCreateCount;
 
             if (pipsToCreateCount == 0)
             {
@@ -279,11 +279,11 @@ namespace Telerik.WinControls.UI
             SizeF sourceSize;
             if (this.Orientation == Orientation.Horizontal)
             {
-                sourceSize = new SizeF(-this.ItemSize.Width * pipsToCreateCount + spacing, 0);
+                sourceSize = new SizeF(-this.ItemSize.Width * pipsToCreateCount - spacing, 0);
             }
             else
             {
-                sourceSize = new SizeF(0, -this.ItemSize.Height * pipsToCreateCount + spacing);
+                sourceSize = new SizeF(0, -this.ItemSize.Height * pipsToCreateCount - spacing);
             }
 
             SizeF from;
