@@ -452,9 +452,11 @@ namespace Telerik.WinControls.UI
         private void ProcessFadeAnimation(Image snapshot, NavigationDirection direction)
         {
             // An empty or missing snapshot makes the animation meaningless. In that case the
-            // template is not refilled here either.
+            // template is refilled without animation.
             if (snapshot == null || snapshot.Width == 0 || snapshot.Height == 0)
             {
+                this.animationSettings.Reset();
+                this.UpdateTemplate();
                 return;
             }
 
@@ -480,6 +482,8 @@ namespace Telerik.WinControls.UI
         {
             if (snapshot == null || snapshot.Width == 0 || snapshot.Height == 0)
             {
+                this.animationSettings.Reset();
+                this.UpdateTemplate();
                 return;
             }
 
@@ -718,6 +722,11 @@ namespace Telerik.WinControls.UI
 
             internal void Update(Image snapshot, NavigationDirection direction, Orientation orientation)
             {
+                if (this.Image != null && this.Image != snapshot)
+                {
+                    this.Image.Dispose();
+                }
+
                 this.Image = snapshot;
                 this.Direction = direction;
                 this.Orientation = orientation;
@@ -725,6 +734,11 @@ namespace Telerik.WinControls.UI
 
             internal void Reset()
             {
+                if (this.Image != null)
+                {
+                    this.Image.Dispose();
+                }
+
                 this.Image = null;
                 this.Direction = NavigationDirection.None;
                 this.Orientation = Orientation.Horizontal;
