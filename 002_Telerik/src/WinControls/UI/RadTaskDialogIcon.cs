@@ -16,6 +16,7 @@ namespace Telerik.WinControls.UI
         #region Fields
 
         private Icon icon;
+        private Bitmap iconImage;
         private RadTaskDialogIconType? iconType;
         private bool isStandardIcon;
 
@@ -330,13 +331,17 @@ namespace Telerik.WinControls.UI
         [RadDescription("Image", typeof(VisualElement))]
         public override Image Image
         {
-            // A Win32 icon wins over the base image. Each read converts the icon afresh, so every
-            // call returns a separate bitmap.
+            // A Win32 icon wins over the base image. The icon is converted once on the first read,
+            // and later calls return the same bitmap.
             get
             {
                 if (icon != null)
                 {
-                    return icon.ToBitmap();
+                    if (this.iconImage == null)
+                    {
+                        this.iconImage = icon.ToBitmap();
+                    }
+                    return this.iconImage;
                 }
                 // Without an icon this is whatever was set through the setter, or null.
                 return base.Image;
@@ -390,8 +395,8 @@ namespace Telerik.WinControls.UI
         #endregion Overrides
 
         /// <summary>
-        /// Decides visibility from the current picture. In SVG draw mode the element counts as
-        /// visible without checking the image, while in bitmap mode it needs either a base image or
+        /// Decides visibility from the current picture. In SVG draw mode the element is visible
+        /// only when it has an SVG image, while in bitmap mode it needs either a base image or
         /// a Win32 icon; with neither it collapses, so an empty icon takes no space in the dialog.
         /// </summary>
         private void UpdateVisibility()
@@ -399,7 +404,7 @@ namespace Telerik.WinControls.UI
             ElementVisibility visibility = ElementVisibility.Collapsed;
             if (this.ImageDrawType == ImageDrawType.Svg)
             {
-                visibility = ElementVisibility.Visible;
+                visibility = this.SvgImage != null ? ElementVisibility.Visible : ElementVisibility.Collapsed;
             }
             else
             {
