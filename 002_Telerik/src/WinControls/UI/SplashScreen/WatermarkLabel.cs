@@ -159,7 +159,7 @@ namespace Telerik.WinControls.UI.SplashScreen
         protected override bool ShouldSerializeProperty(RadProperty property)
         {
             if ((property == VisualElement.BackColorProperty) ||
-                (property == VisualElement.BackColorProperty))
+                (property == VisualElement.ForeColorProperty))
             {
                 return false;
             }
