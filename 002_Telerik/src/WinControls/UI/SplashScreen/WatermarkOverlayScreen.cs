@@ -44,7 +44,7 @@ namespace Telerik.WinControls.UI.SplashScreen
             {
                 // When a watermark is already active, it is only raised instead of a second one
                 // being created.
-                this.layeredWindow.BringToFront(false);
+                this.layeredWindow?.BringToFront(false);
             }
         }
 
