@@ -895,7 +895,7 @@ namespace Telerik.WinControls.UI.TreeMap
                 case Office2019PaletteName:
                     return CreateTreeMapPalette(name, new string[8] { "#FF106CBB", "#FFF05A67", "#FFEDDD31", "#FF2E93E8", "#FFA16FE8", "#FF3DE996", "#FF37D9E4", "#FFEC7E33" });
                 case Windows11PaletteName:
-                    return CreateTreeMapPalette(name, new string[8] { "#FF0078D4", "#FFEA005E", "#FF60CCFE", "#FF0093F9", "#F00B7C3F", "#FFFFB900", "#FFC239B3", "#FF6B69D6" });
+                    return CreateTreeMapPalette(name, new string[8] { "#FF0078D4", "#FFEA005E", "#FF60CCFE", "#FF0093F9", "#FF00B7C3", "#FFFFB900", "#FFC239B3", "#FF6B69D6" });
                 // An unrecognized or null name gives an empty palette, not null and not an
                 // exception, so callers should check IsEmpty.
                 default:
