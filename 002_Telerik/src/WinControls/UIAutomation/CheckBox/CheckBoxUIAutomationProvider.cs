@@ -229,8 +229,13 @@ namespace Telerik.WinControls.UIAutomation.CheckBox
 
         private void Owner_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-             // Uses the cached toggle provider, so it expects the Toggle pattern to have been
+             // Uses the cached toggle provider, creating it if the Toggle pattern has not been
              // requested before the first state change.
+             if (this.toggleProvider == null)
+             {
+                 this.toggleProvider = new CheckBoxToggleProvider(this);
+             }
+
              AutomationInteropProvider.RaiseAutomationPropertyChangedEvent(this, new AutomationPropertyChangedEventArgs(
                 TogglePatternIdentifiers.ToggleStateProperty,
                 this.toggleProvider.ToUIAToggleState(this.oldState),
