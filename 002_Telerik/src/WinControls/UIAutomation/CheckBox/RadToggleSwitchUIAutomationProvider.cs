@@ -169,11 +169,16 @@ namespace Telerik.WinControls.UIAutomation.CheckBox
 
         /// <summary>
         /// The old state is derived by negating the new Value, which holds only because the value
-        /// is boolean. Uses the cached toggle provider, so it expects the Toggle pattern to have
-        /// been requested first.
+        /// is boolean. Uses the cached toggle provider, creating it when the Toggle pattern has not
+        /// been requested yet.
         /// </summary>
         private void Owner_ValueChanged(object sender, EventArgs e)
         {
+            if (this.toggleProvider == null)
+            {
+                this.toggleProvider = new ToggleSwitchToggleProvider(this);
+            }
+
             AutomationInteropProvider.RaiseAutomationPropertyChangedEvent(this, new AutomationPropertyChangedEventArgs(
                 TogglePatternIdentifiers.ToggleStateProperty,
                 this.toggleProvider.ToUIAToggleState(!this.Owner.Value),
