@@ -157,9 +157,8 @@ namespace Telerik.WinControls.UIAutomation.ComboBox
 
             if (propertyId == AutomationElementIdentifiers.LabeledByProperty.Id)
             {
-                // LabeledBy returns false here, while the text element returns null for the same
-                // property.
-                return false;
+                // LabeledBy returns null here, as the text element does for the same property.
+                return null;
             }
 
             if (propertyId == AutomationElementIdentifiers.NameProperty.Id)

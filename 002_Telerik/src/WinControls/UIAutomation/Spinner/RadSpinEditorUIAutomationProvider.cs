@@ -136,9 +136,8 @@ namespace Telerik.WinControls.UIAutomation.Spinner
 
             if (propertyId == AutomationElementIdentifiers.LabeledByProperty.Id)
             {
-                // This property returns false rather than null or an element. The value is passed
-                // through unchanged to clients.
-                return false;
+                // No label element is exposed, so null is returned.
+                return null;
             }
 
             if (propertyId == AutomationElementIdentifiers.NameProperty.Id)
