@@ -74,7 +74,13 @@ namespace Telerik.WinControls.UIAutomation.Edit
         {
             // Combines the value 3 with the window handle and this object's hash code. The id
             // changes if the handle is recreated.
-            return new[] { 3, (int)((Control)this.Control).Handle, this.GetHashCode() };
+            System.IntPtr handle = System.IntPtr.Zero;
+            ((Control)this.Control).Invoke((MethodInvoker)(() =>
+            {
+                handle = ((Control)this.Control).Handle;
+            }));
+
+            return new[] { 3, (int)handle, this.GetHashCode() };
         }
 
         /// <summary>
@@ -109,7 +115,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
             IRawElementProviderFragment focus = null;
             ((Control)this.Control).Invoke((System.Action)(() =>
             {
-                if (((Control)this.Control).Focused)
+                if (((Control)this.Control).ContainsFocus)
                 {
                     focus = this;
                 }
