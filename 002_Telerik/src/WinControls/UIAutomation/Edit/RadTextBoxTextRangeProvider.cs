@@ -138,38 +138,38 @@ namespace Telerik.WinControls.UIAutomation.Edit
                 case 40003: //CapStyle
                     value = null;
                     break;
-                case 40004: //FontName
+                case 40005: //FontName
                     value = this.ownerProvider.Owner.Font.Name;
                     break;
-                case 40005: //FontSize
+                case 40006: //FontSize
                     // Reports the font's line height in pixels rather than its point size.
                     value = this.ownerProvider.Owner.Font.Height;
                     break;
-                case 40006: //FontStyle
+                case 40007: //FontStyle
                     value = this.ownerProvider.Owner.Font.Style;
                     break;
-                case 40007: //ForegroundColor
+                case 40008: //ForegroundColor
                     value = this.ownerProvider.Owner.ForeColor;
                     break;
-                case 40008: //HorizontalTextAlignment
+                case 40009: //HorizontalTextAlignment
                     value = this.ownerProvider.Owner.TextAlign;
                     break;
-                case 40009: //Indent
+                case 40010: //Indent
                     value = null;
                     break;
-                case 40010: //Script
+                case 40011: //Script
                     value = null;
                     break;
-                case 40011: //Strim
+                case 40012: //Strim
                     value = null;
                     break;
-                case 40012: //Text
+                case 40013: //Text
                     value = null;
                     break;
-                case 40013: //Italic
+                case 40014: //Italic
                     value = this.ownerProvider.Owner.Font.Italic;
                     break;
-                case 40014: //IsReadOnly
+                case 40015: //IsReadOnly
                     value = this.ownerProvider.Owner.ReadOnly;
                     break;
                 case 40026: //Strikethrough
@@ -241,7 +241,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
                         lineStart = this.ownerProvider.Owner.GetFirstCharIndexFromLine(lineNumber);
                         // The last line has no following line, so it keeps the text length as its
                         // end.
-                        if (lineNumber < this.ownerProvider.Owner.Lines.Length - 1)
+                        if (lineNumber < this.ownerProvider.Owner.GetLineFromCharIndex(text.Length))
                         {
                             lineEnd = this.ownerProvider.Owner.GetFirstCharIndexFromLine(lineNumber + 1);
                         }
@@ -329,7 +329,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
                         int lineNumber = textBox.GetLineFromCharIndex(this.Start);
                         // Clamped to existing lines, so a large count stops at the first or last
                         // line.
-                        lineNumber = Math.Max(0, Math.Min(textBox.Lines.Length - 1, lineNumber + count));
+                        lineNumber = Math.Max(0, Math.Min(textBox.GetLineFromCharIndex(text.Length), lineNumber + count));
                         this.Start = textBox.GetFirstCharIndexFromLine(lineNumber);
                         this.End = this.Start;
                     }
@@ -349,8 +349,8 @@ namespace Telerik.WinControls.UIAutomation.Edit
                     break;
             }
             // Divides the character distance by the count. For example, moving 3 words across 15
-            // characters gives 5. A count of zero has no divisor and throws.
-            return (this.Start - start) / Math.Abs(count); //work around for a bug in UIAutomation. It should return the number of times moved and not the distance.
+            // characters gives 5. A count of zero returns 0.
+            return count == 0 ? 0 : (this.Start - start) / Math.Abs(count); //work around for a bug in UIAutomation. It should return the number of times moved and not the distance.
         }
 
         public void MoveEndpointByRange(TextPatternRangeEndpoint endpoint, ITextRangeProvider targetRange, TextPatternRangeEndpoint targetEndpoint)
@@ -452,7 +452,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
                         int newLinenumber = lineNumber + count;
                         // Moved is computed after clamping, so it reports the lines actually
                         // crossed.
-                        newLinenumber = Math.Max(0, Math.Min(textBox.Lines.Length - 1, newLinenumber));
+                        newLinenumber = Math.Max(0, Math.Min(textBox.GetLineFromCharIndex(text.Length), newLinenumber));
 
                         newPoint = textBox.GetFirstCharIndexFromLine(newLinenumber);
                         moved = newLinenumber - lineNumber;
@@ -572,7 +572,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
             // ranges at the text start.
             int end = this.End - 1; //end = first char of next word
             end = Math.Max(0, end);
-            Size charSize = TextRenderer.MeasureText(textBox.Text.Substring(end, 1), textBox.Font, new Size(textBox.Width, textBox.Height));
+            Size charSize = TextRenderer.MeasureText(textBox.Text.Length == 0 ? "X" : textBox.Text.Substring(end, 1), textBox.Font, new Size(textBox.Width, textBox.Height));
 
             var point1 = textBox.GetPositionFromCharIndex(this.Start);
             var point2 = textBox.GetPositionFromCharIndex(end);
@@ -602,7 +602,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
             // stays empty.
             tree?.Control.Invoke((Action)(() =>
             {
-                var pt1 = textBox.RectangleToScreen(new Rectangle(point1.X, point1.Y, point2.X - point1.X, point2.Y));
+                var pt1 = textBox.RectangleToScreen(new Rectangle(point1.X, point1.Y, point2.X - point1.X, point2.Y - point1.Y));
                 screenRect = pt1;
             }));
 
@@ -624,7 +624,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
             for (int line = startLine; line <= endLine; line++)
             {
                 int lineStart = textBox.GetFirstCharIndexFromLine(line), lineEnd;
-                if (line < textBox.Lines.Length - 1)
+                if (line < textBox.GetLineFromCharIndex(textBox.Text.Length))
                 {
                     lineEnd = textBox.GetFirstCharIndexFromLine(line + 1);
                 }
