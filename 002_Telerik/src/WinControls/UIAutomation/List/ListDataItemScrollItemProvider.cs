@@ -1,4 +1,5 @@
 using System.Windows.Automation.Provider;
+using System.Windows.Forms;
 
 namespace Telerik.WinControls.UIAutomation.List
 {
@@ -35,9 +36,17 @@ namespace Telerik.WinControls.UIAutomation.List
         /// </summary>
         public void ScrollIntoView()
         {
-            // ScrollToItem is called directly on the calling thread, without Invoke, and fails
+            // ScrollToItem is run on the thread that owns the control, and fails
             // when the item has no list parent provider.
-            this.ownerProvider.ListParentProvider.ListElement.ScrollToItem(this.ownerProvider.Owner);
+            var listElement = this.ownerProvider.ListParentProvider.ListElement;
+            var control = listElement.ElementTree != null ? listElement.ElementTree.Control : null;
+            if (control != null && control.InvokeRequired)
+            {
+                control.Invoke(new MethodInvoker(() => listElement.ScrollToItem(this.ownerProvider.Owner)));
+                return;
+            }
+
+            listElement.ScrollToItem(this.ownerProvider.Owner);
         }
     }
 }
