@@ -129,6 +129,8 @@ namespace Telerik.WinControls.UI
             if (index >= 0) { this.vScrollBar.Value = index; }
         }
         public SelectionMode SelectionMode { get; set; } = SelectionMode.One;
+        /// <summary>Deselects every item, also those selected through their own Selected value.</summary>
+        public void ClearSelected() { foreach (RadListDataItem item in this.items) { item.Selected = false; } this.SelectedItem = null; }
         public IList<RadListDataItem> SelectedItems { get { return this.selectedItems; } }
 
         public RadListDataItem SelectedItem

@@ -105,8 +105,9 @@ namespace Telerik.WinControls.UIAutomation.List
                 (System.Action)
                 (() =>
                     {
-                        // Selecting the item is left to the list to deselect others; the item is
-                        // then scrolled into view.
+                        // Any selected items are deselected first; the item is then selected
+                        // and scrolled into view.
+                        this.ownerProvider.ListParentProvider.ListElement.ClearSelected();
                         this.ownerProvider.Owner.Selected = true;
                         this.ownerProvider.ListParentProvider.ListElement.ScrollToItem(this.ownerProvider.Owner);
                     }));
