@@ -34,6 +34,11 @@ namespace Telerik.WinControls.UIAutomation.List
             : base(parent)
         {
             this.owner = owner;
+            if (this.owner != null)
+            {
+                this.owner.PropertyChanged += this.ListDataItem_PropertyChanged;
+                this.owner.RadPropertyChanged += this.ListDataItem_RadPropertyChanged;
+            }
         }
         #endregion
 
