@@ -151,10 +151,10 @@ namespace Telerik.WinControls.UIAutomation.NavigationView
                 Rectangle propertyRect = default(Rectangle);
                 this.parent.Invoke(new MethodInvoker(() =>
                 {
-                    // The clickable point is taken from the centre of the header element's bounds,
-                    // not the button's own bounds. For example, header bounds (10,20,200,40) give
+                    // The clickable point is taken from the centre of the button's own bounds.
+                    // For example, button bounds (10,20,200,40) give
                     // the point (110,40), using integer division.
-                    propertyRect = this.parent.RectangleToScreen(this.parent.NavigationViewElement.HeaderElement.ControlBoundingRectangle);
+                    propertyRect = this.parent.RectangleToScreen(this.owner.ControlBoundingRectangle);
                 }));
                 System.Windows.Rect ownerRect = this.BoundingRectangle;
                 return new System.Windows.Point(propertyRect.X + propertyRect.Width / 2,
