@@ -51,7 +51,7 @@ namespace Telerik.WinControls.UIAutomation.NavigationView
 
                     // This assumes every page item has the height of the first. For example, a 300
                     // px container showing 10 items of 60 px gives 30000 / 600 = 50 percent.
-                    return visiblePartHeight / (itemCount * itemHeight);
+                    return itemHeight > 0 ? (double)visiblePartHeight / (itemCount * itemHeight) : 100;
                 }
 
                 // When there is no visible scrollbar or no pages, all content is treated as
