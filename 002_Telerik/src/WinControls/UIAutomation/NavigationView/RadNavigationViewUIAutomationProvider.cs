@@ -151,7 +151,7 @@ namespace Telerik.WinControls.UIAutomation.NavigationView
             }
             else if (_propertyId == AutomationElementIdentifiers.OrientationProperty.Id)
             {
-                return Orientation.Horizontal;
+                return OrientationType.Horizontal;
             }
             else if (_propertyId == AutomationElementIdentifiers.ClassNameProperty.Id)
             {
