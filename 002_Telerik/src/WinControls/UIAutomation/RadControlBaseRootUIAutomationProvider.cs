@@ -161,7 +161,9 @@ namespace Telerik.WinControls.UIAutomation
         {
             // Combining the window handle with this instance's hash code separates roots that sit
             // in different windows.
-            return new int[] { 3, this.Owner.Handle.ToInt32(), this.GetHashCode() };
+            IntPtr handle = IntPtr.Zero;
+            this.Owner.Invoke(new MethodInvoker(delegate() { handle = this.Owner.Handle; }));
+            return new int[] { 3, handle.ToInt32(), this.GetHashCode() };
         }
 
         /// <summary>
