@@ -83,7 +83,11 @@ namespace Telerik.WinControls.UIAutomation
             foreach (var childElement in this.childUIAProvidersPool.Keys)
             {
                 var child = this.childUIAProvidersPool[childElement];
-                var provider = child.FindChildUIAutomationProvider<T>(childElement);
+                var provider = child.FindChildUIAutomationProvider<T>(element);
+                if (provider != null)
+                {
+                    return provider;
+                }
             }
             return default(T);
         }
