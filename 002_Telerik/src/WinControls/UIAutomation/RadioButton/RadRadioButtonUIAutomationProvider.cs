@@ -16,8 +16,8 @@ namespace Telerik.WinControls.UIAutomation.RadioButton
         private RadioButtonSelectionItemProvider selectionItemProvider;
         public RadRadioButtonUIAutomationProvider(RadRadioButton owner) : base(owner)
         {
-            // Every toggle change raises the selected event and the focus event. Disconnect must
-            // unhook the handler.
+            // A toggle change to checked raises the selected event and the focus event.
+            // Disconnect must unhook the handler.
             Owner.ToggleStateChanged += new StateChangedEventHandler(this.Owner_ToggleStateChanged);
         }
 
@@ -217,8 +217,12 @@ namespace Telerik.WinControls.UIAutomation.RadioButton
 
         private void Owner_ToggleStateChanged(object sender, StateChangedEventArgs args)
         {
-            // ElementSelected is raised on every toggle, including when the button becomes
-            // unchecked.
+            // ElementSelected is raised only when the button becomes checked.
+            if (!this.Owner.IsChecked)
+            {
+                return;
+            }
+
             AutomationInteropProvider.RaiseAutomationEvent(SelectionItemPattern.ElementSelectedEvent, this, new AutomationEventArgs(SelectionItemPattern.ElementSelectedEvent));
             AutomationInteropProvider.RaiseAutomationEvent(AutomationElementIdentifiers.AutomationFocusChangedEvent, this, new AutomationEventArgs(AutomationElementIdentifiers.AutomationFocusChangedEvent));
         }
