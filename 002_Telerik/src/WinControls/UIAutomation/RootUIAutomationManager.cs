@@ -118,7 +118,8 @@ namespace Telerik.WinControls.UIAutomation
         {
             // When clients are not listening or no provider exists, there is nothing to
             // disconnect.
-            if (!CanHandleUIAutomationRequests)
+            if (!AutomationInteropProvider.ClientsAreListening ||
+                this.Owner.UIAutomationProvider == null)
             {
                 return;
             }
