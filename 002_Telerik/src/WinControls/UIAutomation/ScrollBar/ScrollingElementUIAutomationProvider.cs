@@ -72,7 +72,7 @@ namespace Telerik.WinControls.UIAutomation.ScrollBar
             }
             else if (propertyId == AutomationElementIdentifiers.OrientationProperty.Id)
             {
-                return this.Owner.ScrollType == ScrollType.Vertical ? System.Windows.Forms.Orientation.Vertical : System.Windows.Forms.Orientation.Horizontal;
+                return this.Owner.ScrollType == ScrollType.Vertical ? System.Windows.Automation.OrientationType.Vertical : System.Windows.Automation.OrientationType.Horizontal;
             }
 
             return base.GetPropertyValue(propertyId);
