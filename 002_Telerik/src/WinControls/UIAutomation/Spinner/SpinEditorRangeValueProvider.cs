@@ -70,7 +70,12 @@ namespace Telerik.WinControls.UIAutomation.Spinner
         public void SetValue(double value)
         {
             // The bounds are checked inclusively, so setting exactly Minimum or Maximum is
-            // allowed. The read-only state is not checked on this path.
+            // allowed. A read-only spinner rejects the change.
+            if (this.IsReadOnly)
+            {
+                throw new InvalidOperationException("The control is read-only.");
+            }
+
             if (value < this.Minimum || value > this.Maximum)
             {
                 throw new ArgumentException("Value should be between Minimum and Maximum.");
