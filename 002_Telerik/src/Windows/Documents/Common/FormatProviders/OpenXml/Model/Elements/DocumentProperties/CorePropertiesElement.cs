@@ -135,22 +135,22 @@ namespace Telerik.Windows.Documents.Common.FormatProviders.OpenXml.Model.Element
             // empty element in the output.
             if (!string.IsNullOrEmpty(documentInfo.Title))
             {
-                // The element is created in the core properties namespace here, while most
+                // The element is created in the Dublin Core namespace here, as most
                 // children declare Dublin Core; Namespace passed here is the one used when
                 // creating.
-                this.CreateElement(this.titleChildElement, this.Namespace);
+                this.CreateElement(this.titleChildElement, OpenXmlNamespaces.DublinCoreNamespace);
                 this.titleChildElement.Element.CopyPropertiesFrom(documentInfo);
             }
 
             if (!string.IsNullOrEmpty(documentInfo.Subject))
             {
-                this.CreateElement(this.subjectChildElement, this.Namespace);
+                this.CreateElement(this.subjectChildElement, OpenXmlNamespaces.DublinCoreNamespace);
                 this.subjectChildElement.Element.CopyPropertiesFrom(documentInfo);
             }
 
             if (!string.IsNullOrEmpty(documentInfo.Author))
             {
-                this.CreateElement(this.creatorChildElement, this.Namespace);
+                this.CreateElement(this.creatorChildElement, OpenXmlNamespaces.DublinCoreNamespace);
                 this.creatorChildElement.Element.CopyPropertiesFrom(documentInfo);
             }
 
@@ -162,7 +162,7 @@ namespace Telerik.Windows.Documents.Common.FormatProviders.OpenXml.Model.Element
 
             if (!string.IsNullOrEmpty(documentInfo.Description))
             {
-                this.CreateElement(this.descriptionChildElement, this.Namespace);
+                this.CreateElement(this.descriptionChildElement, OpenXmlNamespaces.DublinCoreNamespace);
                 this.descriptionChildElement.Element.CopyPropertiesFrom(documentInfo);
             }
         }
