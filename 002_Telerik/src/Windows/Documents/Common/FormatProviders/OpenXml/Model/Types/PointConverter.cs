@@ -19,7 +19,7 @@ namespace Telerik.Windows.Documents.Common.FormatProviders.OpenXml.Model.Types
 
             if (pointValue.Length > 0)
             {
-                result = Unit.PointToTwip(Convert.ToDouble(pointValue));
+                result = Unit.PointToTwip(Convert.ToDouble(pointValue, CultureInfo.InvariantCulture));
             }
 
             // The twip result is cast to T; for int, ChangeType rounds, so a half twip may round
@@ -41,8 +41,8 @@ namespace Telerik.Windows.Documents.Common.FormatProviders.OpenXml.Model.Types
             double doubleValue = (double)Convert.ChangeType(value, typeof(double), CultureInfo.InvariantCulture);
             doubleValue = Unit.TwipToPoint(doubleValue);
 
-            // double.ToString uses the current culture, so a decimal comma can appear.
-            return doubleValue.ToString() + TextHelper.PointString;
+            // The number is written with the invariant culture, so a decimal point is used.
+            return doubleValue.ToString(CultureInfo.InvariantCulture) + TextHelper.PointString;
         }
 	}
 }
