@@ -43,7 +43,7 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
             {
                 long diff = charCode - group.StartCharCode;
 
-                glyphId = (ushort)((uint)group.GlyphID + diff);
+                glyphId = (ushort)group.GlyphID;
 
                 return true;
             }
