@@ -8,7 +8,7 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
     /// </summary>
     internal class GSubVersion11 : GSubVersion10
     {
-        private const int MinorVersion = 0;
+        private const int MinorVersion = 1;
 
         /// <summary>
         /// The feature variations offset.
