@@ -119,6 +119,7 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
             this.fontDirectionHint = reader.ReadShort();
             this.IndexToLocFormat = reader.ReadShort();
             this.glyphDataFormat = reader.ReadShort();
+            this.GlyphDataFormat = this.glyphDataFormat;
         }
 
         /// <summary>
