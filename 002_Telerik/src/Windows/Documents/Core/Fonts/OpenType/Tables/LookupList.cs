@@ -48,6 +48,7 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
 
             if (!Lookup.IsSupported(lookupType))
             {
+                reader.EndReadingBlock();
                 return null;
             }
 
