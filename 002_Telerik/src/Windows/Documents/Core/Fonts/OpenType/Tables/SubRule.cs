@@ -31,10 +31,10 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
             ushort glyphCount = reader.ReadUShort();
             ushort substitutionsCount = reader.ReadUShort();
 
-            this.input = new ushort[glyphCount];
+            this.input = new ushort[glyphCount - 1];
             this.substitutions = new SubstLookupRecord[substitutionsCount];
 
-            for (int i = 0; i < glyphCount; i++)
+            for (int i = 0; i < this.input.Length; i++)
             {
                 this.input[i] = reader.ReadUShort();
             }
@@ -49,7 +49,7 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
         public override void Write(FontWriter writer)
         {
             ushort count = (ushort)this.input.Length;
-            writer.WriteUShort(count);
+            writer.WriteUShort((ushort)(count + 1));
 
             ushort substCount = (ushort)this.substitutions.Length;
             writer.WriteUShort(substCount);

@@ -11,8 +11,8 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
     {
         /// <summary>
         /// Each count is kept alongside its array and written back as the count field, so the two
-        /// must stay equal. Values are stored exactly as read, and this type does no matching of
-        /// its own.
+        /// must stay in step; the input count is one more than its array's length. Values are
+        /// stored exactly as read, and this type does no matching of its own.
         /// </summary>
         private ushort backtrackGlyphCount;
         private ushort[] backtrackSequence;
@@ -39,8 +39,8 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
         public override void Read(OpenTypeFontReader reader)
         {
             // The record is read inline in this order: backtrack, input, lookahead, then lookup
-            // records, each preceded by its count. All inputGlyphCount input values are stored,
-            // unlike ClassSequenceRule, which leaves out the first.
+            // records, each preceded by its count. The input array leaves out the first glyph, so
+            // it holds inputGlyphCount - 1 values, as in ClassSequenceRule.
             this.backtrackGlyphCount = reader.ReadUShort();
             this.backtrackSequence = new ushort[this.backtrackGlyphCount];
             for (int i = 0; i < this.backtrackGlyphCount; i++)
@@ -49,8 +49,8 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
             }
 
             this.inputGlyphCount = reader.ReadUShort();
-            this.inputSequence = new ushort[this.inputGlyphCount];
-            for (int i = 0; i < this.inputGlyphCount; i++)
+            this.inputSequence = new ushort[this.inputGlyphCount - 1];
+            for (int i = 0; i < this.inputGlyphCount - 1; i++)
             {
                 this.inputSequence[i] = reader.ReadUShort();
             }
@@ -88,7 +88,7 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
             }
 
             writer.WriteUShort(this.inputGlyphCount);
-            for (int i = 0; i < this.inputGlyphCount; i++)
+            for (int i = 0; i < this.inputGlyphCount - 1; i++)
             {
                 writer.WriteUShort(this.inputSequence[i]);
             }

@@ -22,11 +22,12 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
 
         public override void Read(OpenTypeFontReader reader)
         {
-            // The glyph count is a local value; Write recomputes it from the array length.
+            // The glyph count is a local value; the array leaves out the first glyph, and Write
+            // recomputes the count as its length plus one.
             ushort glyphCount = reader.ReadUShort();
             this.seqLookupCount = reader.ReadUShort();
-            this.inputSequence = new ushort[glyphCount];
-            for (int i = 0; i < glyphCount; i++)
+            this.inputSequence = new ushort[glyphCount - 1];
+            for (int i = 0; i < this.inputSequence.Length; i++)
             {
                 this.inputSequence[i] = reader.ReadUShort();
             }
@@ -43,7 +44,7 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
         public override void Write(FontWriter writer)
         {
             // Written as a ushort, so the sequence must hold at most 65535 entries.
-            writer.WriteUShort((ushort)this.inputSequence.Length); 
+            writer.WriteUShort((ushort)(this.inputSequence.Length + 1)); 
             writer.WriteUShort(this.seqLookupCount);
 
             for (int i = 0; i < this.inputSequence.Length; i++)
