@@ -2,19 +2,19 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables.Utils
 {
     internal class LangSysRecord
     {
-        public ushort LangSysTag { get; private set; }
+        public uint LangSysTag { get; private set; }
 
         public ushort LangSysOffset { get; private set; }
 
         public void Read(OpenTypeFontReader reader)
         {
-            this.LangSysTag = reader.ReadUShort();
+            this.LangSysTag = reader.ReadULong();
             this.LangSysOffset = reader.ReadUShort();
         }
 
         internal void Write(FontWriter writer)
         {
-            writer.WriteUShort(this.LangSysTag);
+            writer.WriteULong(this.LangSysTag);
             writer.WriteUShort(this.LangSysOffset);
         }
     }
