@@ -52,7 +52,7 @@ namespace Telerik.Windows.Documents.Core.Imaging
 
                 byte[] buffer = memoryStream.ToArray();
                 // The bytes are always read as UTF-8, whatever encoding the XML declaration names.
-                string str = Encoding.UTF8.GetString(buffer);
+                string str = Encoding.UTF8.GetString(buffer).TrimStart('\uFEFF');
                 doc.LoadXml(str);
 
                 SvgObject svgImage = SvgObject.Open(doc);
