@@ -1,3 +1,4 @@
+using System.Linq;
 using Telerik.Windows.Documents.Core.Fonts.OpenType;
 using Telerik.Windows.Documents.Core.Fonts.OpenType.Tables;
 using Telerik.Windows.Documents.Core.Fonts.Utils;
@@ -80,9 +81,9 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
                     AlternateSet alternateSet = this.AlternateSets[index];
                     if (alternateSet != null)
                     {
-                        // Every alternate in the set is appended, so one input glyph can turn into
-                        // several output glyphs.
-                        substitutedGlyphIDs.AddRange(alternateSet.AlternateGlyphIDs);
+                        // Only the first alternate in the set is used, so one input glyph turns into
+                        // one output glyph.
+                        substitutedGlyphIDs.AddRange(alternateSet.AlternateGlyphIDs.Take(1));
                     }
                     else
                     {
