@@ -51,18 +51,18 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
 
         public override void Write(Core.Fonts.FontWriter writer)
         {
-            // The rule bodies are written before this set's count and offsets, unlike the order
+            // The set's count and offsets are written before the rule bodies, in the order
             // Read expects.
-            for (int i = 0; i < this.ChainedClassSequenceRules.Length; i++)
-            {
-                this.ChainedClassSequenceRules[i].Write(writer);
-            }
-
             writer.WriteUShort(this.chainedClassSeqRuleCount);
             for (int i = 0; i < this.chainedClassSeqRuleCount; i++)
             {
                 ushort chainedClassSeqRuleOffset = this.chainedClassSeqRuleOffsets[i];
                 writer.WriteUShort(chainedClassSeqRuleOffset);
+            }
+
+            for (int i = 0; i < this.chainedClassSeqRuleCount; i++)
+            {
+                this.ChainedClassSequenceRules[i].Write(writer);
             }
         }
     }
