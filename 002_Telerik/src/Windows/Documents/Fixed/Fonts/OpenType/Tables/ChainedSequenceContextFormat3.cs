@@ -247,10 +247,10 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
 
             for (int i = 0; i < backtrackCoverageCount; i++)
             {
-                // Table i is compared with the glyph (count - i) places back, so table 0 checks
-                // the farthest glyph. Example: with two tables at position 5, table 0 checks glyph
-                // 3 and table 1 checks glyph 4.
-                int backtrackSequencePosition = position - backtrackCoverageCount + i;
+                // Table i is compared with the glyph (i + 1) places back, so table 0 checks
+                // the nearest glyph. Example: with two tables at position 5, table 0 checks glyph
+                // 4 and table 1 checks glyph 3.
+                int backtrackSequencePosition = position - 1 - i;
                 int coverageIndex = this.BacktrackCoverageTables[i].GetCoverageIndex(glyphIDs[backtrackSequencePosition].GlyphId);
 
                 if (coverageIndex < 0)
@@ -330,6 +330,7 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
                 temp.Add(glyphInfo);
 
                 processed = lookupTable.Apply(temp);
+                glyphInfo = processed[0];
             }
 
             return processed[0];
