@@ -104,8 +104,8 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
 
         private bool CheckUsWeightClass()
         {
-            // Strictly greater than 400, so a weight of exactly 400 is not counted as bold.
-            return this.usWeightClass > 400;
+            // Strictly greater than 500, so a normal or medium weight is not counted as bold.
+            return this.usWeightClass > 500;
         }
 
         private bool CheckFsSelection(int bit)
