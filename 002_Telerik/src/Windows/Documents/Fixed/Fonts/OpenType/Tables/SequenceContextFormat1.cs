@@ -104,7 +104,9 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
                                     isSubstitution = true;
 
                                     Lookup lookup = this.FontSource.GSub.GetLookup(substLookupRecord.LookupListIndex);
-                                    GlyphsSequence substitutions = lookup.Apply(glyphIDs);
+                                    GlyphsSequence singleGlyph = new GlyphsSequence(1);
+                                    singleGlyph.Add(glyphId);
+                                    GlyphsSequence substitutions = lookup.Apply(singleGlyph);
                                     substitutedGlyphIDs.AddRange(substitutions);
 
                                     // Only the first matching record of the first matching rule is

@@ -102,7 +102,9 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
                                     isSubstitution = true;
 
                                     Lookup lookup = this.FontSource.GSub.GetLookup(substLookupRecord.LookupListIndex);
-                                    GlyphsSequence substitutions = lookup.Apply(glyphIDs);
+                                    GlyphsSequence singleGlyph = new GlyphsSequence(1);
+                                    singleGlyph.Add(glyphId);
+                                    GlyphsSequence substitutions = lookup.Apply(singleGlyph);
                                     substitutedGlyphIDs.AddRange(substitutions);
 
                                     // Stops after the first matching record; the rule loop below

@@ -80,7 +80,9 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
                                 isSubstitution = true;
 
                                 Lookup lookup = this.FontSource.GSub.GetLookup(substLookupRecord.LookupListIndex);
-                                GlyphsSequence substitutions = lookup.Apply(glyphIDs);
+                                GlyphsSequence singleGlyph = new GlyphsSequence(1);
+                                singleGlyph.Add(glyphId);
+                                GlyphsSequence substitutions = lookup.Apply(singleGlyph);
                                 substitutedGlyphIDs.AddRange(substitutions);
 
                                 break;
@@ -123,20 +125,19 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
         }
 
         /// <summary>
-        /// The lookup count is written after the coverage offsets, matching the order in which Read
+        /// The lookup count is written before the coverage offsets, matching the order in which Read
         /// consumes the fields.
         /// </summary>
         public override void Write(FontWriter writer)
         {
             writer.WriteUShort(SequenceContextFormat3.Format);
             writer.WriteUShort(this.glyphCount);
+            writer.WriteUShort(this.seqLookupCount);
 
             for (int i = 0; i < this.coverageOffsets.Length; i++)
             {
                 writer.WriteUShort(this.coverageOffsets[i]);
             }
-
-            writer.WriteUShort(this.seqLookupCount);
 
             for (int i = 0; i < this.SequenceLookups.Length; i++)
             {
