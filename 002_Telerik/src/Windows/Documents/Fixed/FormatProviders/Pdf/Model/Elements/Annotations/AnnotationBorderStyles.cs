@@ -9,6 +9,6 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Ann
         public const string Dashed = "D";
         public const string Beveled = "B";
         public const string Inset = "I";
-        public const string U = "Underline";
+        public const string U = "U";
     }
 }
