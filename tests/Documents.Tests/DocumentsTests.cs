@@ -269,6 +269,9 @@ public class ValueTypeTests
         Assert.Equal(255, rgb.R);
         Assert.Equal(255, rgb.G);
 
+        var lookup = new Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.ColorSpaces.IndexedLookupStream(new byte[] { 0, 128, 255 });
+        Assert.Equal(lookup.GetHashCode(), new Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.ColorSpaces.IndexedLookupStream(new byte[] { 0, 128, 255 }).GetHashCode());
+
         var image = new Telerik.Windows.Documents.Media.ImageSource(new byte[] { 1, 2, 3 }, ".PNG");
         Assert.Equal("png", image.Extension);
     }

@@ -71,7 +71,18 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Col
         {
             // The hash comes from the byte contents, matching Equals, which compares values rather
             // than references.
-            return this.data.GetHashCodeOrZero();
+            if (this.data == null)
+            {
+                return 0;
+            }
+
+            int hash = 17;
+            foreach (byte value in this.data)
+            {
+                hash = unchecked(hash * 31 + value);
+            }
+
+            return hash;
         }
     }
 }
