@@ -364,11 +364,15 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Mar
             {
                 for (int i = 0; i < this.AttributeClass.Count; i++)
                 {
-                    // Each class-map entry is cast to a name and looked up; the lookup result is
-                    // not checked before its attributes are enumerated.
+                    // Each class-map entry is cast to a name and looked up; a class missing from
+                    // the map is skipped.
                     PdfName name = (PdfName)this.AttributeClass[i];
                     StructAttributesObject attributes;
                     context.ClassMap.TryGetElement(reader, context.Owner, name.Value, out attributes);
+                    if (attributes == null)
+                    {
+                        continue;
+                    }
                     EnsureAttributes(element);
                     foreach (StructAttributeObject attr in attributes.Cast<StructAttributeObject>())
                     {
