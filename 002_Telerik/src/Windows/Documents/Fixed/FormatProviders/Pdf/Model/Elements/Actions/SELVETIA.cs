@@ -78,14 +78,13 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Act
                     pdfPrimitive = indirectObject.Content;
                     context.RegisterIndirectObject(referenre, pdfPrimitive);
                 }
-                // Loading fills this object's registered properties, including Script, from the
-                // resolved primitive.
-                this.Load(reader, context, pdfPrimitive);
             }
             
+            // Loading fills this object's registered properties, including Script, from the
+            // resolved primitive, or from a direct (non-reference) primitive as it is.
+            this.Load(reader, context, pdfPrimitive);
             // The store is cleared on every path, so a second call does nothing and the primitive
-            // is loaded at most once; a direct (non-reference) primitive is dropped here without
-            // being loaded.
+            // is loaded at most once.
             this.store = null;
         }
 

@@ -176,8 +176,8 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
         }
 
         /// <summary>
-        /// Sets only /F. UnicodeFile stays null, and that makes Equals and GetHashCode throw on
-        /// this object.
+        /// Sets only /F. UnicodeFile stays null, which Equals and GetHashCode accept on this
+        /// object.
         /// </summary>
         internal void CopyPropertiesFrom(string file)
         {
@@ -187,8 +187,8 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
         /// <summary>
         /// Resolves the stored primitive only once, because store is cleared afterwards. If the
         /// target cannot be read, it is registered as PdfNull so later lookups of the same
-        /// reference reuse it. A stored primitive that is not an IndirectReference is dropped
-        /// without being loaded.
+        /// reference reuse it. A stored primitive that is not an IndirectReference is loaded
+        /// directly.
         /// </summary>
         internal void LoadFromStore(PostScriptReader reader, IRadFixedDocumentImportContext context)
         {
@@ -215,10 +215,9 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
                         // same reference, whether it was read or replaced by PdfNull.
                         context.RegisterIndirectObject(indirectReference, primitive);
                     }
-
-                    this.Load(reader, context, primitive);
                 }
 
+                this.Load(reader, context, primitive);
                 this.store = null;
             }
         }
@@ -233,8 +232,8 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
             }
 
             // Identity is taken from File and UnicodeFile only. The description, relationship and
-            // data do not count. Both properties must be non-null on this instance.
-            bool areFilesEqual = this.File.Equals(otherObject.File) && this.UnicodeFile.Equals(otherObject.UnicodeFile);
+            // data do not count. File must be non-null on this instance.
+            bool areFilesEqual = this.File.Equals(otherObject.File) && object.Equals(this.UnicodeFile, otherObject.UnicodeFile);
             return areFilesEqual;
         }
 
@@ -246,7 +245,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
             {
                 int hashCode = 17;
                 hashCode = hashCode * 23 + this.File.GetHashCode();
-                hashCode = hashCode * 23 + this.UnicodeFile.GetHashCode();
+                hashCode = hashCode * 23 + (this.UnicodeFile == null ? 0 : this.UnicodeFile.GetHashCode());
                 return hashCode;
             }
         }
