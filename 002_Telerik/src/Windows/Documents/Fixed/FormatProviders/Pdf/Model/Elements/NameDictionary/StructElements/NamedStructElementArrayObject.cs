@@ -38,7 +38,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
 
                 PdfPrimitive.WriteIndirectReference(writer, context, idNode.Value);
 
-                if (count != lastIndex)
+                if (count <= lastIndex)
                 {
                     writer.WriteSeparator();
                 }
