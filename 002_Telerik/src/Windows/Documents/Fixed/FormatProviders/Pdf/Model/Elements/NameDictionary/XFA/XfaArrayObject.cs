@@ -54,7 +54,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Nam
                 pdfString.Write(writer, context);
 
                 PdfPrimitive.WriteIndirectReference(writer, context, keyValuePair.Value);
-                if (count != lastIndex)
+                if (count - 1 != lastIndex)
                 {
                     writer.WriteSeparator();
                 }
