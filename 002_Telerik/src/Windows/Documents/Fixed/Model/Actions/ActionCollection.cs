@@ -238,7 +238,10 @@ namespace Telerik.Windows.Documents.Fixed.Model.Actions
             {
                 int hash = 17;
 
-                hash = (hash * 23) + (this.Store == null ? 0 : this.Store.GetHashCode());
+                foreach (Action action in this.Store)
+                {
+                    hash = (hash * 23) + (action == null ? 0 : action.GetHashCode());
+                }
 
                 return hash;
             }
