@@ -57,7 +57,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Actions
             var action = new ResetFormAction();
 
             action.ResetFormType = this.ResetFormType;
-            action.Fields = this.Fields;
+            action.Fields = this.Fields != null ? new List<string>(this.Fields) : null;
 
             return action;
         }
