@@ -98,6 +98,11 @@ namespace Telerik.Windows.Documents.Fixed.Model.Annotations
                 Size = boundingBoxSize
             };
 
+            if (this.Color == null)
+            {
+                return formSource;
+            }
+
             FixedContentEditor editor = new FixedContentEditor(formSource);
             var rgbColor = new RgbColor(this.Color.ToColor());
             // Opacity becomes alpha by truncation. The highlight default of 0.39 gives 99, since
