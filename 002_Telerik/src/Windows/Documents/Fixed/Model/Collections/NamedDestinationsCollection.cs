@@ -187,9 +187,18 @@ namespace Telerik.Windows.Documents.Fixed.Model.Collections
             lock (this.lockObject)
             {
                 NamedDestination namedDestination = this[oldName];
+                if (oldName != newName && this.store.ContainsKey(newName))
+                {
+                    // The Name setter has already taken newName; it goes back to oldName, so the
+                    // entry keeps a name that matches its key.
+                    namedDestination.NameChanged -= this.Destination_NameChanged;
+                    namedDestination.Name = oldName;
+                    namedDestination.NameChanged += this.Destination_NameChanged;
+                    throw new ArgumentException("A destination with the same name is already added.", "newName");
+                }
 
                 // Remove clears the parent, so the private Add passes the ownership check and sets
-                // the parent again. newName must not already be a key, or Dictionary.Add throws.
+                // the parent again. A newName that is already a key is rejected above, before any removal.
                 this.Remove(oldName);
 
                 this.Add(newName, namedDestination);
