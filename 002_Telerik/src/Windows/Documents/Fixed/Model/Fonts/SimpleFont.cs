@@ -138,7 +138,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Fonts
             hashCode += this.LastChar.GetHashCode();
 
             hashCode *= 23;
-            hashCode += this.Widths.GetHashCode();
+            hashCode += this.Widths.HasValue && this.Widths.Value != null ? this.Widths.Value.Aggregate(17, (h, w) => unchecked(h * 23 + w)) : 0;
 
             hashCode *= 23;
             hashCode += this.Encoding.GetHashCode();
