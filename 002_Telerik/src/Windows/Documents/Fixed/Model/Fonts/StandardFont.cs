@@ -150,6 +150,10 @@ namespace Telerik.Windows.Documents.Fixed.Model.Fonts
 						this.EnsureDifferences();
 						DifferencesRanges differences = this.Encoding.Value.Differences.Value;
 						glyphId = this.GetFirstFreeEntry(differences);
+						if (glyphId == 0)
+						{
+							break;
+						}
 						// When the free entry directly follows the end of the last range, the name
 						// is appended to that range; for example, a last range ending at 130 with
 						// free entry 131 grows by one instead of starting a new range.
@@ -182,9 +186,8 @@ namespace Telerik.Windows.Documents.Fixed.Model.Fonts
 			List<int> standardEncodingIndexes = PredefinedEncodings.StandardEncodingFreeIndexes;
 			int endcharCode = differences.Any() ? differences.Last().EndCharCode : 0;
 			// Only free indexes above the last range's end are considered, and with no ranges the
-			// search starts above 0. First throws InvalidOperationException if no such index is
-			// left.
-			byte result = (byte)standardEncodingIndexes.First(i => i > endcharCode);
+			// search starts above 0. Returns 0 if no such index is left.
+			byte result = (byte)standardEncodingIndexes.FirstOrDefault(i => i > endcharCode);
 			return result;
 		}
 	}
