@@ -339,10 +339,9 @@ namespace Telerik.Windows.Documents.Fixed.Model
         /// </returns>
         public override bool Equals(object obj)
         {
-            // The other object must be a GeometryPropertiesOwner, so two
-            // InherentGeometryPropertiesOwner instances compared with each other are never equal
-            // unless that type derives from GeometryPropertiesOwner.
-            GeometryPropertiesOwner otherGeometry = obj as GeometryPropertiesOwner;
+            // The other object must be an IGeometryPropertiesOwner, so any owner exposing the
+            // geometry properties, including another InherentGeometryPropertiesOwner, can match.
+            IGeometryPropertiesOwner otherGeometry = obj as IGeometryPropertiesOwner;
             if (otherGeometry == null)
             {
                 return false;
