@@ -415,10 +415,9 @@ namespace Telerik.Windows.Documents.Fixed.Model
         /// <returns></returns> The bool name.
         private static bool TryGetMiterLimitFromParent(IGeometryPropertiesOwner parent, out double miterLimit)
         {
-            // The cast from double? to double throws if the parent reports no miter limit; it is
-            // reached only when the parent is not an InherentGeometryPropertiesOwner, since
-            // inherent parents are read through their field instead.
-            return TryGetPropertyValueFromParent(parent, p => p.miterLimit, p => (double)p.MiterLimit, out miterLimit);
+            // A parent that is not an InherentGeometryPropertiesOwner and reports no miter limit
+            // gives false, so the lookup falls back; inherent parents are read through their field.
+            return TryGetNullablePropertyValueFromParent(parent, p => p.miterLimit, p => p.MiterLimit, out miterLimit);
         }
 
         /// <summary>
@@ -440,9 +439,9 @@ namespace Telerik.Windows.Documents.Fixed.Model
         /// <returns></returns> The bool name.
         private static bool TryGetAlphaConstantFromParent(IGeometryPropertiesOwner parent, out double alphaConstant)
         {
-            // As with the miter limit, the explicit cast needs the parent's AlphaConstant to have
-            // a value when the parent is not an InherentGeometryPropertiesOwner.
-            return TryGetPropertyValueFromParent(parent, p => p.alphaConstant, p => (double)p.AlphaConstant, out alphaConstant);
+            // As with the miter limit, a parent that is not an InherentGeometryPropertiesOwner and
+            // has no AlphaConstant gives false.
+            return TryGetNullablePropertyValueFromParent(parent, p => p.alphaConstant, p => p.AlphaConstant, out alphaConstant);
         }
 
         /// <summary>
@@ -453,9 +452,9 @@ namespace Telerik.Windows.Documents.Fixed.Model
         /// <returns></returns> The bool name.
         private static bool TryGetStrokeAlphaConstantFromParent(IGeometryPropertiesOwner parent, out double alphaConstant)
         {
-            // The same cast rule applies to the stroke alpha constant read from a parent that is
-            // not an InherentGeometryPropertiesOwner.
-            return TryGetPropertyValueFromParent(parent, p => p.strokeAlphaConstant, p => (double)p.StrokeAlphaConstant, out alphaConstant);
+            // The same rule applies to the stroke alpha constant read from a parent that is not an
+            // InherentGeometryPropertiesOwner.
+            return TryGetNullablePropertyValueFromParent(parent, p => p.strokeAlphaConstant, p => p.StrokeAlphaConstant, out alphaConstant);
         }
 
         /// <summary>
@@ -573,6 +572,23 @@ namespace Telerik.Windows.Documents.Fixed.Model
             // always reports success.
             value = getPropertyValueFromParent(parent);
             return true;
+        }
+
+        private static bool TryGetNullablePropertyValueFromParent(
+            IGeometryPropertiesOwner parent,
+            System.Func<InherentGeometryPropertiesOwner, InherentProperty<IGeometryPropertiesOwner, double>> getParentProperty,
+            System.Func<IGeometryPropertiesOwner, double?> getPropertyValueFromParent,
+            out double value)
+        {
+            InherentGeometryPropertiesOwner inherentGeometryPropertiesOwner = parent as InherentGeometryPropertiesOwner;
+            if (inherentGeometryPropertiesOwner != null)
+            {
+                return PropertiesOwnerBase<IGeometryPropertiesOwner>.TryGetPropertyValueFromParent(getParentProperty(inherentGeometryPropertiesOwner), out value);
+            }
+
+            double? parentValue = getPropertyValueFromParent(parent);
+            value = parentValue.GetValueOrDefault();
+            return parentValue.HasValue;
         }
         #endregion
     }

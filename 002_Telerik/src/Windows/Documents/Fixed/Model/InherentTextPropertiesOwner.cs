@@ -411,37 +411,37 @@ namespace Telerik.Windows.Documents.Fixed.Model
 
 		private static bool TryGetCharacterSpacingFromParent(ITextPropertiesOwner parent, out double characterSpacing)
 		{
-			return TryGetPropertyValueFromParent(
+			return TryGetNullablePropertyValueFromParent(
 				parent, 
 				p => p.characterSpacing,
-				p => p.CharacterSpacing ?? p.CharacterSpacing.Value,
+				p => p.CharacterSpacing,
 				out characterSpacing);
 		}
 
 		private static bool TryGetWordSpacingFromParent(ITextPropertiesOwner parent, out double wordSpacing)
 		{
-			return TryGetPropertyValueFromParent(
+			return TryGetNullablePropertyValueFromParent(
 				parent, 
 				p => p.wordSpacing,
-				p => p.WordSpacing ?? p.WordSpacing.Value,
+				p => p.WordSpacing,
 				out wordSpacing);
 		}
 
 		private static bool TryGetHorizontalScalingFromParent(ITextPropertiesOwner parent, out double horizontalScaling)
 		{
-			return TryGetPropertyValueFromParent(
+			return TryGetNullablePropertyValueFromParent(
 				parent, 
 				p => p.horizontalScaling,
-				p => p.HorizontalScaling ?? p.HorizontalScaling.Value,
+				p => p.HorizontalScaling,
 				out horizontalScaling);
 		}
 
 		private static bool TryGetTextRiseFromParent(ITextPropertiesOwner parent, out double textRise)
 		{
-			return TryGetPropertyValueFromParent(
+			return TryGetNullablePropertyValueFromParent(
 				parent, 
 				p => p.textRise,
-				p => p.TextRise ?? p.TextRise.Value,
+				p => p.TextRise,
 				out textRise);
 		}
 
@@ -456,10 +456,10 @@ namespace Telerik.Windows.Documents.Fixed.Model
 
 		private static bool TryGetTextTranslationFromParent(ITextPropertiesOwner parent, out double textTranslation)
 		{
-			return TryGetPropertyValueFromParent(
+			return TryGetNullablePropertyValueFromParent(
 				parent, 
 				p => p.textTranslation,
-				p => p.TextTranslation ?? p.TextTranslation.Value,
+				p => p.TextTranslation,
 				out textTranslation);
 		}
 
@@ -484,6 +484,23 @@ namespace Telerik.Windows.Documents.Fixed.Model
 			// This branch dereferences the parent, so a null parent is not allowed here.
 			value = getPropertyValueFromParent(parent);
 			return true;
+		}
+
+		private static bool TryGetNullablePropertyValueFromParent(
+			ITextPropertiesOwner parent,
+			Func<InherentTextPropertiesOwner, InherentProperty<ITextPropertiesOwner, double>> getParentProperty,
+			Func<ITextPropertiesOwner, double?> getPropertyValueFromParent,
+			out double value)
+		{
+			InherentTextPropertiesOwner textParent = parent as InherentTextPropertiesOwner;
+			if (textParent != null)
+			{
+				return TryGetPropertyValueFromParent(getParentProperty(textParent), out value);
+			}
+
+			double? parentValue = getPropertyValueFromParent(parent);
+			value = parentValue.GetValueOrDefault();
+			return parentValue.HasValue;
 		}
 
 		#endregion
