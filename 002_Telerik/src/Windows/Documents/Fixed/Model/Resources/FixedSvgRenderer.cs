@@ -213,11 +213,11 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
 
             PathGeometry clip = new PathGeometry();
             PathFigure pathFigure = clip.Figures.AddPathFigure();
-            System.Windows.Point startPoint = new System.Windows.Point(0, 0);
+            System.Windows.Point startPoint = new System.Windows.Point(effectiveRectangle.X, effectiveRectangle.Y);
             pathFigure.StartPoint = startPoint;
 
-            // Only the transformed width and height are kept; the rectangle is always placed at
-            // the origin.
+            // The rectangle is placed at its transformed position with its transformed width and
+            // height.
             pathFigure.Segments.AddRectangle(startPoint.X, startPoint.Y, effectiveRectangle.Width, effectiveRectangle.Height);
 
             pathFigure.IsClosed = true;
@@ -250,21 +250,24 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
         public void RotateTransform(float fAngle, MatrixOrder order = MatrixOrder.Append)
         {
             // Matrix is a struct, so these rotate, scale and translate calls change a local copy
-            // and not FormSource.Matrix.
+            // that is then stored back to FormSource.Matrix.
             Matrix m = this.FormSource.Matrix;
             m.Rotate(fAngle);
+            this.FormSource.Matrix = m;
         }
 
         public void ScaleTransform(double sx, double sy, MatrixOrder order = MatrixOrder.Append)
         {
             Matrix m = this.FormSource.Matrix;
             m.Scale(sx, sy);
+            this.FormSource.Matrix = m;
         }
 
         public void TranslateTransform(double dx, double dy, MatrixOrder order = MatrixOrder.Append)
         {
             Matrix m = this.FormSource.Matrix;
             m.Translate(dx, dy);
+            this.FormSource.Matrix = m;
         }
 
         public SmoothingMode SmoothingMode
@@ -359,8 +362,8 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
         {
             FontStyle style = FontStyles.Normal;
             FontWeight weight = FontWeights.Normal;
-            // Only plain Bold and plain Italic change the font; combined flags, underline and
-            // strikeout fall through to normal style and weight.
+            // Only Bold, Italic and Bold with Italic change the font; other combined flags,
+            // underline and strikeout fall through to normal style and weight.
             switch (svgFontStyle)
             {
                 case Imaging.Svg.FontStyle.Regular:
@@ -373,6 +376,8 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
                     style = FontStyles.Italic;
                     break;
                 case Imaging.Svg.FontStyle.Bold | Imaging.Svg.FontStyle.Italic:
+                    weight = FontWeights.Bold;
+                    style = FontStyles.Italic;
                     break;
                 case Imaging.Svg.FontStyle.Underline:
                     break;
