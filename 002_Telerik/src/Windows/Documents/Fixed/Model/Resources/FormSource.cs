@@ -435,7 +435,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
                 case SvgUnitType.Percentage:
                     // A percentage scales the view box. For example, 50% with a 200 x 100 view box
                     // gives 100 x 50.
-                    return new Size((svg.Width.Value / 100.0) * svg.ViewBox.Width, (svg.Width.Value / 100.0) * svg.ViewBox.Height);
+                    return new Size((svg.Width.Value / 100.0) * svg.ViewBox.Width, (svg.Height.Value / 100.0) * svg.ViewBox.Height);
                 case SvgUnitType.Inch:
                     return new Size(Unit.InchToDip(svg.Width.Value), Unit.InchToDip(svg.Height.Value));
                 case SvgUnitType.Centimeter:
