@@ -145,7 +145,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
                 IGlyph glyph = this.font.GetCachedGlyph(charCode);
                 double glyphWidth = glyph.GetWidth(this.font, charCode);
 
-                double textWidth = TextFragmentLayoutElement.MeasureWidth(glyphWidth, charCode, this.font, textFragmentLayoutElement.FontSize, textFragmentLayoutElement.WordSpacing, textFragmentLayoutElement.CharacterSpacing, textFragmentLayoutElement.HorizontalScaling);
+                double textWidth = TextFragmentLayoutElement.MeasureWidth(glyphWidth, charCode, this.font, this.Size, textFragmentLayoutElement.WordSpacing, textFragmentLayoutElement.CharacterSpacing, textFragmentLayoutElement.HorizontalScaling);
                 width = width + textWidth;
             }
 
