@@ -30,6 +30,8 @@ namespace Telerik.Windows.Documents.Fixed.Model
 
             set
             {
+                this.store[index].Parent = null;
+                value.Parent = this.parent;
                 this.store[index] = value;
             }
         }
@@ -100,8 +102,13 @@ namespace Telerik.Windows.Documents.Fixed.Model
 
         public bool Remove(StructureElement item)
         {
-            item.Parent = null;
-            return this.store.Remove(item);
+            bool removed = this.store.Remove(item);
+            if (removed)
+            {
+                item.Parent = null;
+            }
+
+            return removed;
         }
 
         public void RemoveAt(int index)
