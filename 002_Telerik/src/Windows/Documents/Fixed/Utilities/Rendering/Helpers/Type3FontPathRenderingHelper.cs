@@ -32,7 +32,7 @@ namespace Telerik.Windows.Documents.Fixed.Utilities.Rendering.Helpers
             InherentGeometryPropertiesOwner combinedProperties = new InherentGeometryPropertiesOwner(geometryProperties);
             RenderingUtils.TryApplyGeometryPropertiesParent(combinedProperties, this.geometryPropertiesOwner);
 
-            this.pathRenderingHelper.RenderPath(renderer, path, currentContainerBounds, combinedProperties);
+            this.pathRenderingHelper.RenderPath(renderer, path, currentContainerBounds, combinedProperties, parentContext);
         }
     }
 }
