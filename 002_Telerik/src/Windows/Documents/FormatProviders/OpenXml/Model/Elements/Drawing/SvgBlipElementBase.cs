@@ -54,9 +54,13 @@ namespace Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Elements.Drawi
 
         internal void CopyPropertiesTo(IOpenXmlImportContext context, Image image)
         {
-            // The source is assigned unconditionally. An unresolved id therefore leaves the image
-            // with a null source, even if the blip had set a raster one.
-            image.ImageSource = this.CreateImageSourceFromRelationshipId(context, this.RelationshipId);
+            // The source is assigned only when the id resolves, so an unresolved id keeps any
+            // source the blip had set.
+            ImageSource imageSource = this.CreateImageSourceFromRelationshipId(context, this.RelationshipId);
+            if (imageSource != null)
+            {
+                image.ImageSource = imageSource;
+            }
         }
 
         private ImageSource CreateImageSourceFromRelationshipId(IOpenXmlImportContext context, string relationshipId)
