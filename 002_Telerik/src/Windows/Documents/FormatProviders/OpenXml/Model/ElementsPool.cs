@@ -65,9 +65,15 @@ namespace Telerik.Windows.Documents.FormatProviders.OpenXml.Model
 
             Stack<TElement> poolQueue;
             TElement element;
-            // Unknown names and empty stacks get a fresh instance from the subclass without taking
+            // Unknown names and empty stacks get a fresh instance from the subclass, made outside
             // the lock.
-            if (!this.store.TryGetValue(elementName, out poolQueue) || poolQueue.Count == 0)
+            bool found;
+            lock (this.syncRoot)
+            {
+                found = this.store.TryGetValue(elementName, out poolQueue);
+            }
+
+            if (!found || poolQueue.Count == 0)
             {
                 element = this.CreateInstance(elementName);
             }
@@ -98,21 +104,18 @@ namespace Telerik.Windows.Documents.FormatProviders.OpenXml.Model
             Guard.ThrowExceptionIfNullOrEmpty(elementName, nameof(elementName));
 
             Stack<TElement> poolQueue;
-            // A name's stack is created on its first release and looked up again under the lock
-            // before one is added.
-            if (!this.store.TryGetValue(elementName, out poolQueue))
+            // A name's stack is created on its first release; the lookup and the push both run
+            // under the lock.
+            lock (this.syncRoot)
             {
-                lock (this.syncRoot)
+                if (!this.store.TryGetValue(elementName, out poolQueue))
                 {
-                    if (!this.store.TryGetValue(elementName, out poolQueue))
-                    {
-                        poolQueue = new Stack<TElement>();
-                        this.store[elementName] = poolQueue;
-                    }
+                    poolQueue = new Stack<TElement>();
+                    this.store[elementName] = poolQueue;
                 }
-            }
 
-            this.store[elementName].Push(element);
+                poolQueue.Push(element);
+            }
         }
     }
 }
