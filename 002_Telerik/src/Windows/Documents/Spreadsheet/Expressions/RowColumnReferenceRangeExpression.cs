@@ -25,10 +25,12 @@ namespace Telerik.Windows.Documents.Spreadsheet.Expressions
         #region Constructors
 
         /// <summary>
-        /// Used by CloneAndTranslate to wrap an inner range that has already been translated.
+        /// Used by CloneAndTranslate to wrap an inner range that has already been translated,
+        /// keeping the whole-row or whole-column kind of the source.
         /// </summary>
-        RowColumnReferenceRangeExpression(CellReferenceRangeExpression radExpression)
+        RowColumnReferenceRangeExpression(CellReferenceRangeExpression radExpression, bool isWholeColumnRef)
         {
+            this.isWholeColumnRef = isWholeColumnRef;
             this.InnerExpression = radExpression;
             this.isValid = this.innerExpression.IsValid;
         }
@@ -154,7 +156,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.Expressions
 
         internal override RadExpression CloneAndTranslate(ExpressionCloneAndTranslateContext context)
         {
-            RowColumnReferenceRangeExpression value = new RowColumnReferenceRangeExpression((CellReferenceRangeExpression)this.innerExpression.CloneAndTranslate(context));
+            RowColumnReferenceRangeExpression value = new RowColumnReferenceRangeExpression((CellReferenceRangeExpression)this.innerExpression.CloneAndTranslate(context), this.isWholeColumnRef);
             return value;
         }
 
