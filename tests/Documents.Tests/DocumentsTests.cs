@@ -160,6 +160,22 @@ public class SpreadsheetTests
     }
 
     [Fact]
+    public void DataTableCharColumnImportsAndFormattedFirstRowExportsItsValue()
+    {
+        DataTable table = new DataTable();
+        table.Columns.Add("Grade", typeof(char));
+        table.Rows.Add('B');
+        Assert.Equal("B", new DataTableFormatProvider().Import(table).Worksheets[0].Cells[1, 0].GetValue().Value.RawValue);
+
+        Worksheet sheet = new Workbook().Worksheets.Add();
+        sheet.Cells[0, 0].SetValue("Amount");
+        sheet.Cells[1, 0].SetValue(12.25);
+        sheet.Cells[1, 0].SetFormat(new CellValueFormat("0.0"));
+        DataTable exported = new DataTableFormatProvider().Export(sheet);
+        Assert.Equal(12.25, exported.Rows[0]["Amount"]);
+    }
+
+    [Fact]
     public void WorkbookIsWrittenAsXlsxAndReadBack()
     {
         Workbook workbook = new Workbook();

@@ -172,7 +172,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders
                             double excelDateNumber = date.ToOADate();
                             cellValue = new NumberCellValue(excelDateNumber);
                         }
-                        else if (currentDataColumnType.IsValueType && currentDataColumnType.IsPrimitive && !currentDataColumnType.IsEnum)
+                        else if (currentDataColumnType.IsValueType && currentDataColumnType.IsPrimitive && !currentDataColumnType.IsEnum && currentDataColumnType != typeof(char))
                         {
                             cellValue = new NumberCellValue(Convert.ToDouble(currentCellValue));
                         }
@@ -275,12 +275,12 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders
                     // Only Number cells can be dates, and only when their format is a date-time
                     // format.
                     bool isDateTime = CheckIsDateTime(cellFormatRanges, cellIndex, cellValueType);
-                    // Read per cell, because ValidateDataType may retype the column during the
-                    // first data row.
-                    bool columnIsText = CheckIsColumnText(dataTable, colIndex);
                     // Runs before the value is placed and may throw InvalidDataTypeException on
                     // the first cell that conflicts with the column type.
                     this.ValidateDataType(dataTable, colIndex, cellValue.ValueType, isDateTime);
+                    // Read per cell, after ValidateDataType, because it may retype the column
+                    // during the first data row.
+                    bool columnIsText = CheckIsColumnText(dataTable, colIndex);
                     switch (cellValueType)
                     {
                         case CellValueType.Empty:
