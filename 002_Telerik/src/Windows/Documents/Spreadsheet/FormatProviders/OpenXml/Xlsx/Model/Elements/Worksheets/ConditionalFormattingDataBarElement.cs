@@ -97,6 +97,8 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Mod
             // The file stores the inverse of ShowBarsOnly, so ShowBarsOnly true is written as
             // showValue false.
             this.showValue.Value = !this.DataBarRule.ShowBarsOnly;
+            this.minBarLength.Value = this.DataBarRule.MinLength;
+            this.maxBarLength.Value = this.DataBarRule.MaxLength;
         }
 
         /// <summary>
