@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Telerik.Windows.Documents.FormatProviders.OpenXml.Model;
 using Telerik.Windows.Documents.FormatProviders.OpenXml.Model.Core;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Export;
@@ -21,8 +22,8 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Mod
         public ConditionalFormattingValueObjectElementX14(XlsxPartsManager partsManager)
             : base(partsManager)
         {
-            // Defaults to false when the gte attribute is absent.
-            this.greaterThanOrEqual = this.RegisterAttribute<BoolOpenXmlAttribute>(new BoolOpenXmlAttribute("gte", false));
+            // Defaults to true when the gte attribute is absent.
+            this.greaterThanOrEqual = this.RegisterAttribute<BoolOpenXmlAttribute>(new BoolOpenXmlAttribute("gte", true));
             this.value = this.RegisterAttribute<OpenXmlAttribute<string>>(new OpenXmlAttribute<string>("val"));
             this.type = this.RegisterAttribute<ConvertedOpenXmlAttribute<ValueType>>(new ConvertedOpenXmlAttribute<ValueType>("type", XlsxConverters.ConditionalFormattingValueTypeConverterX14));
         }
@@ -92,7 +93,7 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Mod
         {
             // A missing or non-numeric val leaves value at 0, so for example a Number threshold
             // with no val becomes 0 rather than failing.
-            double.TryParse(this.Value, out double value);
+            double.TryParse(this.Value, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out double value);
 
             switch (this.Type)
             {
@@ -123,9 +124,8 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Mod
             this.Type = RangeValue.Type;
             if (this.RangeValue is IAbsoluteRangeValue absoluteRangeValue)
             {
-                // ToString uses the current culture, so a culture with a decimal comma writes, for
-                // example, 0.5 as "0,5".
-                this.Value = absoluteRangeValue.Value.ToString();
+                // ToString uses the invariant culture, so 0.5 is always written as "0.5".
+                this.Value = absoluteRangeValue.Value.ToString(CultureInfo.InvariantCulture);
             }
 
             if (this.RangeValue is FormulaValue formulaValue)
