@@ -80,10 +80,10 @@ namespace Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx.Mod
 
     private string PrepareFormulaText(string formulaText)
     {
-      // A quote at either end marks a literal list. Trim removes every leading and trailing quote,
+      // A quote at both ends marks a literal list. Trim removes every leading and trailing quote,
       // so "\"a,b\"" becomes "a,b". The invariant list separator is then replaced with the current
       // culture's separator.
-      if (formulaText.StartsWith("\"") || formulaText.EndsWith("\""))
+      if (formulaText.StartsWith("\"") && formulaText.EndsWith("\""))
       {
         formulaText = formulaText.Trim('"');
         formulaText = formulaText.Replace(SpreadsheetCultureHelper.InvariantSpreadsheetCultureInfo.ListSeparator, FormatHelper.CultureHelper.ListSeparator);
