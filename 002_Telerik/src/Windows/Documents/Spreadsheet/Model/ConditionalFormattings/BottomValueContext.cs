@@ -41,9 +41,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
             {
                 if (this.cachedRank > rank)
                 {
-                    // A smaller rank takes items from the cached set. HashSet keeps no guaranteed
-                    // order, so which values Take keeps is not fixed by the set itself.
-                    this.sortedValues = new HashSet<double>(this.sortedValues.Take(rank));
+                    // A smaller rank takes the lowest values in order and leaves the cached set
+                    // for the larger rank as it is.
+                    return new HashSet<double>(this.NumValues.OrderBy(i => i).Take(rank));
                 }
             }
 
