@@ -28,6 +28,8 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
         {
             this.internalList = new List<ConditionalFormatting>(source.internalList);
             this.reversalIndex = new Dictionary<ConditionalFormatting, int>(source.reversalIndex);
+            this.indexCounter = source.indexCounter;
+            this.PriorityIndex = source.PriorityIndex;
         }
         /// <summary>
         /// Skips the null slots left by Remove.
