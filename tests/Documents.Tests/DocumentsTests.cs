@@ -15,6 +15,7 @@ using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsm;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.OpenXml.Xlsx;
 using Telerik.Windows.Documents.Spreadsheet.FormatProviders.TextBased.Csv;
 using Telerik.Windows.Documents.Spreadsheet.Model;
+using Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings;
 using Telerik.Windows.Zip;
 using Xunit;
 
@@ -224,6 +225,17 @@ public class SpreadsheetTests
         Assert.Equal(42.25, ((NumberCellValue)read.Cells[1, 0].GetValue().Value).Value);
         Assert.True(((BooleanCellValue)read.Cells[1, 1].GetValue().Value).Value);
         Assert.True(read.Cells.GetIsMerged(new CellIndex(2, 1)));
+    }
+
+    [Fact]
+    public void StopIfTrueRuleWithTheSmallestPriorityNumberWins()
+    {
+        var first = new ConditionalFormatting(new NotContainsBlanksRule(new DifferentialFormatting()) { StopIfTrue = true });
+        var second = new ConditionalFormatting(new NotContainsBlanksRule(new DifferentialFormatting()));
+        first.Rule.Priority = 1;
+        second.Rule.Priority = 2;
+        var results = ConditionalFormattingResolver.GetResults(new NumberCellValue(5), new[] { second, first }, new CellIndex(0, 0));
+        Assert.Same(first, Assert.Single(results).ConditionalFormatting);
     }
 
     [Fact]

@@ -13,9 +13,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
         /// </summary>
         public static IEnumerable<ConditionalFormattingResult> GetResults(ICellValue value, IEnumerable<ConditionalFormatting> conditionalFormattings, CellIndex cellIndex)
         {
-            // Null entries are skipped, and a higher Rule.Priority value is evaluated first, so a
-            // stop-if-true rule only cuts off rules of lower priority value.
-            foreach (ConditionalFormatting cf in conditionalFormattings.Where(cf => cf != null).OrderByDescending(cf => cf.Rule.Priority))
+            // Null entries are skipped, and a lower Rule.Priority value is evaluated first, so a
+            // stop-if-true rule only cuts off rules of higher priority value.
+            foreach (ConditionalFormatting cf in conditionalFormattings.Where(cf => cf != null).OrderBy(cf => cf.Rule.Priority))
             {
                 // A result above zero counts as a match for dxf rules; other rule kinds may return
                 // a graded value that is passed on as is.
