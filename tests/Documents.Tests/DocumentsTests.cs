@@ -136,6 +136,13 @@ public class FlateDecodeTests
 public class SpreadsheetTests
 {
     [Fact]
+    public void CellWithOnlySpacesCountsAsBlankForBlankRules()
+    {
+        Assert.Equal(1, new ContainsBlanksRule(new DifferentialFormatting()).ResolveRule(new TextCellValue("  "), new CellIndex(0, 0)));
+        Assert.Equal(0, new NotContainsBlanksRule(new DifferentialFormatting()).ResolveRule(new TextCellValue("  "), new CellIndex(0, 0)));
+    }
+
+    [Fact]
     public void DataTableImportsIntoWorkbookAndExportsBack()
     {
         DataTable table = new DataTable();

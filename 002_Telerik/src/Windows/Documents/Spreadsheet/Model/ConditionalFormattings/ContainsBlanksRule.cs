@@ -45,9 +45,15 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
 
         protected override double Resolve(ICellValue value)
         {
-            // A value that formats to text of any length, even spaces only, does not count as
-            // blank here. The formula trims spaces first.
-            if (!string.IsNullOrEmpty(value.GetResultValueAsString(CellValueFormat.GeneralFormat)))
+            // Spaces are trimmed first, as in the formula; a value that formats to any other text
+            // does not count as blank here.
+            string text = value.GetResultValueAsString(CellValueFormat.GeneralFormat);
+            if (text != null)
+            {
+                text = text.Trim(' ');
+            }
+
+            if (!string.IsNullOrEmpty(text))
             {
                 return 0d;
             }

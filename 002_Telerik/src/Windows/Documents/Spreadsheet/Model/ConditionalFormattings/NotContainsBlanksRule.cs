@@ -45,8 +45,8 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
             {
                 List<string> list = new List<string>();
 
-                // Checks length after TRIM, so in the formula a cell with only spaces counts as
-                // blank. Resolve counts such a cell as not blank.
+                // Checks length after TRIM, so a cell with only spaces counts as blank, in the
+                // formula as in Resolve.
                 list.Add(string.Format("LEN(TRIM({0}))>0", this.GetRangeStart()));
 
                 return list;
@@ -55,7 +55,14 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
 
         protected override double Resolve(ICellValue value)
         {
-            if (!string.IsNullOrEmpty(value.GetResultValueAsString(CellValueFormat.GeneralFormat)))
+            // Spaces are trimmed first, as in the formula.
+            string text = value.GetResultValueAsString(CellValueFormat.GeneralFormat);
+            if (text != null)
+            {
+                text = text.Trim(' ');
+            }
+
+            if (!string.IsNullOrEmpty(text))
             {
                 return 1d;
             }
