@@ -265,6 +265,14 @@ public class SpreadsheetTests
     }
 
     [Fact]
+    public void LastSevenDaysRuleCoversTodayAndTheSixDaysBefore()
+    {
+        var rule = new DateOccurringRule(OccurrenceTimePeriod.Last7Days, new DifferentialFormatting());
+        Assert.Equal(1, rule.ResolveRule(new NumberCellValue(DateTime.Today.AddDays(-6).ToOADate()), new CellIndex(0, 0)));
+        Assert.Equal(0, rule.ResolveRule(new NumberCellValue(DateTime.Today.AddDays(-7).ToOADate()), new CellIndex(0, 0)));
+    }
+
+    [Fact]
     public void CsvExportStartsWithTheLicenceNoticeRecord()
     {
         Workbook workbook = new Workbook();

@@ -64,9 +64,9 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
 
                     return 1;
                 case OccurrenceTimePeriod.Last7Days:
-                    // Covers eight calendar days, from seven days back through today, ends
+                    // Covers seven calendar days, from six days back through today, ends
                     // included. A time part past today's midnight serial falls outside.
-                    double start = FormatHelper.ConvertDateTimeToDouble(DateTime.Today.AddDays(-7));
+                    double start = FormatHelper.ConvertDateTimeToDouble(DateTime.Today.AddDays(-6));
                     double end = FormatHelper.ConvertDateTimeToDouble(DateTime.Today);
 
                     return IsInRange(value, start, end);
