@@ -338,6 +338,11 @@ namespace Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings
                 differentialFormatting.FontSize = this.FontSize;
             }
 
+            if (this.definedProperties.ContainsKey("Format"))
+            {
+                differentialFormatting.CellValueFormat = this.CellValueFormat;
+            }
+
             return differentialFormatting;
         }
 
