@@ -153,23 +153,13 @@ namespace SELVETIA.Tests
             Assert.Equal("BackOrderItems,BackOrders,BackOrdersLastRunTime,DBInfo,OpenInvoices,SELVETIAStatus,ScheduledTimes,View_GlobalSyncSchedule", Tables(server, "SELVETIA"));
             Assert.Equal("pageCompanySync", Get(main, "pageViewGlobal").SelectedPage.Name);
             Assert.False(Get(Get("SELVETIA.modELModal", "ElModalBox1"), "IsShowing"));
-            main.Close();
-            answer.Dispose();
-        }
 
-        [Fact]
-        public void NewDatabase_ServerNameHoldingMaster_IsKeptInTheConnectionsAndGetsTheTables()
-        {
-            var answer = Answer();
-            var main = Main();
-            main.Show();
-            Application.DoEvents();
-            var (dfq, server, db, cn) = NewDatabase(main, "SQLMaster_");
-
-            Assert.Equal("Data Source=" + server + ";Initial Catalog=" + db + ";Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", File.ReadAllText(Path.Combine(Application.StartupPath, cn))));
-            Assert.Equal("Data Source=" + server + ";Initial Catalog=SELVETIA;Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", Settings("SELECT SELVETIAConnection FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'")));
-            Assert.Contains("SELVETIA_Status", Tables(server, db).Split(','));
-            Assert.Contains("SELVETIAStatus", Tables(server, "SELVETIA").Split(','));
+            // A server whose name holds "Master" keeps its name in both connections.
+            var (_, masterServer, masterDb, masterCn) = NewDatabase(main, "SQLMaster_");
+            Assert.Equal("Data Source=" + masterServer + ";Initial Catalog=" + masterDb + ";Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", File.ReadAllText(Path.Combine(Application.StartupPath, masterCn))));
+            Assert.Equal("Data Source=" + masterServer + ";Initial Catalog=SELVETIA;Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", Settings("SELECT SELVETIAConnection FROM LastUsedConnection WHERE ConnectionFileName = '" + masterCn + "'")));
+            Assert.Contains("SELVETIA_Status", Tables(masterServer, masterDb).Split(','));
+            Assert.Contains("SELVETIAStatus", Tables(masterServer, "SELVETIA").Split(','));
             main.Close();
             answer.Dispose();
         }
