@@ -260,6 +260,7 @@ namespace SELVETIA.Tests
             main.Show();
             Application.DoEvents();
             var (dfq, server, db, cn) = NewDatabase(main);
+            var other = NewDatabase(main);
             string id = Settings("SELECT id FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'");
             string renamed = "renamed_" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
@@ -271,6 +272,12 @@ namespace SELVETIA.Tests
             ((dynamic)edit).ID = int.Parse(id);
             Call(edit, "GetData");
             Assert.Equal(cn, Get(edit, "txtConnectionFileName").Text);
+            // A name that another connection's file already has changes nothing.
+            Get(edit, "txtConnectionFileName").Text = other.cn;
+            Call(edit, "BtnSave_Click", null, EventArgs.Empty);
+            Assert.True(File.Exists(Path.Combine(Application.StartupPath, cn)));
+            Assert.Equal("1", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
+            Assert.Equal("1", Settings("SELECT COUNT(*) FROM OptFileLocations WHERE ConnectionFileName = '" + other.cn + "'"));
             Get(edit, "txtConnectionFileName").Text = renamed;
             Get(edit, "txtCompanyName").Text = "Renamed Company";
             Call(edit, "BtnSave_Click", null, EventArgs.Empty);
@@ -280,32 +287,17 @@ namespace SELVETIA.Tests
             Assert.Equal("1", Settings("SELECT COUNT(*) FROM OptFileLocations WHERE ConnectionFileName = '" + renamed + ".cn'"));
             Assert.Equal("0", Settings("SELECT COUNT(*) FROM OptFileLocations WHERE ConnectionFileName = '" + cn + "'"));
 
-            page = CNManagerRow(main, renamed + ".cn");
+            // The other connection was selected, then a reload selected the renamed row while the grid was loading.
+            page = CNManagerRow(main, other.cn);
+            var grid = Get(page, "gridData");
+            page._GridLoading = true;
+            grid.GridNavigator.SelectRow(((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().Single(r => Convert.ToString(r.Cells[4].Value) == renamed + ".cn"));
+            Application.DoEvents();
+            page._GridLoading = false;
             Call(page, "Delete");
             Assert.Equal("0", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + renamed + ".cn'"));
             Assert.Equal("0", Settings("SELECT COUNT(*) FROM OptFileLocations WHERE ConnectionFileName = '" + renamed + ".cn'"));
-            main.Close();
-            answer.Dispose();
-        }
-
-        [Fact]
-        public void CNManager_RenameOntoAnotherConnectionFile_ChangesNothing()
-        {
-            var answer = Answer();
-            var main = Main();
-            main.Show();
-            Application.DoEvents();
-            var other = NewDatabase(main);
-            var (dfq, server, db, cn) = NewDatabase(main);
-            var edit = Activator.CreateInstance(App.GetType("SELVETIA.AddEdit_LastUsedConnection", true));
-            ((dynamic)edit).EditMode = (dynamic)Enum.Parse(App.GetType("SELVETIA.AddEdit_LastUsedConnection+eEditMode", true), "Edit");
-            ((dynamic)edit).ID = int.Parse(Settings("SELECT id FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
-            Call(edit, "GetData");
-            Get(edit, "txtConnectionFileName").Text = other.cn;
-            Call(edit, "BtnSave_Click", null, EventArgs.Empty);
-            Assert.True(File.Exists(Path.Combine(Application.StartupPath, cn)));
-            Assert.Equal("1", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
-            Assert.Equal("1", Settings("SELECT COUNT(*) FROM OptFileLocations WHERE ConnectionFileName = '" + other.cn + "'"));
+            Assert.Equal("1", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + other.cn + "'"));
             main.Close();
             answer.Dispose();
         }
@@ -361,30 +353,6 @@ namespace SELVETIA.Tests
             Call(helper, "CloseQuickbooks");
             Assert.True(QuickBooksClosed(dfq));
 
-            main.Close();
-            answer.Dispose();
-        }
-
-        [Fact]
-        public void CNManager_DeleteRemovesTheSelectedConnectionNotTheOneSelectedBeforeAReload()
-        {
-            var answer = Answer();
-            var main = Main();
-            main.Show();
-            Application.DoEvents();
-            var kept = NewDatabase(main);
-            var (dfq, server, db, cn) = NewDatabase(main);
-
-            // The kept connection was selected, then a reload selected another row while the grid was loading.
-            var page = CNManagerRow(main, kept.cn);
-            var grid = Get(page, "gridData");
-            page._GridLoading = true;
-            grid.GridNavigator.SelectRow(((System.Collections.IEnumerable)grid.Rows).Cast<dynamic>().Single(r => Convert.ToString(r.Cells[4].Value) == cn));
-            Application.DoEvents();
-            page._GridLoading = false;
-            Call(page, "Delete");
-            Assert.Equal("0", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + cn + "'"));
-            Assert.Equal("1", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE ConnectionFileName = '" + kept.cn + "'"));
             main.Close();
             answer.Dispose();
         }
