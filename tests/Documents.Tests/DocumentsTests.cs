@@ -136,13 +136,6 @@ public class FlateDecodeTests
 public class SpreadsheetTests
 {
     [Fact]
-    public void CellWithOnlySpacesCountsAsBlankForBlankRules()
-    {
-        Assert.Equal(1, new ContainsBlanksRule(new DifferentialFormatting()).ResolveRule(new TextCellValue("  "), new CellIndex(0, 0)));
-        Assert.Equal(0, new NotContainsBlanksRule(new DifferentialFormatting()).ResolveRule(new TextCellValue("  "), new CellIndex(0, 0)));
-    }
-
-    [Fact]
     public void DataTableImportsIntoWorkbookAndExportsBack()
     {
         DataTable table = new DataTable();
@@ -165,22 +158,36 @@ public class SpreadsheetTests
         Assert.Equal(12.5, exported.Rows[0]["Amount"]);
         Assert.Equal(false, exported.Rows[1]["Paid"]);
         Assert.Equal(new DateTime(2024, 4, 2), exported.Rows[1]["Due"]);
-    }
 
-    [Fact]
-    public void DataTableCharColumnImportsAndFormattedFirstRowExportsItsValue()
-    {
-        DataTable table = new DataTable();
+        table = new DataTable();
         table.Columns.Add("Grade", typeof(char));
         table.Rows.Add('B');
-        Assert.Equal("B", new DataTableFormatProvider().Import(table).Worksheets[0].Cells[1, 0].GetValue().Value.RawValue);
+        Assert.Equal("B", provider.Import(table).Worksheets[0].Cells[1, 0].GetValue().Value.RawValue);
 
-        Worksheet sheet = new Workbook().Worksheets.Add();
+        sheet = new Workbook().Worksheets.Add();
         sheet.Cells[0, 0].SetValue("Amount");
         sheet.Cells[1, 0].SetValue(12.25);
         sheet.Cells[1, 0].SetFormat(new CellValueFormat("0.0"));
-        DataTable exported = new DataTableFormatProvider().Export(sheet);
+        exported = provider.Export(sheet);
         Assert.Equal(12.25, exported.Rows[0]["Amount"]);
+    }
+
+    [Fact]
+    public void ConditionalFormattingRulesResolveAsTheSpreadsheetDefinesThem()
+    {
+        Assert.Equal(1, new ContainsBlanksRule(new DifferentialFormatting()).ResolveRule(new TextCellValue("  "), new CellIndex(0, 0)));
+        Assert.Equal(0, new NotContainsBlanksRule(new DifferentialFormatting()).ResolveRule(new TextCellValue("  "), new CellIndex(0, 0)));
+
+        var rule = new DateOccurringRule(OccurrenceTimePeriod.Last7Days, new DifferentialFormatting());
+        Assert.Equal(1, rule.ResolveRule(new NumberCellValue(DateTime.Today.AddDays(-6).ToOADate()), new CellIndex(0, 0)));
+        Assert.Equal(0, rule.ResolveRule(new NumberCellValue(DateTime.Today.AddDays(-7).ToOADate()), new CellIndex(0, 0)));
+
+        var first = new ConditionalFormatting(new NotContainsBlanksRule(new DifferentialFormatting()) { StopIfTrue = true });
+        var second = new ConditionalFormatting(new NotContainsBlanksRule(new DifferentialFormatting()));
+        first.Rule.Priority = 1;
+        second.Rule.Priority = 2;
+        var results = ConditionalFormattingResolver.GetResults(new NumberCellValue(5), new[] { second, first }, new CellIndex(0, 0));
+        Assert.Same(first, Assert.Single(results).ConditionalFormatting);
     }
 
     [Fact]
@@ -235,17 +242,6 @@ public class SpreadsheetTests
     }
 
     [Fact]
-    public void StopIfTrueRuleWithTheSmallestPriorityNumberWins()
-    {
-        var first = new ConditionalFormatting(new NotContainsBlanksRule(new DifferentialFormatting()) { StopIfTrue = true });
-        var second = new ConditionalFormatting(new NotContainsBlanksRule(new DifferentialFormatting()));
-        first.Rule.Priority = 1;
-        second.Rule.Priority = 2;
-        var results = ConditionalFormattingResolver.GetResults(new NumberCellValue(5), new[] { second, first }, new CellIndex(0, 0));
-        Assert.Same(first, Assert.Single(results).ConditionalFormatting);
-    }
-
-    [Fact]
     public void XlsmExportIsMacroEnabledAndCarriesTheLicenceNotice()
     {
         Workbook workbook = new Workbook();
@@ -262,14 +258,6 @@ public class SpreadsheetTests
         Assert.Equal(2, read.Worksheets.Count);
         Assert.Contains("unlicensed", read.Worksheets[1].Cells[0, 0].GetValue().Value.RawValue);
         Assert.Equal(1, workbook.Worksheets.Count);
-    }
-
-    [Fact]
-    public void LastSevenDaysRuleCoversTodayAndTheSixDaysBefore()
-    {
-        var rule = new DateOccurringRule(OccurrenceTimePeriod.Last7Days, new DifferentialFormatting());
-        Assert.Equal(1, rule.ResolveRule(new NumberCellValue(DateTime.Today.AddDays(-6).ToOADate()), new CellIndex(0, 0)));
-        Assert.Equal(0, rule.ResolveRule(new NumberCellValue(DateTime.Today.AddDays(-7).ToOADate()), new CellIndex(0, 0)));
     }
 
     [Fact]
