@@ -18,6 +18,7 @@ namespace Telerik.Windows.Documents.Utilities
         public static byte[] ReadExactly(this Stream stream, byte[] buffer, int offset, int count)
         {
             ValidateBufferArguments(buffer, offset, count);
+            count += offset;
 
             while (offset < count)
             {
