@@ -72,6 +72,20 @@ namespace Telerik.Windows.Zip
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                if (this.encryptor != null)
+                {
+                    this.encryptor.Dispose();
+                    this.encryptor = null;
+                }
+
+                if (this.hmacSha1Algorithm != null)
+                {
+                    this.hmacSha1Algorithm.Dispose();
+                    this.hmacSha1Algorithm = null;
+                }
+            }
         }
 
         internal int GetSaltSize()

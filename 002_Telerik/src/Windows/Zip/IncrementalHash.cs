@@ -8,7 +8,7 @@ namespace Telerik.Windows.Zip
     /// Wraps an HMAC so data can be fed in pieces and the tag read at the end. The key is fixed at
     /// construction.
     /// </summary>
-    internal class IncrementalHash
+    internal class IncrementalHash : IDisposable
     {
         readonly HMAC hmacAlgorithm;
 
@@ -82,6 +82,11 @@ namespace Telerik.Windows.Zip
         {
             this.hmacAlgorithm.TransformFinalBlock(new byte[0], 0, 0);
             return hmacAlgorithm.Hash;
+        }
+
+        public void Dispose()
+        {
+            this.hmacAlgorithm.Dispose();
         }
         #endregion
     }
