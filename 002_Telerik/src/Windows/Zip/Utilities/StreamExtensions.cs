@@ -31,22 +31,23 @@ namespace Telerik.Windows.Zip.Utilities
         {
             ValidateBufferArguments(buffer, offset, count);
 
-            while (offset < count)
+            int totalRead = 0;
+            while (totalRead < count)
             {
                 // A zero-byte read means the stream has ended, so the loop throws instead of
                 // spinning forever.
-                int read = stream.Read(buffer, offset, count - offset);
+                int read = stream.Read(buffer, offset + totalRead, count - totalRead);
 
                 if (read == 0)
                 {
                     throw new EndOfStreamException();
                 }
 
-                offset += read;
+                totalRead += read;
             }
 
-            // Guards against the loop exiting with offset past count.
-            if (offset != count)
+            // Guards against the loop exiting with totalRead past count.
+            if (totalRead != count)
             {
                 throw new EndOfStreamException("Reading beyond of end of file.");
             }
