@@ -14,12 +14,14 @@ namespace vbAccelerator.Components.Shell
         public string WorkingDirectory { get; set; }
         public string Arguments { get; set; }
         public string Description { get; set; }
+        public string IconPath { get; set; }
+        public int IconIndex { get; set; }
         public LinkDisplayMode DisplayMode { get; set; } = LinkDisplayMode.edmNormal;
 
         public void Save(string linkFile)
         {
-            string[] strings = { Description, WorkingDirectory, Arguments }; // NAME, WORKING_DIR, COMMAND_LINE_ARGUMENTS
-            uint[] stringFlags = { 0x04, 0x10, 0x20 };
+            string[] strings = { Description, WorkingDirectory, Arguments, IconPath }; // NAME, WORKING_DIR, COMMAND_LINE_ARGUMENTS, ICON_LOCATION
+            uint[] stringFlags = { 0x04, 0x10, 0x20, 0x40 };
             uint flags = 0x80; // IsUnicode
             if (!string.IsNullOrEmpty(Target)) flags |= 0x02; // HasLinkInfo
             for (int i = 0; i < strings.Length; i++)
@@ -29,7 +31,8 @@ namespace vbAccelerator.Components.Shell
                 w.Write(0x4C);
                 w.Write(new Guid("00021401-0000-0000-C000-000000000046").ToByteArray());
                 w.Write(flags);
-                w.Write(new byte[36]); // attributes, 3 file times, file size, icon index
+                w.Write(new byte[32]); // attributes, 3 file times, file size
+                w.Write(IconIndex);
                 w.Write((uint)DisplayMode);
                 w.Write(new byte[12]); // hot key, reserved
                 if ((flags & 0x02) != 0)

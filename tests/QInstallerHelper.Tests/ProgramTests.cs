@@ -56,6 +56,12 @@ public class ProgramTests : IDisposable
         Assert.Equal("", Run("", "createshortcut", ";" + folder + ";/bin/ls;App;My app;bob;-l;x;/tmp"));
         string[] lnk = ReadLnk(tmp + "/x\\bob\\Desk\\App.lnk");
         Assert.Equal(new[] { "/bin/ls", "My app", "/tmp", "-l" }, lnk);
+
+        // An icon location "path,index" gives the link its icon: the index in the header, the path as the last string.
+        Run("", "createshortcut", ";" + folder + ";/bin/ls;Icon;x;bob;x;/opt/app.ico,2");
+        byte[] b = File.ReadAllBytes(tmp + "/x\\bob\\Desk\\Icon.lnk");
+        Assert.Equal(2, BitConverter.ToInt32(b, 0x38));
+        Assert.Equal("/opt/app.ico", Encoding.Unicode.GetString(b, b.Length - 4 - 24, 24));
     }
 
     [Fact]

@@ -34,6 +34,13 @@ namespace ShellLinks
         /// <param name="Create">Create or Remove?</param>
         public static void Update(Environment.SpecialFolder folder, string TargetPathName, string LinkPathName, string description, string iconLocation, string arguments, string workingFolder, bool Create)
         {
+            if (!Create)
+            {
+                string lnkPathName = new DirectoryInfo(Environment.GetFolderPath(folder)).FullName + "\\" + new FileInfo(LinkPathName).Name + ".lnk";
+                if (File.Exists(lnkPathName))
+                    File.Delete(lnkPathName);
+                return;
+            }
             Update(Environment.GetFolderPath(folder), TargetPathName, LinkPathName, description, iconLocation, arguments, workingFolder, Create);
         }
 
@@ -88,7 +95,7 @@ namespace ShellLinks
             if (Create)
             {
                 //If the file already exists, delete it to replace with new props
-                if (lnk.Exists)
+                if (lnk != null && lnk.Exists)
                     lnk.Delete();
 
                 try
@@ -99,6 +106,18 @@ namespace ShellLinks
                         shortcut.WorkingDirectory = workingDirectory;
                         shortcut.Arguments = arguments;
                         shortcut.Description = description;
+                        if (!string.IsNullOrEmpty(iconLocation))
+                        {
+                            int comma = iconLocation.LastIndexOf(',');
+                            int index;
+                            if (comma > 0 && int.TryParse(iconLocation.Substring(comma + 1).Trim(), out index))
+                            {
+                                shortcut.IconPath = iconLocation.Substring(0, comma);
+                                shortcut.IconIndex = index;
+                            }
+                            else
+                                shortcut.IconPath = iconLocation;
+                        }
                         shortcut.DisplayMode = ShellLink.LinkDisplayMode.edmNormal;
                         shortcut.Save(lnkPathName);
                     }
