@@ -158,6 +158,14 @@ namespace BELNELIXSupportWizard.Tests
                 Assert.True(Shown(copies));
                 Assert.True(Shown(major));
                 Registry.LocalMachine.DeleteSubKeyTree(DriverSetup.ProfileKeyName);
+                // Version keys without the program don't end the scan before the one that holds it.
+                for (int version = 20; version < 34; version++)
+                    Registry.LocalMachine.CreateSubKey(DriverSetup.ProfileKeyName + @"\" + version + ".0").Close();
+                using (var key = Registry.LocalMachine.CreateSubKey(DriverSetup.ProfileKeyName + @"\34.0"))
+                    key.SetValue("InstallDir", "/opt/company34.0");
+                Call(form, "QuickBooksBelnelixMajorVersionCheck");
+                Assert.True(Shown(major));
+                Registry.LocalMachine.DeleteSubKeyTree(DriverSetup.ProfileKeyName);
             });
         }
 

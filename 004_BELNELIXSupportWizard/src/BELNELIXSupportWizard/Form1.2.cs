@@ -57,6 +57,7 @@ namespace BELNELIXSupportWizard
                       autoCleanProcessing.Visible = true;
                       File.Delete(file);
                       DriverSetup.Logger.WriteToLog(LogLevelInformation.Info.GetDescription(), String.Format(RS.strBELNELIX_Temp_Log_Msg, file));
+                      autoCleanProcessing.Text = String.Format(RS.strProcessing_Cleaned, Path.GetFileName(file));
                     }
                     catch (Exception exp)
                     {
@@ -64,9 +65,6 @@ namespace BELNELIXSupportWizard
                       MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                       DriverSetup.Logger.LogExceptionToFile(exp);
                     }
-                    // This runs even after a failed delete, so the error text set in the catch
-                    // above is overwritten with the cleaned message.
-                    autoCleanProcessing.Text = String.Format(RS.strProcessing_Cleaned, Path.GetFileName(file));
                   }
                 }
               }
@@ -98,12 +96,14 @@ namespace BELNELIXSupportWizard
           if (keyOdbc != null)
           {
             ScanRegistryForVersion(keyOdbc, ref belnelixDriverVersion);
+            keyOdbc.Close();
           }
 
           keyOdbc = DriverSetup.OpenKeyWithView(RegistryHive.LocalMachine, DriverSetup.ProfileKeyName, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey, RegistryView.Registry64);
           if (keyOdbc != null)
           {
             ScanRegistryForVersion(keyOdbc, ref belnelixDriverVersion);
+            keyOdbc.Close();
           }
           return belnelixDriverVersion;
         }
@@ -144,17 +144,13 @@ namespace BELNELIXSupportWizard
               {
                 using (RegistryKey tempKey = keyOdbc.OpenSubKey(intName))
                 {
-                  belnelixDriverVersionFound = ScanRegistryForVersion(tempKey, ref belnelixDriverVersion);
+                  bool subKeyFound = ScanRegistryForVersion(tempKey, ref belnelixDriverVersion);
+                  belnelixDriverVersionFound = belnelixDriverVersionFound || subKeyFound;
                   // The candidate version is raised only when a driver was found under this
-                  // subkey. Otherwise the method returns at once, so later sibling subkeys are
-                  // never visited.
-                  if (belnelixDriverVersionFound && belnelixDriverVersion <= BELNELIXDriverOdbcRegValueName)
+                  // subkey. Otherwise the scan moves on to the next sibling subkey.
+                  if (subKeyFound && belnelixDriverVersion <= BELNELIXDriverOdbcRegValueName)
                   {
                     belnelixDriverVersion = BELNELIXDriverOdbcRegValueName;
-                  }
-                  else
-                  {
-                    return belnelixDriverVersionFound;
                   }
                 }
               }
@@ -213,7 +209,7 @@ namespace BELNELIXSupportWizard
             // XmlSerializer writing to a StringWriter declares utf-16 in the header. The header is
             // rewritten to read as utf-8, although the file itself is written as ASCII, so any
             // character above 127 is stored as '?'.
-            dataInfo = dataInfo.Replace("?xml version=\"1.0\"?>", "?xml version=\"1.0\" encoding=\"utf-8\"?>");
+            dataInfo = dataInfo.Replace("encoding=\"utf-16\"", "encoding=\"utf-8\"");
             System.IO.File.WriteAllText(filePath, dataInfo, System.Text.Encoding.ASCII);
 
           }
@@ -367,6 +363,7 @@ namespace BELNELIXSupportWizard
                   buttonCreateDSN.BackgroundImage = global::BELNELIXSupportWizard.Properties.Resources.toggle_button_small2;
                 }
               }
+              hklmSubKey.Close();
             }
           }
           catch (Exception exp)
@@ -596,9 +593,12 @@ namespace BELNELIXSupportWizard
 
                   belnelixAccessResults = strList.ToString();
 
-                  // oDBC1 stays null when ExecuteReader throws, so this call then raises, the
-                  // inner catch only logs it, and the success labels are still set.
-                  oDBC1.Close();
+                  // oDBC1 stays null when ExecuteReader throws, so it is closed only when the
+                  // query ran.
+                  if (oDBC1 != null)
+                  {
+                    oDBC1.Close();
+                  }
 
                   if (!string.IsNullOrEmpty(BELNELIXLicenseSerialNumber))
                   {
@@ -864,18 +864,24 @@ namespace BELNELIXSupportWizard
             if (File.Exists(productPath))
             {
               sr = new StreamReader(productPath);
-              if (null != sr)
+              try
               {
-                // The first line, the XML declaration, is consumed here, so only the rest of the
-                // file is deserialized.
-                if (sr.ReadLine() != null)
+                if (null != sr)
                 {
-                  versionDetail = LoadVersionDetailViewFromXMLString(sr.ReadToEnd());
-                  dateLastVersionCheck = Convert.ToDateTime(versionDetail.LastVersionCheckDate);
-                  latestAvailableBELNELIXVersion = versionDetail.LatestVersion;
+                  // The first line, the XML declaration, is consumed here, so only the rest of the
+                  // file is deserialized.
+                  if (sr.ReadLine() != null)
+                  {
+                    versionDetail = LoadVersionDetailViewFromXMLString(sr.ReadToEnd());
+                    dateLastVersionCheck = Convert.ToDateTime(versionDetail.LastVersionCheckDate);
+                    latestAvailableBELNELIXVersion = versionDetail.LatestVersion;
+                  }
                 }
               }
-              sr.Close();
+              finally
+              {
+                sr.Close();
+              }
             }
             // DateTime.MinValue when there is no cache, so the first run always fetches.
             if (dateLastVersionCheck < DateTime.Today.Date)
