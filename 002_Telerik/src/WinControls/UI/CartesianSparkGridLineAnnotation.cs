@@ -61,7 +61,7 @@ namespace Telerik.WinControls.UI
         {
             get
             {
-                return (object)this.GetValue(ValueProperty);
+                return this.GetValue(ValueProperty);
             }
             set
             {

@@ -402,7 +402,7 @@ namespace Telerik.WinControls.UI
                     {
                         if (!this.IsHeaderOrFooterItem(page.Item, false))
                         {
-                            subItems.Add((RadElement)page.Item);
+                            subItems.Add(page.Item);
                         }
                     }
                 }

@@ -349,7 +349,7 @@ namespace Telerik.WinControls.UI {
                     this.definition.Dispose();
                     if (this.IsDesignMode) {
                         IDesignerHost designer = this.ElementTree.Control.Site.GetService(typeof(IDesignerHost)) as IDesignerHost;
-                        designer.DestroyComponent((IComponent)this.definition);
+                        designer.DestroyComponent(this.definition);
                     }
                 }
                 this.definition = value;

@@ -297,7 +297,7 @@ namespace Telerik.WinControls.UI
         {
             // Renders the template as it currently looks, that is, the outgoing record, over a
             // transparent background.
-            Image image = (Image)this.TemplateElement.GetAsBitmap(Brushes.Transparent, 0, new SizeF(1, 1));
+            Image image = this.TemplateElement.GetAsBitmap(Brushes.Transparent, 0, new SizeF(1, 1));
             return image;
         }
 

@@ -266,7 +266,7 @@ namespace Telerik.WinControls.UI.FilterView
                 {
                     item = (DateTime)value;
                 }
-                else if (!(value is string && DateTime.TryParse((string)(value.ToString()), out item)))
+                else if (!(value is string && DateTime.TryParse(value.ToString(), out item)))
                 {
                     continue;
                 }

@@ -96,7 +96,7 @@ namespace Telerik.WinControls.UI.TreeMap
                     return ((RadListSource<TreeMapDataItem>)innerList).CollectionView[index];
                 }
                 
-                return this.innerList[index] as TreeMapDataItem;
+                return this.innerList[index];
             }
         }
 
