@@ -409,11 +409,11 @@ namespace Telerik.WinControls.UI
         {
             QUERY_USER_NOTIFICATION_STATE pquns;
 
-            int num = RadNotifyIconNativeMethods.SHQueryUserNotificationState(out pquns);
+            int result = RadNotifyIconNativeMethods.SHQueryUserNotificationState(out pquns);
 
-            if (num != 0)
+            if (result != 0)
             {
-                throw new Win32Exception(num);
+                throw new Win32Exception(result);
             }
 
             return (UserNotificationState)pquns;
@@ -769,10 +769,10 @@ namespace Telerik.WinControls.UI
                     {
                         if (!this.added)
                         {
-                            int num = RadNotifyIcon.ShellNotifyIcon(NotifyIconMessage.Add, this.data);
+                            int result = RadNotifyIcon.ShellNotifyIcon(NotifyIconMessage.Add, this.data);
                             // Version 4 is only requested once the Add call has succeeded, and
                             // only then is the icon treated as added.
-                            if (num != 0)
+                            if (result != 0)
                             {
                                 this.data.TimeoutOrVersion = 4;
                                 RadNotifyIcon.ShellNotifyIcon(NotifyIconMessage.SetVersion, this.data);

@@ -155,8 +155,8 @@ namespace Telerik.WinControls.UI.Export.HTML
             foreach (object row in this._rows)
             {
                 // Every item must be a RowElement; any other type throws InvalidCastException.
-                RowElement element1 = (RowElement)row;
-                element1.Render(sb);
+                RowElement rowElement = (RowElement)row;
+                rowElement.Render(sb);
             }
         }
 
