@@ -1890,8 +1890,7 @@ namespace Telerik.WinControls.UI {
             // "{0:N2}", which formats 1234.5 as "1,234.50" in an en-US culture. An empty format
             // gives "{0:}", which uses the value's default ToString. The current thread culture is
             // used.
-            string str = string.Format(Thread.CurrentThread.CurrentCulture, "{0:" + format + "}", header);
-            return str;
+            return string.Format(Thread.CurrentThread.CurrentCulture, "{0:" + format + "}", header);
         }
 
         protected virtual string GetFormattedText(double value) {

@@ -602,8 +602,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
             // stays empty.
             tree?.Control.Invoke((Action)(() =>
             {
-                var pt1 = textBox.RectangleToScreen(new Rectangle(point1.X, point1.Y, point2.X - point1.X, point2.Y - point1.Y));
-                screenRect = pt1;
+                screenRect = textBox.RectangleToScreen(new Rectangle(point1.X, point1.Y, point2.X - point1.X, point2.Y - point1.Y));
             }));
 
             return new[] {
@@ -667,8 +666,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
                         {
                             control.Invoke((Action)(() =>
                             {
-                                var pt1 = textBox.RectangleToScreen(lineRect);
-                                screenRect = pt1;
+                                screenRect = textBox.RectangleToScreen(lineRect);
                             }));
                         }
                     }
