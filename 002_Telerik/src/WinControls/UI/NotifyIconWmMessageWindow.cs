@@ -141,11 +141,9 @@ namespace Telerik.WinControls.UI
 
         public Point GetMouseCoordinates()
         {
-            Point cursorPosition;
             // Cursor position is read at handling time, since the tray message carries no
             // coordinates here.
-            cursorPosition = RadNotifyIconNativeMethods.GetGlobalMousePosition(1.0d);
-            return cursorPosition;
+            return RadNotifyIconNativeMethods.GetGlobalMousePosition(1.0d);
         }
 
         public void OnWmMouseTrayMessage(IntPtr longParam)
