@@ -15,7 +15,7 @@ namespace Telerik.WinControls.UI
     [ToolboxItem(true)]
     [Description("A component that bridges the gap between an app and the next-generation AI language model applications.\r\n" +
                  "Use the AIPrompt to provide your users with pre-determined ways to interact with a trained language model of your choice.")]
-    [Designer("Telerik.WinControls.UI.Design.RadAIPromptDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadAIPromptDesignerString)]
     [DefaultEvent(nameof(PromptRequest))]
     [DefaultProperty(nameof(OutputItems))]
     public class RadAIPrompt : RadControl

@@ -14,7 +14,7 @@ namespace Telerik.WinControls.UI
     [TelerikToolboxCategory("Data Controls")]
     [ToolboxItem(true)]
     [Description("Displays a hierarchical collection of filter options.")]
-    [Designer("Telerik.WinControls.UI.Design.RadFilterViewDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadFilterViewDesignerString)]
     [DefaultEvent(nameof(FilterChanged))]
     [DefaultProperty(nameof(RadFilterView.FilteringMode))]
     public class RadFilterView : RadControl

@@ -16,7 +16,7 @@ namespace Telerik.WinControls.UI
     [TelerikToolboxCategory("Data Controls")]
     [ToolboxItem(true)]
     [Description("A data visualization control that represents values in a tabular display.")]
-    [Designer("Telerik.WinControls.UI.Design.RadHeatMapDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadHeatMapDesignerString)]
     [DefaultEvent("CellPainting")]
     [DefaultProperty("Definition")]
     public class RadHeatMap : RadControl

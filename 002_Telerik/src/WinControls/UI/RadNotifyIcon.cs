@@ -19,7 +19,7 @@ namespace Telerik.WinControls.UI
     /// </summary>
     [ToolboxItem(true)]
     [TelerikToolboxCategory("Containers")]
-    [Designer("Telerik.WinControls.UI.Design.RadNotifyIconDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadNotifyIconDesignerString)]
     [DefaultEvent("TrayIconMouseClick")]
     public class RadNotifyIcon : Component
     {
@@ -87,7 +87,7 @@ namespace Telerik.WinControls.UI
         [Category("StyleSheet")]
         [Description("Gets or sets theme name.")]
         [DefaultValue("")]
-        [Editor("Telerik.WinControls.UI.Design.ThemeNameEditor, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e", typeof(System.Drawing.Design.UITypeEditor))]
+        [Editor(DesignerConsts.ThemeNameEditorString, typeof(System.Drawing.Design.UITypeEditor))]
         public string ThemeName
         {
             get; set;

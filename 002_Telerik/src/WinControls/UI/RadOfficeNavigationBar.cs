@@ -12,7 +12,7 @@ namespace Telerik.WinControls.UI
     /// CreateUI and kept in viewElement for the typed accessors below.
     /// </summary>
     [TelerikToolboxCategory("Containers")]
-        [Designer("Telerik.WinControls.UI.Design.RadOfficeNavigationBarDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+        [Designer(DesignerConsts.RadOfficeNavigationBarDesignerString)]
         [DefaultProperty("Pages")]
         [DefaultEvent("SelectedPageChanged")]
         [ToolboxItem(true)]

@@ -13,7 +13,7 @@ namespace Telerik.WinControls.UI
     /// </summary>
     [ToolboxItem(true)]
     [TelerikToolboxCategory("Editors")]
-    [Designer("Telerik.WinControls.UI.Design.RadPictureBoxDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadPictureBoxDesignerString)]
     [Description("A control that displays raster or vector image.")]
     [DefaultProperty("Image")]
     [DefaultEvent("ImageLoaded")]

@@ -16,7 +16,7 @@ namespace Telerik.WinControls.UI
     [TelerikToolboxCategory("Data Controls")]
     [ToolboxItem(true)]
     [Description("Represents a control that enables navigation within linearly paginated content.")]
-    [Designer("Telerik.WinControls.UI.Design.PipsPagerDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadPipsPagerDesignerString)]
     [DefaultEvent("SelectedIndexChanged")]
     [DefaultProperty("SelectedIndex")]
     public class RadPipsPager : RadControl

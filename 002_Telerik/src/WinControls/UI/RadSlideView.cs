@@ -17,7 +17,7 @@ namespace Telerik.WinControls.UI
     [TelerikToolboxCategory("Data Controls")]
     [ToolboxItem(true)]
     [Description("A navigation control that allows you to slide between different views.")]
-    [Designer("Telerik.WinControls.UI.Design.SlideViewDesigner, Telerik.WinControls.UI.Design, Version=2025.2.520.462, Culture=neutral, PublicKeyToken=5bb2a467cbec794e")]
+    [Designer(DesignerConsts.RadSlideViewDesignerString)]
     [DefaultEvent("TemplateUpdated")]
     [DefaultProperty("SelectedIndex")]
     public class RadSlideView : RadControl
