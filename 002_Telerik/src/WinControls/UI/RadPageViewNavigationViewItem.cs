@@ -66,7 +66,7 @@ namespace Telerik.WinControls.UI
             base.CreateChildElements();
 
             this.expander = this.CreateExpanderElement();
-            this.expander.CustomFont = "WebComponentsIcons";
+            this.expander.CustomFont = ThemeResolutionService.WebComponentsIconsFontName;
             this.expander.CustomFontSize = 12f;
             this.expander.Text = this.ExpandedGlyph;
             this.expander.TextAlignment = ContentAlignment.MiddleCenter;
