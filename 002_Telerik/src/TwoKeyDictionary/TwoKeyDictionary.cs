@@ -25,15 +25,15 @@ class TwoKeyDictionary<TKey1, TKey2, TValue>
     /// <param name="value">The val.</param>
     public void Add(TKey1 key1, TKey2 key2, TValue value)
     {
-        Dictionary<TKey2, TValue> foo;
-        if (!dictionary.TryGetValue(key1, out foo))
+        Dictionary<TKey2, TValue> innerDictionary;
+        if (!dictionary.TryGetValue(key1, out innerDictionary))
         {
-            foo = new Dictionary<TKey2, TValue>();
-            dictionary[key1] = foo;
+            innerDictionary = new Dictionary<TKey2, TValue>();
+            dictionary[key1] = innerDictionary;
         }
         // Indexer assignment replaces the value for an existing key pair rather than throwing as
         // Dictionary.Add would.
-        foo[key2] = value;
+        innerDictionary[key2] = value;
     }
     /// <summary>
     /// Tries the get the value with the specified keys.
@@ -47,10 +47,10 @@ class TwoKeyDictionary<TKey1, TKey2, TValue>
         // The out value must be set on every path, and it stays default when the first key is
         // absent.
         value = default(TValue);
-        Dictionary<TKey2, TValue> foo;
-        if (dictionary.TryGetValue(key1, out foo))
+        Dictionary<TKey2, TValue> innerDictionary;
+        if (dictionary.TryGetValue(key1, out innerDictionary))
         {
-            return foo.TryGetValue(key2, out value);
+            return innerDictionary.TryGetValue(key2, out value);
         }
         return false;
     }
@@ -78,14 +78,14 @@ class TwoKeyDictionary<TKey1, TKey2, TValue>
     /// <returns><c>true</c> if the value is removed; otherwise, <c>false</c>.</returns>
     public bool Remove(TKey1 key1, TKey2 key2)
     {
-        Dictionary<TKey2, TValue> foo;
-        if (dictionary.TryGetValue(key1, out foo))
+        Dictionary<TKey2, TValue> innerDictionary;
+        if (dictionary.TryGetValue(key1, out innerDictionary))
         {
-            if (foo.Remove(key2))
+            if (innerDictionary.Remove(key2))
             {
                 // Dropping the emptied inner dictionary keeps the rule above, so first keys with
                 // no entries do not accumulate.
-                if (foo.Count == 0)
+                if (innerDictionary.Count == 0)
                 {
                     dictionary.Remove(key1);
                 }
