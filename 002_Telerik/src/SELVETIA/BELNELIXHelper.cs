@@ -615,20 +615,20 @@ namespace SELVETIA
 		/// </summary>
 		private bool bCanAdd(string sTableName, string sColumnName)
 		{
-			bool flag = true;
+			bool canAdd = true;
 			if (Operators.CompareString(sTableName, "SalesReceiptItem", false) == 0 && Operators.CompareString(sColumnName, "SalesReceiptItemUnitOfMeasure", false) == 0)
 			{
-				flag = false;
+				canAdd = false;
 			}
 			else if (Operators.CompareString(sTableName, "Customer", false) == 0 && Operators.CompareString(sColumnName, "CurrencyRefListID", false) == 0)
 			{
-				flag = false;
+				canAdd = false;
 			}
 			else if (Operators.CompareString(sTableName, "Invoice", false) == 0 && Operators.CompareString(sColumnName, "Tax2Total", false) == 0)
 			{
-				flag = false;
+				canAdd = false;
 			}
-			return flag;
+			return canAdd;
 		}
 
 		/// <summary>
@@ -638,37 +638,37 @@ namespace SELVETIA
 		public string BuildInsertStatement(ref string sTableName)
 		{
 			string result = "";
-			int num = 0;
+			int schemaRowIndex = 0;
 			// The target table goes through the same cls-name mapping as the select, so the insert
 			// targets the same table the rows were read from.
 			result = result + "SQL = \"INSERT INTO [" + this.ChangeClassNameToTableNameForSync(sTableName) + "] \"\r\n";
 			result += "SQL &= \"( \"\r\n";
-			string text = "";
+			string columnName = "";
 			MyProject.Forms.MainForm.UcTableSelection1.CurrentTable = this.ChangeClassNameToTableNameForSync(sTableName);
-			num = 0;
-			foreach (object obj in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows)
+			schemaRowIndex = 0;
+			foreach (object schemaRow in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows)
 			{
-				foreach (object obj2 in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Columns)
+				foreach (object schemaColumn in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Columns)
 				{
-					if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(obj2, null, "ColumnName", new object[0], null, null, null), "ColumnName", false))
+					if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(schemaColumn, null, "ColumnName", new object[0], null, null, null), "ColumnName", false))
 					{
-						text = Strings.Trim(NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString());
+						columnName = Strings.Trim(NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString());
 						// rowCount is assigned only in the constructor (0) in this file, so this
-						// branch matches only when num equals rowCount - 1.
-						if (num == checked(this.rowCount - 1))
+						// branch matches only when schemaRowIndex equals rowCount - 1.
+						if (schemaRowIndex == checked(this.rowCount - 1))
 						{
-							result = result + "SQL &=  \"[" + text + "] \"\r\n";
+							result = result + "SQL &=  \"[" + columnName + "] \"\r\n";
 						}
-						else if (Operators.CompareString(NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString(), "Empty", false) == 0)
+						else if (Operators.CompareString(NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString(), "Empty", false) == 0)
 						{
-							if (this.bCanAdd(sTableName, text))
+							if (this.bCanAdd(sTableName, columnName))
 							{
-								result = result + "SQL &=  \"[" + text + "], \"\r\n";
+								result = result + "SQL &=  \"[" + columnName + "], \"\r\n";
 							}
 						}
-						else if (this.bCanAdd(sTableName, text))
+						else if (this.bCanAdd(sTableName, columnName))
 						{
-							result = result + "SQL &=  \"[" + text + "], \"\r\n";
+							result = result + "SQL &=  \"[" + columnName + "], \"\r\n";
 						}
 					}
 				}
@@ -676,7 +676,7 @@ namespace SELVETIA
 				// advance it.
 				checked
 				{
-					num++;
+					schemaRowIndex++;
 				}
 				// This keeps the form painting during long schemas. Handlers for other UI events
 				// can run here.
@@ -702,121 +702,121 @@ namespace SELVETIA
 		public string BuildInsertValuesStatement(ref string sTableName)
 		{
 			string result = "";
-			int num = 0;
+			int schemaRowIndex = 0;
 			// The generated block is wrapped in Try. A column missing from a fetched row is then
 			// logged once, through bErrorReported, rather than stopping the sync.
 			result += "Try\r\n";
-			foreach (object obj in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows)
+			foreach (object schemaRow in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows)
 			{
 				Application.DoEvents();
 				// These are reset for every schema row, so a column whose row lacks a DataType
 				// ends up matching no branch and emits nothing.
-				string text = "";
-				string text2 = "";
-				string text3 = "";
-				string text4 = "";
-				foreach (object obj2 in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Columns)
+				string columnName = "";
+				string dataType = "";
+				string numericPrecision = "";
+				string numericScale = "";
+				foreach (object schemaColumn in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Columns)
 				{
-					string text5 = Conversions.ToString(NewLateBinding.LateGet(obj2, null, "ColumnName", new object[0], null, null, null));
-					if (Operators.CompareString(text5, "ColumnName", false) == 0)
+					string schemaColumnName = Conversions.ToString(NewLateBinding.LateGet(schemaColumn, null, "ColumnName", new object[0], null, null, null));
+					if (Operators.CompareString(schemaColumnName, "ColumnName", false) == 0)
 					{
-						text = Strings.Trim(NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString());
+						columnName = Strings.Trim(NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString());
 					}
-					else if (Operators.CompareString(text5, "DataType", false) == 0)
+					else if (Operators.CompareString(schemaColumnName, "DataType", false) == 0)
 					{
-						text2 = NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString();
+						dataType = NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString();
 					}
-					else if (Operators.CompareString(text5, "NumericPrecision", false) == 0)
+					else if (Operators.CompareString(schemaColumnName, "NumericPrecision", false) == 0)
 					{
-						text3 = NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString();
+						numericPrecision = NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString();
 					}
-					else if (Operators.CompareString(text5, "NumericScale", false) == 0)
+					else if (Operators.CompareString(schemaColumnName, "NumericScale", false) == 0)
 					{
-						text4 = NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString();
+						numericScale = NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString();
 					}
 				}
 				// Only String, DateTime, Boolean, Int32, Decimal and Double columns produce a
 				// value. Any other type is dropped here but still appears in the column list.
-				if (Operators.CompareString(text2, "System.String", false) == 0)
+				if (Operators.CompareString(dataType, "System.String", false) == 0)
 				{
 					// The first schema row gets no leading comma. If that row is excluded by
 					// bCanAdd, the next value still starts with ", ".
-					if (num == 0)
+					if (schemaRowIndex == 0)
 					{
-						if (this.bCanAdd(sTableName, text))
+						if (this.bCanAdd(sTableName, columnName))
 						{
-							result = result + "SQL &=  \"\" &  SQLText(myRow(\"" + Strings.Trim(text) + "\").ToString)\r\n";
+							result = result + "SQL &=  \"\" &  SQLText(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 						}
 					}
-					else if (this.bCanAdd(sTableName, text))
+					else if (this.bCanAdd(sTableName, columnName))
 					{
-						result = result + "SQL &=  \", \" &  SQLText(myRow(\"" + Strings.Trim(text) + "\").ToString)\r\n";
+						result = result + "SQL &=  \", \" &  SQLText(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 					}
 				}
-				else if (Operators.CompareString(text2, "System.DateTime", false) == 0)
+				else if (Operators.CompareString(dataType, "System.DateTime", false) == 0)
 				{
-					if (num == 0)
+					if (schemaRowIndex == 0)
 					{
-						if (this.bCanAdd(sTableName, text))
+						if (this.bCanAdd(sTableName, columnName))
 						{
 							// Dates pass through FixDate1900 before quoting. Strings and dates are
 							// the only types wrapped in SQLText.
-							result = result + "SQL &=  \"\" &  SQLText(FixDate1900(myRow(\"" + Strings.Trim(text) + "\").ToString))\r\n";
+							result = result + "SQL &=  \"\" &  SQLText(FixDate1900(myRow(\"" + Strings.Trim(columnName) + "\").ToString))\r\n";
 						}
 					}
-					else if (this.bCanAdd(sTableName, text))
+					else if (this.bCanAdd(sTableName, columnName))
 					{
-						result = result + "SQL &=  \", \" &  SQLText(FixDate1900(myRow(\"" + Strings.Trim(text) + "\").ToString))\r\n";
+						result = result + "SQL &=  \", \" &  SQLText(FixDate1900(myRow(\"" + Strings.Trim(columnName) + "\").ToString))\r\n";
 					}
 				}
-				else if (Operators.CompareString(text2, "System.Boolean", false) == 0)
+				else if (Operators.CompareString(dataType, "System.Boolean", false) == 0)
 				{
-					if (num == 0)
+					if (schemaRowIndex == 0)
 					{
-						if (this.bCanAdd(sTableName, text))
+						if (this.bCanAdd(sTableName, columnName))
 						{
-							result = result + "SQL &=  \"\" & ConvertBitFlag(myRow(\"" + Strings.Trim(text) + "\").ToString)\r\n";
+							result = result + "SQL &=  \"\" & ConvertBitFlag(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 						}
 					}
-					else if (this.bCanAdd(sTableName, text))
+					else if (this.bCanAdd(sTableName, columnName))
 					{
-						result = result + "SQL &=  \", \" & ConvertBitFlag(myRow(\"" + Strings.Trim(text) + "\").ToString)\r\n";
+						result = result + "SQL &=  \", \" & ConvertBitFlag(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 					}
 				}
-				else if (Operators.CompareString(text2, "System.Int32", false) == 0)
+				else if (Operators.CompareString(dataType, "System.Int32", false) == 0)
 				{
-					if (num == 0)
+					if (schemaRowIndex == 0)
 					{
-						if (this.bCanAdd(sTableName, text))
+						if (this.bCanAdd(sTableName, columnName))
 						{
-							result = result + "SQL &=  \"\" & FixInt32Value(myRow(\"" + Strings.Trim(text) + "\").ToString)\r\n";
+							result = result + "SQL &=  \"\" & FixInt32Value(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 						}
 					}
-					else if (this.bCanAdd(sTableName, text))
+					else if (this.bCanAdd(sTableName, columnName))
 					{
-						result = result + "SQL &=  \", \" & FixInt32Value(myRow(\"" + Strings.Trim(text) + "\").ToString)\r\n";
+						result = result + "SQL &=  \", \" & FixInt32Value(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 					}
 				}
-				else if (Operators.CompareString(text2, "System.Decimal", false) == 0 || Operators.CompareString(text2, "System.Double", false) == 0)
+				else if (Operators.CompareString(dataType, "System.Decimal", false) == 0 || Operators.CompareString(dataType, "System.Double", false) == 0)
 				{
-					if (num == 0)
+					if (schemaRowIndex == 0)
 					{
-						if (this.bCanAdd(sTableName, text))
+						if (this.bCanAdd(sTableName, columnName))
 						{
 							// NumericScale is written as the second argument, so the generated
 							// call rounds or formats to the driver's scale. For example, a scale
 							// of 2 emits FixDecimalValue(myRow("Amount").ToString, 2).
-							result = result + "SQL &=   FixDecimalValue(myRow(\"" + Strings.Trim(text) + "\").ToString, " + text4 + ")\r\n";
+							result = result + "SQL &=   FixDecimalValue(myRow(\"" + Strings.Trim(columnName) + "\").ToString, " + numericScale + ")\r\n";
 						}
 					}
-					else if (this.bCanAdd(sTableName, text))
+					else if (this.bCanAdd(sTableName, columnName))
 					{
-						result = result + "SQL &=  \", \" & FixDecimalValue(myRow(\"" + Strings.Trim(text) + "\").ToString, " + text4 + ")\r\n";
+						result = result + "SQL &=  \", \" & FixDecimalValue(myRow(\"" + Strings.Trim(columnName) + "\").ToString, " + numericScale + ")\r\n";
 					}
 				}
 				checked
 				{
-					num++;
+					schemaRowIndex++;
 				}
 			}
 			
@@ -847,7 +847,7 @@ namespace SELVETIA
 		internal string BuildSelectStatment(ref string sTableName)
 		{
 			string result = "";
-			int num = 0;
+			int schemaRowIndex = 0;
 			// Trial licences read at most 1000 rows per table through TOP.
 			if (modLicenseCommon.License_isTrial)
 			{
@@ -864,37 +864,37 @@ namespace SELVETIA
 				MyProject.Forms.MainForm.UcTableSelection1.schemaTable = this.oBELNELIX.GetTableSchema(this.ChangeClassNameToTableNameForSync(sTableName));
 			}
 			// This is the index of the last schema row. That row is written without a trailing
-			// comma. For example, 5 schema rows give num4 = 4.
-			int num4 = checked(MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows.Count - 1);
-			foreach (object obj in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows)
+			// comma. For example, 5 schema rows give lastRowIndex = 4.
+			int lastRowIndex = checked(MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows.Count - 1);
+			foreach (object schemaRow in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Rows)
 			{
-				foreach (object obj2 in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Columns)
+				foreach (object schemaColumn in MyProject.Forms.MainForm.UcTableSelection1.schemaTable.Columns)
 				{
-					if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(obj2, null, "ColumnName", new object[0], null, null, null), "ColumnName", false))
+					if (Operators.ConditionalCompareObjectEqual(NewLateBinding.LateGet(schemaColumn, null, "ColumnName", new object[0], null, null, null), "ColumnName", false))
 					{
-						string text = NewLateBinding.LateIndexGet(obj, new object[] { obj2 }, null).ToString();
+						string columnName = NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString();
 						// Desc and Memo are bracketed because they clash with SQL keywords. Other
 						// names are emitted bare.
-						if (Operators.CompareString(text, "Desc", false) == 0 || Operators.CompareString(text, "Memo", false) == 0)
+						if (Operators.CompareString(columnName, "Desc", false) == 0 || Operators.CompareString(columnName, "Memo", false) == 0)
 						{
-							text = "[" + text + "]";
+							columnName = "[" + columnName + "]";
 						}
-						if (num == num4)
+						if (schemaRowIndex == lastRowIndex)
 						{
-							if (this.bCanAdd(sTableName, Strings.Trim(text)))
+							if (this.bCanAdd(sTableName, Strings.Trim(columnName)))
 							{
-								result = result + "SQLSelect &= \"" + text + " \"\r\n";
+								result = result + "SQLSelect &= \"" + columnName + " \"\r\n";
 							}
 						}
-						else if (this.bCanAdd(sTableName, Strings.Trim(text)))
+						else if (this.bCanAdd(sTableName, Strings.Trim(columnName)))
 						{
-							result = result + "SQLSelect &= \"" + text + ", \"\r\n";
+							result = result + "SQLSelect &= \"" + columnName + ", \"\r\n";
 						}
 					}
 				}
 				checked
 				{
-					num++;
+					schemaRowIndex++;
 				}
 			}
 	            
@@ -939,12 +939,12 @@ namespace SELVETIA
 		public string GetPrimaryKeyForQuickBooksTable(string TableName)
 		{
 			string result = "";
-			string text = "";
+			string sql = "";
 			// This reuses the current connection unless the connection string has changed.
 			this.InitializeBELNELIX(false);
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
+			string primaryKey = "";
+			string cacheId = "";
+			string cachedPrimaryKey = "";
 			string originalTableName = TableName;
 			TableName = this.ChangeClassNameToTableNameForSync(TableName);
 			try
@@ -953,38 +953,38 @@ namespace SELVETIA
 				// If the driver returns several key columns, only the last one is kept.
 				foreach (DataRow dataRow in dataTable.Rows)
 				{
-					text2 = dataRow["ColumnName"].ToString();
+					primaryKey = dataRow["ColumnName"].ToString();
 				}
 				Application.DoEvents();
 				// The cache is looked up by the caller's original name, for example clsClass
 				// rather than Class.
-				DataTable dataTable2 = modDatabase.oVDB.GetDataTable("SELECT id, PrimaryKey FROM TablePrimaryKeys WHERE TableName = " + modDatabase.SQLText(originalTableName));
-				foreach (DataRow dataRow2 in dataTable2.Rows)
+				DataTable cacheTable = modDatabase.oVDB.GetDataTable("SELECT id, PrimaryKey FROM TablePrimaryKeys WHERE TableName = " + modDatabase.SQLText(originalTableName));
+				foreach (DataRow cacheRow in cacheTable.Rows)
 				{
-					text3 = dataRow2["id"].ToString();
-					text4 = dataRow2["PrimaryKey"].ToString();
+					cacheId = cacheRow["id"].ToString();
+					cachedPrimaryKey = cacheRow["PrimaryKey"].ToString();
 				}
 				// An existing cache row is updated only when the key differs. A missing row is
 				// inserted, even with an empty key.
-				if (Operators.CompareString(text3, "", false) != 0)
+				if (Operators.CompareString(cacheId, "", false) != 0)
 				{
-					if (Operators.CompareString(text2, text4, false) != 0)
+					if (Operators.CompareString(primaryKey, cachedPrimaryKey, false) != 0)
 					{
-						text = "UPDATE TablePrimaryKeys SET PrimaryKey = " + modDatabase.SQLText(text2) + " WHERE id = " + text3;
-						modDatabase.oVDB.ExecuteNonQuery(text);
+						sql = "UPDATE TablePrimaryKeys SET PrimaryKey = " + modDatabase.SQLText(primaryKey) + " WHERE id = " + cacheId;
+						modDatabase.oVDB.ExecuteNonQuery(sql);
 					}
 				}
 				else
 				{
-					text = string.Concat(new string[]
+					sql = string.Concat(new string[]
 					{
 						"INSERT INTO TablePrimaryKeys (TableName, PrimaryKey) VALUES (",
 						modDatabase.SQLText(originalTableName),
 						", ",
-						modDatabase.SQLText(text2),
+						modDatabase.SQLText(primaryKey),
 						")"
 					});
-					modDatabase.oVDB.ExecuteNonQuery(text);
+					modDatabase.oVDB.ExecuteNonQuery(sql);
 				}
 			}
 			catch (Exception ex)
@@ -994,7 +994,7 @@ namespace SELVETIA
 				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 			}
-			result = text2;
+			result = primaryKey;
 			return result;
 		}
 
@@ -1098,11 +1098,11 @@ namespace SELVETIA
 		/// </summary>
 		internal void BuildQuickBooksConnectionString()
 		{
-			string result = this._BELNELIXConnectionString;
-			string text = "";
+			string currentConnectionString = this._BELNELIXConnectionString;
+			string connectionString = "";
 			if (!modDatabase.UseBELNELIX64Bit)
 			{
-				text = string.Concat(new string[]
+				connectionString = string.Concat(new string[]
 				{
 					"Driver={BELNELIX Driver for QuickBooks};DFQ=",
 					Strings.Trim(this.CompanyFileDFQ),
@@ -1113,7 +1113,7 @@ namespace SELVETIA
 			}
 			else
 			{
-				text = string.Concat(new string[]
+				connectionString = string.Concat(new string[]
 				{
 					"DSN=QuickBooks Data 64-Bit QRemote;DFQ=",
 					Strings.Trim(this.CompanyFileDFQ),
@@ -1124,7 +1124,7 @@ namespace SELVETIA
 			}
 			// Nothing happens when the string is unchanged. No alert, no property set and no
 			// change event.
-			if (Operators.CompareString(text, result, false) != 0)
+			if (Operators.CompareString(connectionString, currentConnectionString, false) != 0)
 			{
 				try
 				{
@@ -1140,18 +1140,18 @@ namespace SELVETIA
 				}
 				// Assigning through the property may close the running application, because the
 				// setter compares against the previous string.
-				this.BELNELIXConnectionString = text;
+				this.BELNELIXConnectionString = connectionString;
 				BELNELIXConnectionStringChangedEventHandler belneLixConnectionStringChangedEvent = this.BELNELIXConnectionStringChangedEvent;
 				if (belneLixConnectionStringChangedEvent != null)
 				{
-					belneLixConnectionStringChangedEvent(this, new QuickBooksEventArgs(text));
+					belneLixConnectionStringChangedEvent(this, new QuickBooksEventArgs(connectionString));
 				}
 			}
 		}
 
 		public void OpenOrAuthorizeQuickBooksTest()
 		{
-			string text = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
+			string companyName = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
 		}
 
 		/// <summary>
@@ -1163,7 +1163,7 @@ namespace SELVETIA
 		{
 			if (this._CompanyFileDFQ.Length != 0)
 			{
-				string text = "";
+				string companyName = "";
 				if (!this._QuickBooksIsAuthorized)
 				{
 					// A retry skips the notice and the restart and waits on the instance that is
@@ -1183,7 +1183,7 @@ namespace SELVETIA
 					this.bAuthorizingQB = true;
 					// The probe is what makes the application show its authorisation prompt. Its
 					// result is not used.
-					text = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
+					companyName = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
 					Thread.Sleep(this._AuthenticationPauseTime);
 					DialogResult dialogResult = modTelerikHelper.ShowMessageBox(MyProject.Forms.MainForm, "Confirm Authorization", "<html><span style=color:#0000FF;font-family:Arial;><size=10>Click YES AFTER you have Authoized QuickBooks.<br>Click NO if QuickBooks does not display the Authorization Form... this will ask Quckbooks to display the Authorization form again.</span></html>", 400, 20, MessageBoxButtons.YesNoCancel, Telerik.WinControls.RadMessageIcon.Question);
 					if (dialogResult == DialogResult.Yes)
@@ -1215,10 +1215,10 @@ namespace SELVETIA
 			{
 				return;
 			}
-			bool flag = false;
+			bool switchingFiles = false;
 			// 0 is the default. It is set to -1 below only when switching between two real files.
 			MyProject.Forms.MainForm.UcSync1.ResetPauseTimeForMultiFileSync = 0;
-			string text2 = "";
+			string companyName = "";
 			try
 			{
 				QuickBooksOpeningEventHandler quickBooksOpeningEvent = this.QuickBooksOpeningEvent;
@@ -1239,11 +1239,11 @@ namespace SELVETIA
 				}
 				if (Operators.CompareString(this._CompanyFileDFQ, this._ActiveCompanyDFQ, false) != 0)
 				{
-					// The flag marks a switch from one open file to another, which restarts the
+					// switchingFiles marks a switch from one open file to another, which restarts the
 					// multi-file sync timing below.
 					if (this._CompanyFileDFQ.Length > 0 && Operators.CompareString(this._ActiveCompanyDFQ, "", false) != 0)
 					{
-						flag = true;
+						switchingFiles = true;
 					}
 					if (this._ActiveCompanyDFQ.Length == 0 && this._CompanyFileDFQ.Length == 0)
 					{
@@ -1256,7 +1256,7 @@ namespace SELVETIA
 					MyProject.Forms.MainForm.UcSync1.gridData.DataSource = null;
 					MyProject.Forms.MainForm.UcSync1.gridData.Rows.Clear();
 					MyProject.Forms.MainForm.UcSync1.lblHeader.Text = string.Format("<html><span><font=Arial><Color=White><size=18>SELVETIA {0} Synchronization Pending</span><span></html>", modInstanceInfo.CompanyDisplayName);
-					if (flag)
+					if (switchingFiles)
 					{
 						MyProject.Forms.MainForm.UcSync1.PauseTime = 0;
 						MyProject.Forms.MainForm.UcSync1.ResetPauseTimeForMultiFileSync = -1;
@@ -1271,7 +1271,7 @@ namespace SELVETIA
 						this.InitializeBELNELIX(false);
 						try
 						{
-							text2 = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
+							companyName = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
 							// A successful lookup ends any authorisation round in progress.
 							this.bAuthorizingQB = false;
 						}
@@ -1294,13 +1294,13 @@ namespace SELVETIA
 						// with no errors leaves the authorisation flag unchanged.
 						if (this._oQOODBC.Errors.Count == 0)
 						{
-							if (Operators.CompareString(text2, "", false) != 0)
+							if (Operators.CompareString(companyName, "", false) != 0)
 							{
 								this._QuickBooksIsAuthorized = true;
 							}
-							if (Operators.CompareString(text2, "", false) != 0)
+							if (Operators.CompareString(companyName, "", false) != 0)
 							{
-								this.ActiveCompanyName = text2;
+								this.ActiveCompanyName = companyName;
 							}
 						}
 						else if (Strings.InStr(Conversions.ToString(this._oQOODBC.Errors[0]), "80040", CompareMethod.Binary) != 0)
@@ -1362,29 +1362,29 @@ namespace SELVETIA
 					this.StartQuickBooks(false);
 					Thread.Sleep(this._AuthenticationPauseTime);
 					this.bAuthorizingQB = true;
-					string text = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
+					string companyName = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
 					this._AuthenticationPauseTime = checked((int)Math.Round((double)(MyProject.Forms.MainForm.CreateDatabase1.TrackBarAuthPauseTime.Value * 1000f)));
 					Thread.Sleep(5000);
 				    // Polls up to about 10 more times, 1 s apart, stopping at the first non-empty
 				    // name.
-				    int num = 1;
+				    int attempt = 1;
 					do
 					{
-						if (Operators.CompareString(text, "", false) == 0)
+						if (Operators.CompareString(companyName, "", false) == 0)
 						{
 							Thread.Sleep(1000);
-							text = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
-							if (Operators.CompareString(text, "", false) != 0)
+							companyName = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
+							if (Operators.CompareString(companyName, "", false) != 0)
 							{
 								break;
 							}
 						}
 						checked
 						{
-							num++;
+							attempt++;
 						}
 					}
-					while (num <= 10);
+					while (attempt <= 10);
 					DialogResult dialogResult = modTelerikHelper.ShowMessageBox(MyProject.Forms.MainForm, "Confirm Authorization", "<html><span style=color:#0000FF;font-family:Arial;><size=10>Click YES AFTER you have Authoized QuickBooks.<br>Click NO if QuickBooks does not display the Authorization Form... this will ask Quckbooks to display the Authorization form again.</span></html>", 400, 20, MessageBoxButtons.YesNoCancel, Telerik.WinControls.RadMessageIcon.Question);
 					if (dialogResult == DialogResult.Yes)
 					{
@@ -1407,9 +1407,9 @@ namespace SELVETIA
 			{
 				return;
 			}
-			bool flag = false;
+			bool switchingFiles = false;
 			MyProject.Forms.MainForm.UcSync1.ResetPauseTimeForMultiFileSync = 0;
-			string text2 = "";
+			string companyName = "";
 			try
 			{
 				QuickBooksOpeningEventHandler quickBooksOpeningEvent = this.QuickBooksOpeningEvent;
@@ -1430,7 +1430,7 @@ namespace SELVETIA
 				{
 					if (this._CompanyFileDFQ.Length > 0 && Operators.CompareString(this._ActiveCompanyDFQ, "", false) != 0)
 					{
-						flag = true;
+						switchingFiles = true;
 					}
 					if (this._ActiveCompanyDFQ.Length == 0 && this._CompanyFileDFQ.Length == 0)
 					{
@@ -1441,7 +1441,7 @@ namespace SELVETIA
 					MyProject.Forms.MainForm.UcSync1.gridData.DataSource = null;
 					MyProject.Forms.MainForm.UcSync1.gridData.Rows.Clear();
 					MyProject.Forms.MainForm.UcSync1.lblHeader.Text = string.Format("<html><span><font=Arial><Color=White><size=18>SELVETIA {0} Synchronization Pending</span><span></html>", modInstanceInfo.CompanyDisplayName);
-					if (flag)
+					if (switchingFiles)
 					{
 						MyProject.Forms.MainForm.UcSync1.PauseTime = 0;
 						MyProject.Forms.MainForm.UcSync1.ResetPauseTimeForMultiFileSync = -1;
@@ -1456,10 +1456,10 @@ namespace SELVETIA
 						this.InitializeBELNELIX(false);
 						try
 						{
-							text2 = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
+							companyName = this._oQOODBC.DBLookup("CompanyName", "Company", "", "", true);
 							// In this variant the authorisation flag is cleared only when the name
 							// comes back empty.
-							if (Operators.CompareString(text2, "", false) == 0)
+							if (Operators.CompareString(companyName, "", false) == 0)
 							{
 								this.bAuthorizingQB = false;
 							}
@@ -1475,13 +1475,13 @@ namespace SELVETIA
 						}
 						if (this._oQOODBC.Errors.Count == 0)
 						{
-							if (Operators.CompareString(text2, "", false) != 0)
+							if (Operators.CompareString(companyName, "", false) != 0)
 							{
 								this._QuickBooksIsAuthorized = true;
 							}
-							if (Operators.CompareString(text2, "", false) != 0)
+							if (Operators.CompareString(companyName, "", false) != 0)
 							{
-								this.ActiveCompanyName = text2;
+								this.ActiveCompanyName = companyName;
 							}
 						}
 						else if (Strings.InStr(Conversions.ToString(this._oQOODBC.Errors[0]), "80040", CompareMethod.Binary) != 0)
@@ -1571,8 +1571,8 @@ namespace SELVETIA
 				this._TableNamesArrayList = new ArrayList();
 				foreach (DataRow dataRow in defaultView.ToTable().Rows)
 				{
-					string text = dataRow["TableName"].ToString();
-					this._TableNamesArrayList.Add(text);
+					string tableName = dataRow["TableName"].ToString();
+					this._TableNamesArrayList.Add(tableName);
 				}
 				QuickBooksTablesRetrievedEventHandler quickBooksTablesRetrievedEvent = this.QuickBooksTablesRetrievedEvent;
 				if (quickBooksTablesRetrievedEvent != null)
@@ -1628,7 +1628,7 @@ namespace SELVETIA
 		/// </summary>
 		public bool isQBRunning()
 		{
-			string str = "";
+			string windowTitle = "";
 			Process process = null;
 			if (Enumerable.Count<Process>(Process.GetProcessesByName("QBW32")) > 0)
 			{
@@ -1637,14 +1637,14 @@ namespace SELVETIA
 				while (i < processesByName.Length)
 				{
 					process = processesByName[i];
-					str = process.MainWindowTitle;
-					if (str.IndexOf(" - ") > 0 && str.IndexOf("Intuit") > 0)
+					windowTitle = process.MainWindowTitle;
+					if (windowTitle.IndexOf(" - ") > 0 && windowTitle.IndexOf("Intuit") > 0)
 					{
-						this._ActiveCompanyName = str.Substring(0, str.IndexOf(" - ")).Trim();
+						this._ActiveCompanyName = windowTitle.Substring(0, windowTitle.IndexOf(" - ")).Trim();
 					}
 					else
 					{
-						str = "";
+						windowTitle = "";
 					}
 					Debug.WriteLine("Opened QB: " + process.MainWindowTitle + ", isResponding: " + process.Responding.ToString());
 					checked
@@ -1693,26 +1693,26 @@ namespace SELVETIA
 		private bool WaitForQBToOpenORG(int NumSecondsToWait = 15)
 		{
 			bool result = false;
-			int num = 0;
+			int secondsWaited = 0;
 			MsgBoxResult msgBoxResult;
 			while (!this.isDFQOpen(Strings.Replace(this._CompanyFileDFQ, ".qbw", "", 1, -1, CompareMethod.Binary)))
 			{
 				Thread.Sleep(1000);
-				num = checked(num + 1);
+				secondsWaited = checked(secondsWaited + 1);
 				if (this.isQBRunning())
 				{
 					Debug.WriteLine("activeCompanyName: '" + this._ActiveCompanyName + "'");
 				}
 				else
 				{
-					Debug.WriteLine("QB isn't running after: " + Conversions.ToString(num) + " seconds");
+					Debug.WriteLine("QB isn't running after: " + Conversions.ToString(secondsWaited) + " seconds");
 				}
-				if (num > NumSecondsToWait)
+				if (secondsWaited > NumSecondsToWait)
 				{
 					msgBoxResult = Interaction.MsgBox("WARNING: It appears that the company file is not open in QuickBooks!\r\nDo you wish to continue retrying for another 15 seconds, or do you want to quit and move on?", MsgBoxStyle.RetryCancel, "Confirm continue");
 					if (msgBoxResult == MsgBoxResult.Retry)
 					{
-						num = 0;
+						secondsWaited = 0;
 					}
 					else
 					{
@@ -1731,13 +1731,13 @@ namespace SELVETIA
 		public bool isDFQOpen(string dfq)
 		{
 			bool result = false;
-			string text = "";
-			text = dfq + ".TLG";
-			if (File.Exists(text))
+			string tlgFilePath = "";
+			tlgFilePath = dfq + ".TLG";
+			if (File.Exists(tlgFilePath))
 			{
 				try
 				{
-					FileStream fileStream = File.Open(text, FileMode.Open, FileAccess.Read, FileShare.Read);
+					FileStream fileStream = File.Open(tlgFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
 					try
 					{
 						fileStream.Close();
@@ -1764,13 +1764,13 @@ namespace SELVETIA
 		public bool isDFQOpenORG(string dfq)
 		{
 			bool result = false;
-			string text = "";
-			text = dfq + ".TLG";
-			if (File.Exists(text))
+			string tlgFilePath = "";
+			tlgFilePath = dfq + ".TLG";
+			if (File.Exists(tlgFilePath))
 			{
 				try
 				{
-					FileStream fileStream = File.Open(text, FileMode.Open, FileAccess.Read, FileShare.Read);
+					FileStream fileStream = File.Open(tlgFilePath, FileMode.Open, FileAccess.Read, FileShare.Read);
 					try
 					{
 						fileStream.Close();
