@@ -65,7 +65,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -95,7 +94,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -125,7 +123,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -167,7 +164,6 @@ namespace SELVETIA
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
 					ProjectData.ClearProjectError();
 				}
 			}
@@ -277,7 +273,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -301,7 +296,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -366,15 +360,13 @@ namespace SELVETIA
 				catch (Exception ex)
 				{
 					ProjectData.SetProjectError(ex);
-					Exception ex2 = ex;
 					ProjectData.ClearProjectError();
 				}
 				oGridView.ResumeLayout();
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				Exception ex4 = ex3;
+				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 			}
 			return result;
@@ -429,23 +421,20 @@ namespace SELVETIA
 					catch (Exception ex)
 					{
 						ProjectData.SetProjectError(ex);
-						Exception ex2 = ex;
 						ProjectData.ClearProjectError();
 					}
 				}
-				catch (Exception ex3)
+				catch (Exception ex)
 				{
-					ProjectData.SetProjectError(ex3);
-					Exception ex4 = ex3;
+					ProjectData.SetProjectError(ex);
 					ProjectData.ClearProjectError();
 				}
 				oGridView.ResumeLayout();
 				num = num2;
 			}
-			catch (Exception ex5)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex5);
-				Exception ex6 = ex5;
+				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 				Application.DoEvents();
 			}
@@ -470,7 +459,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -530,7 +518,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -629,8 +616,7 @@ namespace SELVETIA
 			{
 				// Unlike the other helpers, export errors are shown to the user.
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
-				Interaction.MsgBox(ex2.Message);
+				Interaction.MsgBox(ex.Message);
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -733,7 +719,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -756,7 +741,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -788,7 +772,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -827,7 +810,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -841,7 +823,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -867,7 +848,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -914,7 +894,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -950,7 +929,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -988,7 +966,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -1012,7 +989,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -1034,7 +1010,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -1067,7 +1042,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 		}
@@ -1089,7 +1063,6 @@ namespace SELVETIA
 			catch (Exception ex)
 			{
 				ProjectData.SetProjectError(ex);
-				Exception ex2 = ex;
 				ProjectData.ClearProjectError();
 			}
 			try
@@ -1103,20 +1076,18 @@ namespace SELVETIA
 					}
 				}
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex3);
-				Exception ex4 = ex3;
+				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 			}
 			try
 			{
 				((SplitterElement)oSplitContainer.GetChildAt(1).GetChildAt(0)).BackColor = oColor;
 			}
-			catch (Exception ex5)
+			catch (Exception ex)
 			{
-				ProjectData.SetProjectError(ex5);
-				Exception ex6 = ex5;
+				ProjectData.SetProjectError(ex);
 				ProjectData.ClearProjectError();
 			}
 		}

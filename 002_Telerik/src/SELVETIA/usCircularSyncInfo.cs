@@ -730,11 +730,10 @@ namespace SELVETIA
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
-                Exception ex2 = ex;
                 Cursor = Cursors.Default;
                 // Errors are logged with the method name. Subscribers to GridError are then told,
                 // and the exception is not rethrown.
-                modLogging.Logger.Log(LogSeverity.Error, (object)(MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex2.ToString()));
+                modLogging.Logger.Log(LogSeverity.Error, (object)(MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString()));
 
                 string sCustomMessage = "";
 
@@ -743,7 +742,7 @@ namespace SELVETIA
                 GridErrorEventHandler GridErrorEvent = this.GridErrorEvent;
                 if (GridErrorEvent != null)
                 {
-                    GridErrorEvent(this, modLogging.CreateErroArgs(this, MethodBase.GetCurrentMethod().ToString(), ex2.ToString(), sCustomMessage, ""));
+                    GridErrorEvent(this, modLogging.CreateErroArgs(this, MethodBase.GetCurrentMethod().ToString(), ex.ToString(), sCustomMessage, ""));
                 }
 
                 ProjectData.ClearProjectError();
