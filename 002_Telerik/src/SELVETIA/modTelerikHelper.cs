@@ -58,9 +58,8 @@ namespace SELVETIA
 				radMenuItem.Text = ContextMenuText;
 				radMenuItem.Font = modTelerikHelper.FontSegio11;
 				radMenuItem.Image = oImage;
-				RadMenuItem radMenuItem2 = radMenuItem;
-				oRadContextMenu.Items.Add(radMenuItem2);
-				result = radMenuItem2;
+				oRadContextMenu.Items.Add(radMenuItem);
+				result = radMenuItem;
 			}
 			catch (Exception ex)
 			{
@@ -83,13 +82,12 @@ namespace SELVETIA
 				radMenuItem.Text = ContextMenuText;
 				radMenuItem.Font = modTelerikHelper.FontSegio11;
 				radMenuItem.Image = oImage;
-				RadMenuItem radMenuItem2 = radMenuItem;
-				oRadContextMenu.Items.Add(radMenuItem2);
+				oRadContextMenu.Items.Add(radMenuItem);
 				if (AddSeparatorAfter)
 				{
 					oRadContextMenu.Items.Add(new RadMenuSeparatorItem());
 				}
-				result = radMenuItem2;
+				result = radMenuItem;
 			}
 			catch (Exception ex)
 			{
@@ -112,13 +110,12 @@ namespace SELVETIA
 				radMenuItem.Text = ContextMenuText;
 				radMenuItem.Font = oFont;
 				radMenuItem.Image = oImage;
-				RadMenuItem radMenuItem2 = radMenuItem;
-				oRadContextMenu.Items.Add(radMenuItem2);
+				oRadContextMenu.Items.Add(radMenuItem);
 				if (AddSeparatorAfter)
 				{
 					oRadContextMenu.Items.Add(new RadMenuSeparatorItem());
 				}
-				result = radMenuItem2;
+				result = radMenuItem;
 			}
 			catch (Exception ex)
 			{
@@ -309,16 +306,16 @@ namespace SELVETIA
 		{
 			if (oRadGridView.MasterTemplate.Columns.Count > 0)
 			{
-				int num = 0;
+				int visibleColumnsWidth = 0;
 				for (int i = 0; i < oRadGridView.MasterTemplate.Columns.Count; i = unchecked(i + 1))
 				{
 					if (oRadGridView.Columns[i].IsVisible)
 					{
-						num = unchecked(num + oRadGridView.Columns[i].Width);
+						visibleColumnsWidth = unchecked(visibleColumnsWidth + oRadGridView.Columns[i].Width);
 					}
 				}
 				int width = oRadGridView.Width;
-				if (num > width)
+				if (visibleColumnsWidth > width)
 				{
 					oRadGridView.MasterTemplate.AutoSizeColumnsMode = GridViewAutoSizeColumnsMode.None;
 				}
@@ -378,19 +375,19 @@ namespace SELVETIA
 		/// </summary>
 		public static int ScrollToRowByValue(RadGridView oGridView, object Val, int SearchColumn = 0)
 		{
-			int num = 0;
+			int result = 0;
 			try
 			{
 				Application.DoEvents();
 				oGridView.SuspendLayout();
-				int num2 = 0;
+				int rowsBeforeMatch = 0;
 				try
 				{
 					oGridView.EnableFastScrolling = true;
 					int rowsPerPage = oGridView.TableElement.RowsPerPage;
 					oGridView.SuspendLayout();
-					int num3 = unchecked(oGridView.Rows.Count - 1);
-					for (int i = 0; i <= num3; i = unchecked(i + 1))
+					int lastRowIndex = unchecked(oGridView.Rows.Count - 1);
+					for (int i = 0; i <= lastRowIndex; i = unchecked(i + 1))
 					{
 						// Uses Visual Basic object equality with a case-sensitive text compare. A
 						// number and its string form can compare equal.
@@ -400,23 +397,23 @@ namespace SELVETIA
 							oGridView.Rows[i].IsSelected = true;
 							break;
 						}
-						// num2 counts the rows before the match. When nothing matches, it ends at
+						// rowsBeforeMatch counts the rows before the match. When nothing matches, it ends at
 						// Rows.Count.
-						num2 = unchecked(num2 + 1);
+						rowsBeforeMatch = unchecked(rowsBeforeMatch + 1);
 					}
 					oGridView.ResumeLayout();
 					if (oGridView.Rows.Count > rowsPerPage)
 					{
 						// Same mid-page formula as GridViewScrollToRow. Example: match at 50 with
 						// 20 rows per page gives ScrollToRow(40).
-						oGridView.TableElement.ScrollToRow(unchecked(num2 - rowsPerPage + rowsPerPage / 2));
+						oGridView.TableElement.ScrollToRow(unchecked(rowsBeforeMatch - rowsPerPage + rowsPerPage / 2));
 					}
 					try
 					{
-						// When no row matched, num2 equals Rows.Count, so this throws and is
+						// When no row matched, rowsBeforeMatch equals Rows.Count, so this throws and is
 						// swallowed. The method then returns Rows.Count.
-						oGridView.Rows[num2].IsCurrent = true;
-						oGridView.Rows[num2].IsSelected = true;
+						oGridView.Rows[rowsBeforeMatch].IsCurrent = true;
+						oGridView.Rows[rowsBeforeMatch].IsSelected = true;
 					}
 					catch (Exception ex)
 					{
@@ -430,7 +427,7 @@ namespace SELVETIA
 					ProjectData.ClearProjectError();
 				}
 				oGridView.ResumeLayout();
-				num = num2;
+				result = rowsBeforeMatch;
 			}
 			catch (Exception ex)
 			{
@@ -438,7 +435,7 @@ namespace SELVETIA
 				ProjectData.ClearProjectError();
 				Application.DoEvents();
 			}
-			return num;
+			return result;
 		}
 
 		/// <summary>
@@ -642,17 +639,17 @@ namespace SELVETIA
 		/// </summary>
 		internal static DialogResult ShowMessageBox(Form oFormName, string Title, string msgText, int msgWidth, int HeightAdd, MessageBoxButtons oMessageBoxButtons, RadMessageIcon oRadMessageIcon)
 		{
-			int num = 30;
+			int labelPadding = 30;
 			// Text is measured 30 pixels narrower than msgWidth, but the label is 30 pixels wider.
 			// Example: msgWidth 400 measures at 370 and sizes the label 430 wide. Checked
 			// arithmetic throws on overflow, and nothing here catches it.
-			int height = System.Windows.Forms.TextRenderer.MeasureText(msgText, RadMessageBox.Instance.Font, new Size(checked(msgWidth - num), int.MaxValue), TextFormatFlags.WordBreak).Height;
+			int height = System.Windows.Forms.TextRenderer.MeasureText(msgText, RadMessageBox.Instance.Font, new Size(checked(msgWidth - labelPadding), int.MaxValue), TextFormatFlags.WordBreak).Height;
 			height = checked(height + HeightAdd);
 			RadMessageBox.Instance.Controls["radLabel1"].Left = 0;
 			RadMessageBox.Instance.Controls["radLabel1"].Top = 0;
 			// Min and max sizes are equal, which fixes the label size exactly.
-			RadMessageBox.Instance.Controls["radLabel1"].MinimumSize = new Size(checked(msgWidth + num), height);
-			RadMessageBox.Instance.Controls["radLabel1"].MaximumSize = new Size(checked(msgWidth + num), height);
+			RadMessageBox.Instance.Controls["radLabel1"].MinimumSize = new Size(checked(msgWidth + labelPadding), height);
+			RadMessageBox.Instance.Controls["radLabel1"].MaximumSize = new Size(checked(msgWidth + labelPadding), height);
 			// radButton1 is the first button of each set and gets the header color. Other buttons
 			// get gray for cancel and pink for the negative choice.
 			switch (oMessageBoxButtons)
@@ -734,9 +731,7 @@ namespace SELVETIA
 				radListDataItem.Value = ValueMember;
 				radListDataItem.Text = DisplayMember;
 				radListDataItem.Tag = Tag;
-				RadDropDownList obj = oCombo;
-				obj.Items.Add(radListDataItem);
-				obj = null;
+				oCombo.Items.Add(radListDataItem);
 			}
 			catch (Exception ex)
 			{
@@ -747,27 +742,27 @@ namespace SELVETIA
 
 		/// <summary>
 		/// Widens the drop-down popup to fit the widest item text plus padding. Example: widest
-		/// text 120 pixels gives num 130 and a popup width of 135.
+		/// text 120 pixels gives widestItemWidth 130 and a popup width of 135.
 		/// </summary>
 		internal static void AdjustDropDownItemListWidth(RadDropDownList oCombo)
 		{
 			try
 			{
-				// With no items, num stays -1 and the popup width becomes 4.
-				int num = -1;
+				// With no items, widestItemWidth stays -1 and the popup width becomes 4.
+				int widestItemWidth = -1;
 				using (IEnumerator<RadListDataItem> enumerator = oCombo.Items.GetEnumerator())
 				{
 					while (enumerator.MoveNext())
 					{
 						RadListDataItem current = enumerator.Current;
 						int width = System.Windows.Forms.TextRenderer.MeasureText(current.Text, oCombo.Font).Width;
-						if (num < width)
+						if (widestItemWidth < width)
 						{
-							num = checked(width + 10);
+							widestItemWidth = checked(width + 10);
 						}
 					}
 				}
-				oCombo.DropDownListElement.Popup.Width = checked(num + 5);
+				oCombo.DropDownListElement.Popup.Width = checked(widestItemWidth + 5);
 			}
 			catch (Exception ex)
 			{
@@ -1134,11 +1129,10 @@ namespace SELVETIA
 		{
 			oRibbonBar.RibbonBarElement.ApplicationButtonElement.Visibility = ElementVisibility.Collapsed;
 			StripViewItemContainer itemContainer = oRibbonBar.RibbonBarElement.TabStripElement.ItemContainer;
-			int num = 0;
 			Size size = oRibbonBar.RibbonBarElement.ApplicationButtonElement.Size;
 			// Shifts the tabs left by the width of the hidden application button. Example: a
 			// 40-pixel button gives an offset of -40.
-			itemContainer.PositionOffset = new SizeF((float)(unchecked(num - size.Width)), 0f);
+			itemContainer.PositionOffset = new SizeF(-size.Width, 0f);
 		}
 
 		internal static void RemoveQuickAccessButtonCrescent(RadRibbonBar oRibbonBar)
