@@ -1095,7 +1095,7 @@ namespace SELVETIA
 		/// <summary>
 		/// Shows a one-column application menu with the bottom area and left column hidden.
 		/// </summary>
-		internal static void test(RadRibbonBar oRibbonBar)
+		internal static void ShowSingleColumnApplicationMenu(RadRibbonBar oRibbonBar)
 		{
 			oRibbonBar.RibbonBarElement.ApplicationButtonElement.ShowTwoColumnDropDownMenu = false;
 			RadApplicationMenuDropDown radApplicationMenuDropDown = oRibbonBar.RibbonBarElement.ApplicationButtonElement.DropDownMenu as RadApplicationMenuDropDown;
