@@ -45,16 +45,16 @@ namespace DAL
 		{
 			get
 			{
-				string text = ConfigurationManager.AppSettings[_ProviderSetting];
-				if (string.IsNullOrEmpty(text))
+				string providerName = ConfigurationManager.AppSettings[_ProviderSetting];
+				if (string.IsNullOrEmpty(providerName))
 				{
-					text = _DefaultProvider;
+					providerName = _DefaultProvider;
 				}
-				if (!text.Contains(","))
+				if (!providerName.Contains(","))
 				{
-					return DbProviderFactories.GetFactory(text);
+					return DbProviderFactories.GetFactory(providerName);
 				}
-				return (DbProviderFactory)Type.GetType(text, true).GetField("Instance", BindingFlags.Static | BindingFlags.Public).GetValue(null);
+				return (DbProviderFactory)Type.GetType(providerName, true).GetField("Instance", BindingFlags.Static | BindingFlags.Public).GetValue(null);
 			}
 		}
 
@@ -101,20 +101,20 @@ namespace DAL
 			DataTable dataTable = new DataTable();
 			for (int i = 0; i < reader.FieldCount; i++)
 			{
-				string text = reader.GetName(i);
-				string name = text;
-				int num = 1;
+				string columnName = reader.GetName(i);
+				string name = columnName;
+				int suffix = 1;
 				while (dataTable.Columns.Contains(name))
 				{
-					name = text + num++;
+					name = columnName + suffix++;
 				}
 				dataTable.Columns.Add(name, reader.GetFieldType(i) ?? typeof(object));
 			}
-			object[] array = new object[reader.FieldCount];
+			object[] rowValues = new object[reader.FieldCount];
 			while (reader.Read())
 			{
-				reader.GetValues(array);
-				dataTable.Rows.Add(array);
+				reader.GetValues(rowValues);
+				dataTable.Rows.Add(rowValues);
 			}
 			return dataTable;
 		}
@@ -170,10 +170,10 @@ namespace DAL
 					{
 						dbCommand.ExecuteNonQuery();
 					}
-					using (DbCommand dbCommand2 = CreateCommand(dbConnection, "SELECT @@IDENTITY"))
+					using (DbCommand identityCommand = CreateCommand(dbConnection, "SELECT @@IDENTITY"))
 					{
-						object obj = dbCommand2.ExecuteScalar();
-						PKID = ((obj == null || obj is DBNull) ? 0 : Convert.ToInt32(obj));
+						object identity = identityCommand.ExecuteScalar();
+						PKID = ((identity == null || identity is DBNull) ? 0 : Convert.ToInt32(identity));
 					}
 				}
 			}
@@ -210,8 +210,8 @@ namespace DAL
 				using (DbConnection dbConnection = OpenConnection(ConnectionString))
 				using (DbCommand dbCommand = CreateCommand(dbConnection, SQLString, Values))
 				{
-					object obj = dbCommand.ExecuteScalar();
-					return (obj == null || obj is DBNull) ? "" : Convert.ToString(obj);
+					object scalar = dbCommand.ExecuteScalar();
+					return (scalar == null || scalar is DBNull) ? "" : Convert.ToString(scalar);
 				}
 			}
 			catch (Exception ex)

@@ -92,64 +92,64 @@ namespace DAL
 		/// </summary>
 		public void BulkCopy(string SourceSQL, string SourceConnection, string DestinationConnection, string DestinationTable, bool KeepIdentity, int NotifyAfter)
 		{
-			int count = Errors.Count;
-			int num = 0;
+			int errorCountBefore = Errors.Count;
+			int rowsCopied = 0;
 			SQLString = SourceSQL;
 			try
 			{
-				using (DbConnection dbConnection = OpenConnection(SourceConnection))
-				using (DbConnection dbConnection2 = OpenConnection(DestinationConnection))
+				using (DbConnection source = OpenConnection(SourceConnection))
+				using (DbConnection destination = OpenConnection(DestinationConnection))
 				{
-					List<string> list = new List<string>();
-					List<bool> list2 = new List<bool>();
-					using (DbCommand dbCommand = CreateCommand(dbConnection2, "SELECT * FROM " + DestinationTable + " WHERE 1 = 0"))
-					using (DbDataReader dbDataReader = dbCommand.ExecuteReader(CommandBehavior.KeyInfo))
+					List<string> columnNames = new List<string>();
+					List<bool> skipColumn = new List<bool>();
+					using (DbCommand schemaCommand = CreateCommand(destination, "SELECT * FROM " + DestinationTable + " WHERE 1 = 0"))
+					using (DbDataReader schemaReader = schemaCommand.ExecuteReader(CommandBehavior.KeyInfo))
 					{
-						DataTable schemaTable = dbDataReader.GetSchemaTable();
+						DataTable schemaTable = schemaReader.GetSchemaTable();
 						foreach (DataRow row in schemaTable.Rows)
 						{
-							list.Add(row["ColumnName"].ToString());
-							list2.Add(!KeepIdentity && schemaTable.Columns.Contains("IsAutoIncrement") && row["IsAutoIncrement"] is bool && (bool)row["IsAutoIncrement"]);
+							columnNames.Add(row["ColumnName"].ToString());
+							skipColumn.Add(!KeepIdentity && schemaTable.Columns.Contains("IsAutoIncrement") && row["IsAutoIncrement"] is bool && (bool)row["IsAutoIncrement"]);
 						}
 					}
-					using (DbTransaction dbTransaction = dbConnection2.BeginTransaction())
-					using (DbCommand dbCommand2 = CreateCommand(dbConnection, SourceSQL))
-					using (DbDataReader dbDataReader2 = dbCommand2.ExecuteReader())
+					using (DbTransaction dbTransaction = destination.BeginTransaction())
+					using (DbCommand sourceCommand = CreateCommand(source, SourceSQL))
+					using (DbDataReader sourceReader = sourceCommand.ExecuteReader())
 					{
-						List<int> list3 = new List<int>();
-						List<string> list4 = new List<string>();
-						for (int i = 0; i < dbDataReader2.FieldCount && i < list.Count; i++)
+						List<int> copiedOrdinals = new List<int>();
+						List<string> quotedColumns = new List<string>();
+						for (int i = 0; i < sourceReader.FieldCount && i < columnNames.Count; i++)
 						{
-							if (!list2[i])
+							if (!skipColumn[i])
 							{
-								list3.Add(i);
-								list4.Add("[" + list[i].Replace("]", "]]") + "]");
+								copiedOrdinals.Add(i);
+								quotedColumns.Add("[" + columnNames[i].Replace("]", "]]") + "]");
 							}
 						}
-						string[] array = new string[list3.Count];
-						for (int j = 0; j < array.Length; j++)
+						string[] parameterNames = new string[copiedOrdinals.Count];
+						for (int j = 0; j < parameterNames.Length; j++)
 						{
-							array[j] = "@p" + j;
+							parameterNames[j] = "@p" + j;
 						}
-						string sql = "INSERT INTO " + DestinationTable + " (" + string.Join(", ", list4) + ") VALUES (" + string.Join(", ", array) + ")";
+						string sql = "INSERT INTO " + DestinationTable + " (" + string.Join(", ", quotedColumns) + ") VALUES (" + string.Join(", ", parameterNames) + ")";
 						if (KeepIdentity)
 						{
 							sql = "SET IDENTITY_INSERT " + DestinationTable + " ON; " + sql + "; SET IDENTITY_INSERT " + DestinationTable + " OFF";
 						}
-						using (DbCommand dbCommand3 = CreateCommand(dbConnection2, sql, new object[list3.Count]))
+						using (DbCommand insertCommand = CreateCommand(destination, sql, new object[copiedOrdinals.Count]))
 						{
-							dbCommand3.Transaction = dbTransaction;
-							while (dbDataReader2.Read())
+							insertCommand.Transaction = dbTransaction;
+							while (sourceReader.Read())
 							{
-								for (int k = 0; k < list3.Count; k++)
+								for (int k = 0; k < copiedOrdinals.Count; k++)
 								{
-									dbCommand3.Parameters[k].Value = dbDataReader2.GetValue(list3[k]);
+									insertCommand.Parameters[k].Value = sourceReader.GetValue(copiedOrdinals[k]);
 								}
-								dbCommand3.ExecuteNonQuery();
-								num++;
-								if (NotifyAfter > 0 && num % NotifyAfter == 0)
+								insertCommand.ExecuteNonQuery();
+								rowsCopied++;
+								if (NotifyAfter > 0 && rowsCopied % NotifyAfter == 0)
 								{
-									BulkCopySqlRowsCopied?.Invoke(this, num);
+									BulkCopySqlRowsCopied?.Invoke(this, rowsCopied);
 								}
 							}
 						}
@@ -161,9 +161,9 @@ namespace DAL
 			{
 				AddError(ex);
 			}
-			if (Errors.Count == count)
+			if (Errors.Count == errorCountBefore)
 			{
-				BulkCopyFinishedSuccessfully?.Invoke(this, string.Format("{0} rows copied to {1}", num, DestinationTable));
+				BulkCopyFinishedSuccessfully?.Invoke(this, string.Format("{0} rows copied to {1}", rowsCopied, DestinationTable));
 			}
 			else
 			{
