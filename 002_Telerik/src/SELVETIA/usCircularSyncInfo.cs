@@ -85,7 +85,7 @@ namespace SELVETIA
                 // (SyncTimeInSeconds) instead of replacing it. Setting 30 on a row holding 95
                 // leaves 125 in the cell, while the field keeps only 30. The average is then
                 // worked out again from the updated total.
-                this.gridData.SelectedRows[0].Cells[10].Value = Operators.AddObject(this.gridData.SelectedRows[0].Cells[10].Value, (object)this._TotalSyncTimeInSeconds);
+                this.gridData.SelectedRows[0].Cells[10].Value = Operators.AddObject(this.gridData.SelectedRows[0].Cells[10].Value, this._TotalSyncTimeInSeconds);
                 this.CalculateAverageSyncTime();
             }
         }
@@ -160,7 +160,7 @@ namespace SELVETIA
 
         private void lvCircularSync_VisualItemCreating(object sender, ListViewVisualItemCreatingEventArgs e)
         {
-            e.VisualItem.Tag = (object)this.lvInstanceInfoListViewRow;
+            e.VisualItem.Tag = this.lvInstanceInfoListViewRow;
             checked { ++this.lvInstanceInfoListViewRow; }
         }
 
@@ -172,7 +172,7 @@ namespace SELVETIA
                 // "4" plus 1 to 5, and ToString stores "5" back as text. With no selected row, or
                 // a value that can't be converted, the exception is swallowed and the count stays
                 // as it was.
-                this.gridData.SelectedRows[0].Cells[9].Value = (object)Operators.AddObject(this.gridData.SelectedRows[0].Cells[9].Value, (object)1).ToString();
+                this.gridData.SelectedRows[0].Cells[9].Value = Operators.AddObject(this.gridData.SelectedRows[0].Cells[9].Value, 1).ToString();
                 Application.DoEvents();
             }
             catch (Exception ex)
@@ -204,7 +204,7 @@ namespace SELVETIA
                 // The "hh" format shows only the hours part of the TimeSpan and drops whole days.
                 // An average of 90000 s (25 h) displays as "01:00:00".
                 sAvgTime = TimeSpan.FromSeconds((double)avgSeconds).ToString("hh\\:mm\\:ss");
-                this.gridData.SelectedRows[0].Cells[11].Value = (object)sAvgTime;
+                this.gridData.SelectedRows[0].Cells[11].Value = sAvgTime;
             }
             catch (Exception ex)
             {
@@ -255,7 +255,7 @@ namespace SELVETIA
         /// </summary>
         private void BuildDataTable()
         {
-            this.dtData = (DataTable)null;
+            this.dtData = null;
             this.dtData = new DataTable();
             this.dtData.Columns.Add("PKID", typeof(int));
             this.dtData.Columns.Add("CompanyID", typeof(int));
@@ -320,9 +320,9 @@ namespace SELVETIA
                 bool isScheduled = false;
                 int Sequence = 0;
 
-                string str = "SELECT DISTINCT CompanyID, ConnectionFileName, CompanyDisplayName ";
+                string sql = "SELECT DISTINCT CompanyID, ConnectionFileName, CompanyDisplayName ";
 
-                DataTable dtCompanies = modDatabase.oVDB.GetDataTable(str);
+                DataTable dtCompanies = modDatabase.oVDB.GetDataTable(sql);
                 foreach (DataRow oDataRow in dtCompanies.Rows)
                 {
                     Key = 0;
@@ -367,7 +367,7 @@ namespace SELVETIA
                     _CircularSyncExists = true;
                 }
 
-                DataTable dtCircular = modDatabase.oVDB.GetDataTable(str);
+                DataTable dtCircular = modDatabase.oVDB.GetDataTable(sql);
                 foreach (DataRow oDataRow in dtCircular.Rows)
                 {
                     Key = Conversions.ToInteger(oDataRow["ID"]);
@@ -415,9 +415,9 @@ namespace SELVETIA
                 gridData.Visible = false;
                 gridData.DataSource = dtData;
 
-                str = "Select * FROM View_ScheduledSyncTimes";
+                sql = "Select * FROM View_ScheduledSyncTimes";
 
-                DataTable dtScheduled = modDatabase.oVDB.GetDataTable(str);
+                DataTable dtScheduled = modDatabase.oVDB.GetDataTable(sql);
                 int iRowIndex = 0;
                 foreach (DataRow oDataRow in dtScheduled.Rows)
                 {
@@ -470,11 +470,11 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
                 Exception exception = ex;
-                modLogging.Logger.Log(LogSeverity.Error, (object)(MethodBase.GetCurrentMethod().ToString() + "\r\n" + exception.ToString()));
-                string str = "";
+                modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + exception.ToString());
+                string comment = "";
                 usCircularSyncInfo.GridErrorEventHandler gridErrorEvent = this.GridErrorEvent;
                 if (gridErrorEvent != null)
-                    gridErrorEvent((object)this, modLogging.CreateErroArgs((Control)this, MethodBase.GetCurrentMethod().ToString(), exception.ToString(), str, ""));
+                    gridErrorEvent(this, modLogging.CreateErroArgs(this, MethodBase.GetCurrentMethod().ToString(), exception.ToString(), comment, ""));
                 ProjectData.ClearProjectError();
             }
         }
@@ -524,33 +524,33 @@ namespace SELVETIA
                 bool isScheduled = false;
                 int Sequence = 0;
 
-                string str = "";
-                str += "SELECT ";
-                str += "CircularSyncScheduledTimes.ID ";
-                str += ", CircularSyncScheduledTimes.CompanyID";
-                str += ", CircularSyncScheduledTimes.CompanyDisplayName";
-                str += ", CircularSyncScheduledTimes.ConnectionFileName";
-                str += ", LastUsedConnection.SQLServerName + '.' + LastUsedConnection.DatabaseName AS DatabaseName";
-                str += ", CircularSyncScheduledTimes.DayValue";
-                str += ", CircularSyncScheduledTimes.Weekday";
-                str += ", CircularSyncScheduledTimes.StartTime";
-                str += ", CircularSyncScheduledTimes.EndTime";
-                str += ", CircularSyncScheduledTimes.Enabled";
-                str += ", LastUsedConnection.CompanyFileName";
-                str += ", CircularSyncScheduledTimes.Sequence";
-                str += ", CircularSyncStats.CircularSyncCount";
-                str += ", CircularSyncStats.SyncTimeInSeconds";
-                str += ", CircularSyncStats.AvgSyncTime";
-                str += ", CircularSyncStats.LastRunTime ";
-                str += "FROM CircularSyncScheduledTimes ";
-                str += "LEFT OUTER JOIN LastUsedConnection ON CircularSyncScheduledTimes.ConnectionFileName = LastUsedConnection.ConnectionFileName ";
-                str += "LEFT OUTER JOIN CircularSyncStats ON CircularSyncScheduledTimes.ConnectionFileName = CircularSyncStats.ConnectionFileName ";
+                string sql = "";
+                sql += "SELECT ";
+                sql += "CircularSyncScheduledTimes.ID ";
+                sql += ", CircularSyncScheduledTimes.CompanyID";
+                sql += ", CircularSyncScheduledTimes.CompanyDisplayName";
+                sql += ", CircularSyncScheduledTimes.ConnectionFileName";
+                sql += ", LastUsedConnection.SQLServerName + '.' + LastUsedConnection.DatabaseName AS DatabaseName";
+                sql += ", CircularSyncScheduledTimes.DayValue";
+                sql += ", CircularSyncScheduledTimes.Weekday";
+                sql += ", CircularSyncScheduledTimes.StartTime";
+                sql += ", CircularSyncScheduledTimes.EndTime";
+                sql += ", CircularSyncScheduledTimes.Enabled";
+                sql += ", LastUsedConnection.CompanyFileName";
+                sql += ", CircularSyncScheduledTimes.Sequence";
+                sql += ", CircularSyncStats.CircularSyncCount";
+                sql += ", CircularSyncStats.SyncTimeInSeconds";
+                sql += ", CircularSyncStats.AvgSyncTime";
+                sql += ", CircularSyncStats.LastRunTime ";
+                sql += "FROM CircularSyncScheduledTimes ";
+                sql += "LEFT OUTER JOIN LastUsedConnection ON CircularSyncScheduledTimes.ConnectionFileName = LastUsedConnection.ConnectionFileName ";
+                sql += "LEFT OUTER JOIN CircularSyncStats ON CircularSyncScheduledTimes.ConnectionFileName = CircularSyncStats.ConnectionFileName ";
                 // The ordering by start time, end time and sequence matters because of the
                 // duplicate check below. For a connection with several slots, only its earliest
                 // slot is kept.
-                str += "ORDER BY CircularSyncScheduledTimes.StartTimeAsInteger, CircularSyncScheduledTimes.EndTimeAsInteger, CircularSyncScheduledTimes.Sequence";
+                sql += "ORDER BY CircularSyncScheduledTimes.StartTimeAsInteger, CircularSyncScheduledTimes.EndTimeAsInteger, CircularSyncScheduledTimes.Sequence";
 
-                DataTable dtScheduled = modDatabase.oVDB.GetDataTable(str);
+                DataTable dtScheduled = modDatabase.oVDB.GetDataTable(sql);
                 foreach (DataRow oDataRow in dtScheduled.Rows)
                 {
                     Key = Conversions.ToInteger(oDataRow["ID"]);
@@ -632,31 +632,31 @@ namespace SELVETIA
                 }
 
                 // get scheduled sync times
-                str = "SELECT TOP (1) ";
+                sql = "SELECT TOP (1) ";
                 // TOP (1) limits this part to a single timed slot: the earliest enabled start
                 // time, with ties broken by file name.
-                str += "LastUsedConnection.id As CompanyID";
-                str += ", LastUsedConnection.CompanyName As CompanyDisplayName";
-                str += ", LastUsedConnection.ConnectionFileName";
-                str += ", LastUsedConnection.CompanyFileName";
-                str += ", LastUsedConnection.SQLServerName + '.' + LastUsedConnection.DatabaseName AS DatabaseName";
-                str += ", ScheduledTimes.DayValue";
-                str += ", ScheduledTimes.Weekday";
-                str += ", ScheduledTimes.StartTime";
-                str += ", ScheduledTimes.Enabled";
-                str += ", CircularSyncStats.CircularSyncCount";
-                str += ", CircularSyncStats.SyncTimeInSeconds";
-                str += ", CircularSyncStats.AvgSyncTime";
-                str += ", CircularSyncStats.LastRunTime ";
-                str += "FROM LastUsedConnection ";
-                str += "LEFT OUTER JOIN ScheduledTimes ON ScheduledTimes.ConnectionFileName = LastUsedConnection.ConnectionFileName ";
-                str += "LEFT OUTER JOIN CircularSyncStats ON ScheduledTimes.ConnectionFileName = CircularSyncStats.ConnectionFileName ";
+                sql += "LastUsedConnection.id As CompanyID";
+                sql += ", LastUsedConnection.CompanyName As CompanyDisplayName";
+                sql += ", LastUsedConnection.ConnectionFileName";
+                sql += ", LastUsedConnection.CompanyFileName";
+                sql += ", LastUsedConnection.SQLServerName + '.' + LastUsedConnection.DatabaseName AS DatabaseName";
+                sql += ", ScheduledTimes.DayValue";
+                sql += ", ScheduledTimes.Weekday";
+                sql += ", ScheduledTimes.StartTime";
+                sql += ", ScheduledTimes.Enabled";
+                sql += ", CircularSyncStats.CircularSyncCount";
+                sql += ", CircularSyncStats.SyncTimeInSeconds";
+                sql += ", CircularSyncStats.AvgSyncTime";
+                sql += ", CircularSyncStats.LastRunTime ";
+                sql += "FROM LastUsedConnection ";
+                sql += "LEFT OUTER JOIN ScheduledTimes ON ScheduledTimes.ConnectionFileName = LastUsedConnection.ConnectionFileName ";
+                sql += "LEFT OUTER JOIN CircularSyncStats ON ScheduledTimes.ConnectionFileName = CircularSyncStats.ConnectionFileName ";
                 // Filtering on the outer-joined ScheduledTimes.Enabled drops connections that have
                 // no scheduled row at all.
-                str += "WHERE ScheduledTimes.Enabled = 1 ";
-                str += "ORDER BY ScheduledTimes.StartTime, LastUsedConnection.ConnectionFileName";
+                sql += "WHERE ScheduledTimes.Enabled = 1 ";
+                sql += "ORDER BY ScheduledTimes.StartTime, LastUsedConnection.ConnectionFileName";
 
-                DataTable dtVistaDB = modDatabase.oVDB.GetDataTable(str);
+                DataTable dtVistaDB = modDatabase.oVDB.GetDataTable(sql);
                 int iRowIndex = 0;
                 foreach (DataRow oDataRow in dtVistaDB.Rows)
                 {
@@ -733,7 +733,7 @@ namespace SELVETIA
                 Cursor = Cursors.Default;
                 // Errors are logged with the method name. Subscribers to GridError are then told,
                 // and the exception is not rethrown.
-                modLogging.Logger.Log(LogSeverity.Error, (object)(MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString()));
+                modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + ex.ToString());
 
                 string sCustomMessage = "";
 
@@ -757,22 +757,22 @@ namespace SELVETIA
         /// </summary>
         private bool ConnectionFileNameExistsInGrid(string DatabaseName, usCircularSyncInfo.SyncStyle eSyncStyle)
         {
-            bool flag = false;
-            int num = checked(gridData.Rows.Count - 1);
+            bool found = false;
+            int lastRowIndex = checked(gridData.Rows.Count - 1);
             int index = 0;
-            while (index <= num)
+            while (index <= lastRowIndex)
             {
                 if (Operators.ConditionalCompareObjectEqual(gridData.Rows[index].Cells[4].Value, DatabaseName, false))
                 {
                     if (eSyncStyle == SyncStyle.ScheduledSync)
-                        gridData.Rows[index].Cells[14].Value = (object)true;
+                        gridData.Rows[index].Cells[14].Value = true;
                     else
-                        gridData.Rows[index].Cells[13].Value = (object)true;
-                    flag = true;
+                        gridData.Rows[index].Cells[13].Value = true;
+                    found = true;
                 }
                 checked { ++index; }
             }
-            return flag;
+            return found;
         }
 
         /// <summary>
@@ -854,7 +854,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
                 Exception exception = ex;
-                modLogging.Logger.Log(LogSeverity.Error, (object)(MethodBase.GetCurrentMethod().ToString() + "\r\n" + exception.ToString()));
+                modLogging.Logger.Log(LogSeverity.Error, MethodBase.GetCurrentMethod().ToString() + "\r\n" + exception.ToString());
                 ProjectData.ClearProjectError();
             }
         }
@@ -910,12 +910,12 @@ namespace SELVETIA
                 if (gridCellElement == null)
                 {
                     this.SetupContextMenu(false);
-                    this.cMenu.Show((Control)this.gridData, e.Location);
+                    this.cMenu.Show(this.gridData, e.Location);
                 }
                 else
                 {
                     this.SetupContextMenu(true);
-                    this.cMenu.Show((Control)this.gridData, e.Location);
+                    this.cMenu.Show(this.gridData, e.Location);
                 }
             }
             catch (Exception ex)
@@ -964,8 +964,8 @@ namespace SELVETIA
                 // Only an existing CircularSyncStats row is updated. A connection with no stats
                 // row is left as it is. The quote doubling keeps the file name inside the SQL
                 // literal.
-                string str = string.Format("UPDATE CircularSyncStats SET CircularSyncCount= 0, SyncTimeInSeconds = 0, AvgSyncTime = '00:00:00' WHERE ConnectionFileName = '{0}'", Convert.ToString(gridData.SelectedRows[0].Cells[2].Value).Replace("'", "''"));
-                modDatabase.oVDB.ExecuteNonQuery(str);
+                string sql = string.Format("UPDATE CircularSyncStats SET CircularSyncCount= 0, SyncTimeInSeconds = 0, AvgSyncTime = '00:00:00' WHERE ConnectionFileName = '{0}'", Convert.ToString(gridData.SelectedRows[0].Cells[2].Value).Replace("'", "''"));
+                modDatabase.oVDB.ExecuteNonQuery(sql);
                 // If a sync is running, LoadGrid returns at once, so the grid keeps showing the
                 // old figures until the next reload.
                 this.LoadGrid();
