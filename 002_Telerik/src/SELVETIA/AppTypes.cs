@@ -94,12 +94,12 @@ namespace SELVETIA
         public static bool isDFQOpen(string dfq)
         {
             bool result = false;
-            string text = dfq + ".TLG";
-            if (File.Exists(text))
+            string tlgFilePath = dfq + ".TLG";
+            if (File.Exists(tlgFilePath))
             {
                 try
                 {
-                    using (FileStream fileStream = File.Open(text, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    using (FileStream fileStream = File.Open(tlgFilePath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         fileStream.Close();
                     }

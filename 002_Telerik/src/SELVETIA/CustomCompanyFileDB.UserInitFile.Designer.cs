@@ -16,8 +16,7 @@ namespace SELVETIA
         {
             try
             {
-                bool flag = disposing && components != null;
-                if (flag)
+                if (disposing && components != null)
                 {
                     components.Dispose();
                 }

@@ -114,9 +114,9 @@ namespace SELVETIA
         /// </summary>
         internal void LoadCompaniesDropDown()
         {
-            string str = "SELECT id, CompanyName, ConnectionFileName, CompanyFileName FROM LastUsedConnection ORDER BY CompanyName";
+            string sql = "SELECT id, CompanyName, ConnectionFileName, CompanyFileName FROM LastUsedConnection ORDER BY CompanyName";
             modClassInitization.InitializeVistaDB();
-            DataTable dataTable = modDatabase.oVDB.GetDataTable(str);
+            DataTable dataTable = modDatabase.oVDB.GetDataTable(sql);
             this.ButtonElementSelectCompany.Items.Clear();
             // The items are cleared twice, with DoEvents after each clear, so pending UI messages
             // are handled before the menu is refilled.
@@ -303,10 +303,10 @@ namespace SELVETIA
             // This lookup uses the helper's ConnectionFileName, not the one on the sync control
             // used above. Both are escaped the same way.
             string helperConnectionFileName = EscapeSqlLiteral(modClassInitization.oBELNELIXHelper.ConnectionFileName);
-            string str = modDatabase.oVDB.DBLookup("id", "Settings", string.Format("ConnectionFileName = '{0}'", helperConnectionFileName), "");
+            string settingsId = modDatabase.oVDB.DBLookup("id", "Settings", string.Format("ConnectionFileName = '{0}'", helperConnectionFileName), "");
             // The check box is changed only when a Settings row exists for this connection. With
             // no row, it keeps whatever state it had from the previous company.
-            if (Operators.CompareString(str, "", false) != 0)
+            if (Operators.CompareString(settingsId, "", false) != 0)
             {
                 // Only the exact text "True" checks the box, and the comparison is case-sensitive.
                 // Any other stored value, including an empty one, clears it.
