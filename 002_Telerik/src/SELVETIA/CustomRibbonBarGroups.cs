@@ -50,20 +50,18 @@ namespace SELVETIA
             };
             this.ButtonElementSelectCompany.DropDownOpening += new System.ComponentModel.CancelEventHandler(this.ButtonElementSelectCompany_DropDownOpening);
  
-            RadButtonElement radButtonElement1 = new RadButtonElement();
-            RadButtonElement radButtonElement2 = radButtonElement1;
-            radButtonElement2.AccessibleDescription = "CN Manager";
-            radButtonElement2.AccessibleName = "CNManager";
-            radButtonElement2.Name = "btnCNManager";
-            radButtonElement2.Image = My.Resources.Resources.Authorize;
-            radButtonElement2.Text = "CN\r\nManager";
-            radButtonElement2.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement2.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement2.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement2.Visibility = ElementVisibility.Visible;
-            radButtonElement2 = null;
+            RadButtonElement cnManagerButton = new RadButtonElement();
+            cnManagerButton.AccessibleDescription = "CN Manager";
+            cnManagerButton.AccessibleName = "CNManager";
+            cnManagerButton.Name = "btnCNManager";
+            cnManagerButton.Image = My.Resources.Resources.Authorize;
+            cnManagerButton.Text = "CN\r\nManager";
+            cnManagerButton.ImageAlignment = ContentAlignment.TopCenter;
+            cnManagerButton.TextAlignment = ContentAlignment.BottomCenter;
+            cnManagerButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            cnManagerButton.Visibility = ElementVisibility.Visible;
 
-            radButtonElement1.Click += delegate
+            cnManagerButton.Click += delegate
             {
                 CNManager_Click();
             };
@@ -71,24 +69,23 @@ namespace SELVETIA
             // This button is a shared element held by modUI rather than created here. It is set up
             // through that shared reference so code elsewhere can reach the same instance;
             // SetCompanyFileInfoDefault and SetCompanyFileInfoReturnToSync restyle it in place.
-            RadButtonElement radButtonElement3 = modUI.ButtonElementCompanyFileInfo;
-            radButtonElement3.AccessibleDescription = "CompanyFileInfo";
-            radButtonElement3.AccessibleName = "CompanyFileInfo";
-            radButtonElement3.Name = "btnCompanyFileInfo";
-            radButtonElement3.Image = My.Resources.Resources.BringToFront;
-            radButtonElement3.Text = "Company File\r\nInfo";
-            radButtonElement3.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement3.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement3.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement3.Visibility = ElementVisibility.Visible;
-            radButtonElement3 = null;
+            RadButtonElement companyFileInfoButton = modUI.ButtonElementCompanyFileInfo;
+            companyFileInfoButton.AccessibleDescription = "CompanyFileInfo";
+            companyFileInfoButton.AccessibleName = "CompanyFileInfo";
+            companyFileInfoButton.Name = "btnCompanyFileInfo";
+            companyFileInfoButton.Image = My.Resources.Resources.BringToFront;
+            companyFileInfoButton.Text = "Company File\r\nInfo";
+            companyFileInfoButton.ImageAlignment = ContentAlignment.TopCenter;
+            companyFileInfoButton.TextAlignment = ContentAlignment.BottomCenter;
+            companyFileInfoButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            companyFileInfoButton.Visibility = ElementVisibility.Visible;
 
             modUI.ButtonElementCompanyFileInfo.Click += delegate
             {
                 CompanyFileInfo_Click();
             };
  
-            this.Items.AddRange(new RadItem[] { ButtonElementSelectCompany, radButtonElement1, modUI.ButtonElementCompanyFileInfo });
+            this.Items.AddRange(new RadItem[] { ButtonElementSelectCompany, cnManagerButton, modUI.ButtonElementCompanyFileInfo });
         }
 
         private void CustomCompanyFileRibbonBarGroup_ScreenTipNeeded(object sender, ScreenTipNeededEventArgs e)
@@ -333,86 +330,78 @@ namespace SELVETIA
         {
             this.Text = "<html><span><font=Arial><Color=Black><size=10>SQL Server Options</span></html>";
 
-            RadButtonElement radButtonElement1 = new RadButtonElement();
-            RadButtonElement radButtonElement2 = radButtonElement1;
-            radButtonElement2.AccessibleDescription = "CreateDatabase";
-            radButtonElement2.AccessibleName = "CreateDatabase";
-            radButtonElement2.Name = "btnNewDatabase";
-            radButtonElement2.Image = My.Resources.Resources.Database_Add;
-            radButtonElement2.Text = "New Database";
-            radButtonElement2.ToolTipText = "Create a new company file database";
-            radButtonElement2.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement2.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement2.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement2.Visibility = ElementVisibility.Visible;
-            radButtonElement2 = null;
+            RadButtonElement newDatabaseButton = new RadButtonElement();
+            newDatabaseButton.AccessibleDescription = "CreateDatabase";
+            newDatabaseButton.AccessibleName = "CreateDatabase";
+            newDatabaseButton.Name = "btnNewDatabase";
+            newDatabaseButton.Image = My.Resources.Resources.Database_Add;
+            newDatabaseButton.Text = "New Database";
+            newDatabaseButton.ToolTipText = "Create a new company file database";
+            newDatabaseButton.ImageAlignment = ContentAlignment.TopCenter;
+            newDatabaseButton.TextAlignment = ContentAlignment.BottomCenter;
+            newDatabaseButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            newDatabaseButton.Visibility = ElementVisibility.Visible;
 
-            radButtonElement1.Click += delegate
+            newDatabaseButton.Click += delegate
             {
                 DatabaseAdd_Click();
             };
 
 
-            RadButtonElement radButtonElement3 = new RadButtonElement();
-            RadButtonElement radButtonElement4 = radButtonElement3;
-            radButtonElement4.AccessibleDescription = "Update Database Schema";
-            radButtonElement4.AccessibleName = "UpdateDatabaseSchema";
-            radButtonElement4.Name = "btnUpdateDatabaseSchema";
-            radButtonElement4.Image = My.Resources.Resources.Database_Schema;
-            radButtonElement4.Text = "Update Schema";
-            radButtonElement4.ToolTipText = "Update the company database schema";
-            radButtonElement4.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement4.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement4.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement4.Visibility = ElementVisibility.Visible;
-            radButtonElement4 = null;
+            RadButtonElement updateSchemaButton = new RadButtonElement();
+            updateSchemaButton.AccessibleDescription = "Update Database Schema";
+            updateSchemaButton.AccessibleName = "UpdateDatabaseSchema";
+            updateSchemaButton.Name = "btnUpdateDatabaseSchema";
+            updateSchemaButton.Image = My.Resources.Resources.Database_Schema;
+            updateSchemaButton.Text = "Update Schema";
+            updateSchemaButton.ToolTipText = "Update the company database schema";
+            updateSchemaButton.ImageAlignment = ContentAlignment.TopCenter;
+            updateSchemaButton.TextAlignment = ContentAlignment.BottomCenter;
+            updateSchemaButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            updateSchemaButton.Visibility = ElementVisibility.Visible;
 
-            radButtonElement3.Click += delegate
+            updateSchemaButton.Click += delegate
             {
                 DatabaseSchema_Click();
             };
 
 
-            RadButtonElement radButtonElement5 = new RadButtonElement();
-            RadButtonElement radButtonElement6 = radButtonElement5;
-            radButtonElement6.AccessibleDescription = "Database Backup";
-            radButtonElement6.AccessibleName = "DatabaseBackup";
-            radButtonElement6.Name = "btnDatabaseBackup";
-            radButtonElement6.Image = My.Resources.Resources.Database_Refresh;
-            radButtonElement6.Text = "Database Backup";
-            radButtonElement6.ToolTipText = "Backup or Restore the company database";
-            radButtonElement6.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement6.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement6.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement6.Visibility = ElementVisibility.Visible;
-            radButtonElement6 = null;
+            RadButtonElement databaseBackupButton = new RadButtonElement();
+            databaseBackupButton.AccessibleDescription = "Database Backup";
+            databaseBackupButton.AccessibleName = "DatabaseBackup";
+            databaseBackupButton.Name = "btnDatabaseBackup";
+            databaseBackupButton.Image = My.Resources.Resources.Database_Refresh;
+            databaseBackupButton.Text = "Database Backup";
+            databaseBackupButton.ToolTipText = "Backup or Restore the company database";
+            databaseBackupButton.ImageAlignment = ContentAlignment.TopCenter;
+            databaseBackupButton.TextAlignment = ContentAlignment.BottomCenter;
+            databaseBackupButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            databaseBackupButton.Visibility = ElementVisibility.Visible;
 
-            radButtonElement5.Click += delegate
+            databaseBackupButton.Click += delegate
             {
                 DatabaseBackup_Click();
             };
   
 
-            RadButtonElement radButtonElement7 = new RadButtonElement();
-            RadButtonElement radButtonElement8 = radButtonElement7;
-            radButtonElement8.AccessibleDescription = "Database Export";
-            radButtonElement8.AccessibleName = "DatabaseExport";
-            radButtonElement8.Name = "btnDatabaseExport";
-            radButtonElement8.Image = My.Resources.Resources.DatabaseExport;
-            radButtonElement8.Text = "Database Export";
-            radButtonElement8.ToolTipText = "Export table data from the company database";
-            radButtonElement8.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement8.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement8.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement8.Visibility = ElementVisibility.Visible;
-            radButtonElement8 = null;
+            RadButtonElement databaseExportButton = new RadButtonElement();
+            databaseExportButton.AccessibleDescription = "Database Export";
+            databaseExportButton.AccessibleName = "DatabaseExport";
+            databaseExportButton.Name = "btnDatabaseExport";
+            databaseExportButton.Image = My.Resources.Resources.DatabaseExport;
+            databaseExportButton.Text = "Database Export";
+            databaseExportButton.ToolTipText = "Export table data from the company database";
+            databaseExportButton.ImageAlignment = ContentAlignment.TopCenter;
+            databaseExportButton.TextAlignment = ContentAlignment.BottomCenter;
+            databaseExportButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            databaseExportButton.Visibility = ElementVisibility.Visible;
 
-            radButtonElement7.Click += delegate
+            databaseExportButton.Click += delegate
             {
                 DatabaseExport_Click();
             };
  
-            this.Items.AddRange(new RadItem[] { radButtonElement1, radButtonElement3, radButtonElement5, radButtonElement7 });
+            this.Items.AddRange(new RadItem[] { newDatabaseButton, updateSchemaButton, databaseBackupButton, databaseExportButton });
         }
 
         internal void DatabaseAdd_Click()
@@ -459,20 +448,19 @@ namespace SELVETIA
 
             // This button is shared through modUI, like the Company File Info one, so it is
             // configured through that shared instance.
-            RadButtonElement radButtonElement2 = modUI.ButtonElementOptFileSchedule;
-            radButtonElement2.AccessibleDescription = "OptFileSchedule";
-            radButtonElement2.AccessibleName = "OptFileSchedule";
-            radButtonElement2.Name = "btnOptFileSchedule";
-            radButtonElement2.Image = My.Resources.Resources.OptFileSchedule;
+            RadButtonElement optFileScheduleButton = modUI.ButtonElementOptFileSchedule;
+            optFileScheduleButton.AccessibleDescription = "OptFileSchedule";
+            optFileScheduleButton.AccessibleName = "OptFileSchedule";
+            optFileScheduleButton.Name = "btnOptFileSchedule";
+            optFileScheduleButton.Image = My.Resources.Resources.OptFileSchedule;
             // The doubled && shows one literal ampersand in the caption instead of marking a
             // mnemonic key.
-            radButtonElement2.Text = "Optimizer File &&\r\nBackup  Schedule";
-            radButtonElement2.ToolTipText = "Schedule Optimizer File Backups";
-            radButtonElement2.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement2.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement2.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement2.Visibility = ElementVisibility.Visible;
-            radButtonElement2 = null;
+            optFileScheduleButton.Text = "Optimizer File &&\r\nBackup  Schedule";
+            optFileScheduleButton.ToolTipText = "Schedule Optimizer File Backups";
+            optFileScheduleButton.ImageAlignment = ContentAlignment.TopCenter;
+            optFileScheduleButton.TextAlignment = ContentAlignment.BottomCenter;
+            optFileScheduleButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            optFileScheduleButton.Visibility = ElementVisibility.Visible;
 
             modUI.ButtonElementOptFileSchedule.Click += delegate
             {
@@ -483,18 +471,17 @@ namespace SELVETIA
             // The accessible names and Name use "OptFileBELNELIX", while the modUI field is
             // ButtonElementOptFileBackup. Anything that looks the button up by name must use
             // btnOptFileBELNELIX.
-            RadButtonElement radButtonElement3 = modUI.ButtonElementOptFileBackup;
-            radButtonElement3.AccessibleDescription = "OptFileBELNELIX";
-            radButtonElement3.AccessibleName = "OptFileBELNELIX";
-            radButtonElement3.Name = "btnOptFileBELNELIX";
-            radButtonElement3.Image = My.Resources.Resources.OptFileBackup;
-            radButtonElement3.Text = "Optimizer File\r\nBELNELIX Functions";
-            radButtonElement3.ToolTipText = "Build the company opt file";
-            radButtonElement3.ImageAlignment = ContentAlignment.TopCenter;
-            radButtonElement3.TextAlignment = ContentAlignment.BottomCenter;
-            radButtonElement3.TextImageRelation = TextImageRelation.ImageAboveText;
-            radButtonElement3.Visibility = ElementVisibility.Visible;
-            radButtonElement3 = null;
+            RadButtonElement optFileBackupButton = modUI.ButtonElementOptFileBackup;
+            optFileBackupButton.AccessibleDescription = "OptFileBELNELIX";
+            optFileBackupButton.AccessibleName = "OptFileBELNELIX";
+            optFileBackupButton.Name = "btnOptFileBELNELIX";
+            optFileBackupButton.Image = My.Resources.Resources.OptFileBackup;
+            optFileBackupButton.Text = "Optimizer File\r\nBELNELIX Functions";
+            optFileBackupButton.ToolTipText = "Build the company opt file";
+            optFileBackupButton.ImageAlignment = ContentAlignment.TopCenter;
+            optFileBackupButton.TextAlignment = ContentAlignment.BottomCenter;
+            optFileBackupButton.TextImageRelation = TextImageRelation.ImageAboveText;
+            optFileBackupButton.Visibility = ElementVisibility.Visible;
 
             modUI.ButtonElementOptFileBackup.Click += delegate
             {
