@@ -325,17 +325,17 @@ public partial class ucPageCN
         {
             var cancelClickedHandler = new AddEdit_LastUsedConnection.CancelClickedEventHandler(oEditCN_CancelClickedHandler);
 
-            var argWithEvents1 = _oEditCN;
-            if (argWithEvents1 is not null)
+            var editForm = _oEditCN;
+            if (editForm is not null)
             {
-                argWithEvents1.CancelClicked -= cancelClickedHandler;
+                editForm.CancelClicked -= cancelClickedHandler;
             }
 
             _oEditCN = value;
-            argWithEvents1 = _oEditCN;
-            if (argWithEvents1 is not null)
+            editForm = _oEditCN;
+            if (editForm is not null)
             {
-                argWithEvents1.CancelClicked += cancelClickedHandler;
+                editForm.CancelClicked += cancelClickedHandler;
             }
         }
     }
@@ -602,8 +602,7 @@ public partial class ucPageCN
     {
         try
         {
-            var argExp4 = gridData;
-            var col1 = argExp4.Columns[0];
+            var col1 = gridData.Columns[0];
             // The id column is hidden but stays in the column chooser. Cell 0 still holds the id
             // that edit and delete use.
             col1.IsVisible = false;
@@ -624,8 +623,7 @@ public partial class ucPageCN
             col1 = null;
 
 
-            var argExp5 = gridData;
-            var col2 = argExp5.Columns[1];
+            var col2 = gridData.Columns[1];
             col2.IsVisible = true;
             col2.HeaderText = ColumnHeader_CompanyName;
             col2.VisibleInColumnChooser = true;
@@ -642,8 +640,7 @@ public partial class ucPageCN
             col2 = null;
 
 
-            var argExp6 = gridData;
-            var col3 = argExp6.Columns[2];
+            var col3 = gridData.Columns[2];
             col3.IsVisible = true;
             col3.HeaderText = ColumnHeader_SQLServerName;
             col3.VisibleInColumnChooser = true;
@@ -660,8 +657,7 @@ public partial class ucPageCN
             col3 = null;
 
 
-            var argExp7 = gridData;
-            var col4 = argExp7.Columns[3];
+            var col4 = gridData.Columns[3];
             col4.IsVisible = true;
             col4.HeaderText = ColumnHeader_DatabaseName;
             col4.VisibleInColumnChooser = true;
@@ -678,8 +674,7 @@ public partial class ucPageCN
             col4 = null;
 
 
-            var argExp8 = gridData;
-            var col5 = argExp8.Columns[4];
+            var col5 = gridData.Columns[4];
             col5.IsVisible = true;
             col5.HeaderText = ColumnHeader_ConnectionFileName;
             col5.VisibleInColumnChooser = true;
@@ -696,8 +691,7 @@ public partial class ucPageCN
             col5 = null;
 
 
-            var argExp9 = gridData;
-            var col6 = argExp9.Columns[5];
+            var col6 = gridData.Columns[5];
             col6.IsVisible = true;
             col6.HeaderText = ColumnHeader_CompanyFileName;
             col6.VisibleInColumnChooser = true;
