@@ -956,7 +956,7 @@ namespace SELVETIA
         /// </summary>
         public string UpdateEventListBox(string sMessage)
         {
-            string str = "";
+            string sReturnVal = "";
             try
             {
                 NewLateBinding.LateCall(this._EventListBox, null, "SuspendLayout", new object[0], null, null, null, true);
@@ -970,7 +970,7 @@ namespace SELVETIA
                 ProjectData.ClearProjectError();
             }
             Application.DoEvents();
-            return str;
+            return sReturnVal;
         }
 
         /// <summary>
@@ -981,18 +981,18 @@ namespace SELVETIA
         {
             try
             {
-                object obj2 = NewLateBinding.LateGet(orgvTableLastStatus, null, "Rows", new object[] { Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(orgvTableLastStatus, null, "Rows", new object[0], null, null, null), null, "Count", new object[0], null, null, null), 1) }, null, null, null);
+                object lastRow = NewLateBinding.LateGet(orgvTableLastStatus, null, "Rows", new object[] { Operators.SubtractObject(NewLateBinding.LateGet(NewLateBinding.LateGet(orgvTableLastStatus, null, "Rows", new object[0], null, null, null), null, "Count", new object[0], null, null, null), 1) }, null, null, null);
                 object[] arguments = new object[] { ColumnToUpdate };
                 // The late-bound call may write back a changed index through the ByRef argument.
                 // The copy-back flag asks for that, and the returned value is converted back to
                 // GridFields.
                 bool[] copyBack = new bool[] { true };
-                object obj3 = NewLateBinding.LateGet(obj2, null, "cells", arguments, null, null, copyBack);
+                object lastCell = NewLateBinding.LateGet(lastRow, null, "cells", arguments, null, null, copyBack);
                 if (copyBack[0])
                 {
                     ColumnToUpdate = (GridFields)Conversions.ChangeType(RuntimeHelpers.GetObjectValue(arguments[0]), typeof(GridFields));
                 }
-                NewLateBinding.LateSetComplex(obj3, null, "value", new object[] { ColumnValue }, null, null, false, true);
+                NewLateBinding.LateSetComplex(lastCell, null, "value", new object[] { ColumnValue }, null, null, false, true);
             }
             catch (Exception exception1)
             {
@@ -1065,66 +1065,60 @@ namespace SELVETIA
         /// </summary>
         private string ConvertDateToTimeStamp(DateTime theDate, int NumSecondsToAdd)
         {
-            string str = "";
-            string str2 = "";
-            string str3 = "";
-            string str4 = "";
-            string str5 = "";
-            string str6 = "";
-            string str7 = "";
-            DateTime time = DateTime.MinValue;
+            string vResults = "";
+            string vDay = "";
+            string vMonth = "";
+            string vYear = "";
+            string vHour = "";
+            string vMinute = "";
+            string vSecond = "";
+            DateTime vAdjDate = DateTime.MinValue;
             try
             {
 
                 // DateAdd with a negative count moves the time backwards, so the same method
                 // serves both ends of a date range.
-                time = DateAndTime.DateAdd(DateInterval.Second, (double) NumSecondsToAdd, theDate);
-                int num2 = DateAndTime.DatePart(DateInterval.Day, time, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-                str2 = num2.ToString();
+                vAdjDate = DateAndTime.DateAdd(DateInterval.Second, NumSecondsToAdd, theDate);
+                vDay = DateAndTime.DatePart(DateInterval.Day, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
                 // Each part is zero-padded to two digits, because the escape literal needs a fixed
                 // yyyy-MM-dd HH:mm:ss layout; 7 becomes "07".
-                if (str2.Length == 1)
+                if (vDay.Length == 1)
                 {
-                    str2 = "0" + str2;
+                    vDay = "0" + vDay;
                 }
-                int num3 = DateAndTime.DatePart(DateInterval.Month, time, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-                str3 = num3.ToString();
-                if (str3.Length == 1)
+                vMonth = DateAndTime.DatePart(DateInterval.Month, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                if (vMonth.Length == 1)
                 {
-                    str3 = "0" + str3;
+                    vMonth = "0" + vMonth;
                 }
-                int num4 = DateAndTime.DatePart(DateInterval.Year, time, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-                str4 = num4.ToString();
+                vYear = DateAndTime.DatePart(DateInterval.Year, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
                 // A two-digit year is assumed to belong to the 2000s, so 15 becomes 2015. Years of
                 // one or three digits are passed through unpadded.
-                if (str4.Length == 2)
+                if (vYear.Length == 2)
                 {
-                    str4 = "20" + str4;
+                    vYear = "20" + vYear;
                 }
                 // DateInterval.Hour is read on the 24-hour clock, so 3 PM becomes "15" and no
                 // AM/PM marker is needed.
-                int num5 = DateAndTime.DatePart(DateInterval.Hour, time, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-                str5 = num5.ToString();
-                if (str5.Length == 1)
+                vHour = DateAndTime.DatePart(DateInterval.Hour, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                if (vHour.Length == 1)
                 {
-                    str5 = "0" + str5;
+                    vHour = "0" + vHour;
                 }
-                int num6 = DateAndTime.DatePart(DateInterval.Minute, time, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-                str6 = num6.ToString();
-                if (str6.Length == 1)
+                vMinute = DateAndTime.DatePart(DateInterval.Minute, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                if (vMinute.Length == 1)
                 {
-                    str6 = "0" + str6;
+                    vMinute = "0" + vMinute;
                 }
-                int num7 = DateAndTime.DatePart(DateInterval.Second, time, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1);
-                str7 = num7.ToString();
-                if (str7.Length == 1)
+                vSecond = DateAndTime.DatePart(DateInterval.Second, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                if (vSecond.Length == 1)
                 {
-                    str7 = "0" + str7;
+                    vSecond = "0" + vSecond;
                 }
 
                 // Milliseconds are always written as .000, so any fraction of a second in theDate
                 // is dropped.
-                str = "{ts '" + str4 + "-" + str3 + "-" + str2 + " " + str5 + ":" + str6 + ":" + str7 + ".000'}";
+                vResults = "{ts '" + vYear + "-" + vMonth + "-" + vDay + " " + vHour + ":" + vMinute + ":" + vSecond + ".000'}";
 
             }
             catch (Exception exception1)
@@ -1134,7 +1128,7 @@ namespace SELVETIA
                 this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
                 ProjectData.ClearProjectError();
             }
-            return str;
+            return vResults;
         }
 
         /// <summary>
@@ -1143,19 +1137,19 @@ namespace SELVETIA
         /// </summary>
         internal string AddBracesToTableName()
         {
-            string nameOfTable = this._NameOfTable;
-            string str2 = this._NameOfTable;
+            string bResult = this._NameOfTable;
+            string sOriginal = this._NameOfTable;
 
             if (Strings.InStr(this._NameOfTable, "[", CompareMethod.Binary) > 0)
             {
-                nameOfTable = this._NameOfTable;
+                bResult = this._NameOfTable;
             }
             else
             {
-                str2 = "[" + str2 + "]";
-                nameOfTable = str2;
+                sOriginal = "[" + sOriginal + "]";
+                bResult = sOriginal;
             }
-            return nameOfTable;
+            return bResult;
         }
 
         /// <summary>
@@ -1165,17 +1159,17 @@ namespace SELVETIA
         /// </summary>
         internal string RemoveBracesFromTableName()
         {
-            string str = this._NameOfTable;
+            string sNewValue = this._NameOfTable;
             try
             {
-                string str2 = this._NameOfTable;
+                string sOriginal = this._NameOfTable;
 
-                if (Strings.InStr(str2, "[", CompareMethod.Binary) == 0 && Strings.InStr(str2, " ", CompareMethod.Binary) == 0)
+                if (Strings.InStr(sOriginal, "[", CompareMethod.Binary) == 0 && Strings.InStr(sOriginal, " ", CompareMethod.Binary) == 0)
                 {
-                    return str2;
+                    return sOriginal;
                 }
-                str2 = Strings.Replace(this._NameOfTable, "[", "", 1, -1, CompareMethod.Binary).Replace("]", "");
-                str = str2;
+                sOriginal = Strings.Replace(this._NameOfTable, "[", "", 1, -1, CompareMethod.Binary).Replace("]", "");
+                sNewValue = sOriginal;
             }
             catch (Exception exception1)
             {
@@ -1183,7 +1177,7 @@ namespace SELVETIA
                 Exception exception = exception1;
                 ProjectData.ClearProjectError();
             }
-            return str;
+            return sNewValue;
         }
 
         /// <summary>
@@ -1193,16 +1187,16 @@ namespace SELVETIA
         internal void PadDecimalValue(string MyValue, ref string IntValue, ref string DecimalValue)
         {
             DecimalValue = Conversions.ToString(0);
-            int num = 0;
+            int iPos = 0;
             try
             {
-                num = Strings.InStr(MyValue, ".", CompareMethod.Binary);
-                if (num > 0)
+                iPos = Strings.InStr(MyValue, ".", CompareMethod.Binary);
+                if (iPos > 0)
                 {
-                    IntValue = Strings.Mid(MyValue, 1, num - 1);
+                    IntValue = Strings.Mid(MyValue, 1, iPos - 1);
                     // Mid clamps a length past the end of the string, so MyValue.Length simply
                     // takes the rest. "12.345" gives "12" and "345".
-                    DecimalValue = Strings.Mid(MyValue, num + 1, MyValue.Length);
+                    DecimalValue = Strings.Mid(MyValue, iPos + 1, MyValue.Length);
                 }
                 else
                 {
@@ -1226,23 +1220,22 @@ namespace SELVETIA
         /// </summary>
         internal string Rpad(string MyValue, string MyPadCharacter, int MyPaddedLength)
         {
-            string str = "";
-            int num = 0;
-            string str2 = "";
-            int num3 = 0;
+            string sResults = "";
+            int iCount = 0;
+            string sPaddedCharacters = "";
+            int lngAmountToPad = 0;
             try
             {
                 // A multi-character MyPadCharacter is added whole once per missing character, so
                 // the result can be longer than MyPaddedLength.
-                num3 = MyPaddedLength - Strings.Len(MyValue);
-                int num2 = num3;
-                num = 1;
-                while (num <= num2)
+                lngAmountToPad = MyPaddedLength - Strings.Len(MyValue);
+                iCount = 1;
+                while (iCount <= lngAmountToPad)
                 {
-                    str2 = MyPadCharacter + str2;
-                    num++;
+                    sPaddedCharacters = MyPadCharacter + sPaddedCharacters;
+                    iCount++;
                 }
-                str = MyValue + str2;
+                sResults = MyValue + sPaddedCharacters;
             }
             catch (Exception exception1)
             {
@@ -1251,7 +1244,7 @@ namespace SELVETIA
                 this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
                 ProjectData.ClearProjectError();
             }
-            return str;
+            return sResults;
         }
 
         /// <summary>
@@ -1260,18 +1253,18 @@ namespace SELVETIA
         /// </summary>
         public string GetDateTimeString(DateTime vDate)
         {
-            string str = "";
+            string Results = "";
             try
             {
-                string format = "yyyy-MM-dd HH:mm";
+                string sDateFormat = "yyyy-MM-dd HH:mm";
 
-                DateTime time = vDate;
-                string str2 = time.ToString(format);
+                DateTime vDateVal = vDate;
+                string sDate = vDateVal.ToString(sDateFormat);
 
-                str2 = Strings.Replace(str2, "-", "_", 1, -1, CompareMethod.Binary);
-                str2 = Strings.Replace(str2, " ", "_", 1, -1, CompareMethod.Binary);
-                str2 = Strings.Replace(str2, ":", "_", 1, -1, CompareMethod.Binary);
-                str = str2;
+                sDate = Strings.Replace(sDate, "-", "_", 1, -1, CompareMethod.Binary);
+                sDate = Strings.Replace(sDate, " ", "_", 1, -1, CompareMethod.Binary);
+                sDate = Strings.Replace(sDate, ":", "_", 1, -1, CompareMethod.Binary);
+                Results = sDate;
             }
             catch (Exception exception1)
             {
@@ -1280,7 +1273,7 @@ namespace SELVETIA
                 this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
                 ProjectData.ClearProjectError();
             }
-            return str;
+            return Results;
         }
 
         /// <summary>
@@ -1289,16 +1282,16 @@ namespace SELVETIA
         /// </summary>
         internal int ConvertBitFlag(string myValue)
         {
-            int num = 0;
-            int num2 = num;
+            int Result = 0;
+            int ptrReturn = Result;
             try
             {
 
                 if (myValue.ToString() == "True")
                 {
-                    num = 1;
+                    Result = 1;
                 }
-                num2 = num;
+                ptrReturn = Result;
             }
             catch (Exception exception1)
             {
@@ -1307,7 +1300,7 @@ namespace SELVETIA
                 this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
                 ProjectData.ClearProjectError();
             }
-            return num2;
+            return ptrReturn;
         }
 
         /// <summary>
@@ -1317,15 +1310,15 @@ namespace SELVETIA
         /// </summary>
         internal string ConvertSeqNumber(string myValue)
         {
-            string str = "0";
-            string str2 = str;
+            string Result = "0";
+            string ptrReturn = Result;
             try
             {
                 if (myValue.ToString() != "")
                 {
-                    str = myValue.ToString();
+                    Result = myValue.ToString();
                 }
-                str2 = str;
+                ptrReturn = Result;
             }
             catch (Exception exception1)
             {
@@ -1334,7 +1327,7 @@ namespace SELVETIA
                 this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
                 ProjectData.ClearProjectError();
             }
-            return str2;
+            return ptrReturn;
         }
 
         /// <summary>
@@ -1344,29 +1337,29 @@ namespace SELVETIA
         /// </summary>
         internal string ConvertDecimal(string MyValue, int RPadLength)
         {
-            string str = "";
+            string ptrReturn = "";
             string intValue = "";
             string decimalValue = "";
-            string str4 = MyValue;
+            string Result = MyValue;
             try
             {
-                if (string.IsNullOrEmpty(str4))
+                if (string.IsNullOrEmpty(Result))
                 {
-                    str4 = "0";
+                    Result = "0";
                 }
-                if (Strings.InStr(str4, ".", CompareMethod.Binary) == 0)
+                if (Strings.InStr(Result, ".", CompareMethod.Binary) == 0)
                 {
                     // decimalValue is still "" here, so this adds exactly RPadLength zeros.
-                    str4 = str4 + "." + this.Rpad(decimalValue, "0", RPadLength);
+                    Result = Result + "." + this.Rpad(decimalValue, "0", RPadLength);
                 }
                 else
                 {
                     // Splits on the first "." only; the integer part comes back unchanged, so ".5"
                     // gives ".50" with no leading zero.
-                    this.PadDecimalValue(str4, ref intValue, ref decimalValue);
-                    str4 = intValue + "." + this.Rpad(decimalValue, "0", RPadLength);
+                    this.PadDecimalValue(Result, ref intValue, ref decimalValue);
+                    Result = intValue + "." + this.Rpad(decimalValue, "0", RPadLength);
                 }
-                str = str4;
+                ptrReturn = Result;
             }
             catch (Exception exception1)
             {
@@ -1375,7 +1368,7 @@ namespace SELVETIA
                 this.WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), exception.ToString());
                 ProjectData.ClearProjectError();
             }
-            return str;
+            return ptrReturn;
         }
 
         /// <summary>
@@ -1385,27 +1378,27 @@ namespace SELVETIA
         /// </summary>
         internal string FixDate1900(string myValue)
         {
-            // str is used only for the "" result; the "0" it starts with is never returned.
-            string str = "0";
-            string str2 = myValue;
-            if (Strings.InStr(str2, "a. m.", CompareMethod.Binary) > 0)
+            // Result is used only for the "" result; the "0" it starts with is never returned.
+            string Result = "0";
+            string tempValue = myValue;
+            if (Strings.InStr(tempValue, "a. m.", CompareMethod.Binary) > 0)
             {
-                str2 = Strings.Replace(str2, "a. m.", "am", 1, -1, CompareMethod.Binary);
+                tempValue = Strings.Replace(tempValue, "a. m.", "am", 1, -1, CompareMethod.Binary);
             }
-            if (Strings.InStr(str2, "p. m.", CompareMethod.Binary) > 0)
+            if (Strings.InStr(tempValue, "p. m.", CompareMethod.Binary) > 0)
             {
-                str2 = Strings.Replace(str2, "p. m.", "pm", 1, -1, CompareMethod.Binary);
+                tempValue = Strings.Replace(tempValue, "p. m.", "pm", 1, -1, CompareMethod.Binary);
             }
             try
             {
-                // The test is run on the unconverted myValue, not on str2, so a Spanish-formatted
+                // The test is run on the unconverted myValue, not on tempValue, so a Spanish-formatted
                 // midnight on 1/1/1900 does not match and is returned converted instead of
                 // emptied.
                 if (myValue.ToString() == "1/1/1900 12:00:00 AM")
                 {
-                    str = "";
-                    str2 = str;
-                    return str2;
+                    Result = "";
+                    tempValue = Result;
+                    return tempValue;
                 }
             }
             catch (Exception exception1)
@@ -1416,7 +1409,7 @@ namespace SELVETIA
                 ProjectData.ClearProjectError();
             }
       
-            return str2;
+            return tempValue;
         }
     }
 }
