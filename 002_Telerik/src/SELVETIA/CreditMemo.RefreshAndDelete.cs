@@ -330,8 +330,7 @@ namespace SELVETIA
 
         private void RecordSyncAuditTrail(string InsertedDeleted, string KeyValue)
         {
-            var expression = TableHasTimeModifiedField(_NameOfTable);
-            if (!expression)
+            if (!TableHasTimeModifiedField(_NameOfTable))
             {
                 return;
             }
@@ -354,12 +353,12 @@ namespace SELVETIA
 
         public int DeleteChangedRows(object orgvTableLastStatus, object pbMinor, DataTable oDataTable)
         {
-            var num = default(int);
+            var functionReturnValue = default(int);
             var sQuery = "";
-            var text = "";
+            var strID = "";
             var iRefNumber = "";
-            var arrayList = new ArrayList();
-            var flag = false;
+            var alRefNumberList = new ArrayList();
+            var bHasRef = false;
             var sqlServer = new DAL.SQLServer
             {
                 ConnectionString = _SQLConnectionString
@@ -385,19 +384,19 @@ namespace SELVETIA
                     {
                         if (oDataTable.Rows.Count > 0)
                         {
-                            foreach (DataRow dataRow2 in oDataTable.Rows)
+                            foreach (DataRow oRow in oDataTable.Rows)
                             {
                                 foreach (DataColumn dataColumn in oDataTable.Columns)
                                 {
                                     var columnName = dataColumn.ColumnName;
                                     if (Operators.CompareString(columnName, "RefNumber", false) == 0)
                                     {
-                                        flag = true;
+                                        bHasRef = true;
                                         break;
                                     }
                                 }
 
-                                if (flag)
+                                if (bHasRef)
                                 {
                                     break;
                                 }
@@ -407,21 +406,21 @@ namespace SELVETIA
 
                     if (oDataTable.Rows.Count > 0)
                     {
-                        foreach (DataRow dataRow3 in oDataTable.Rows)
+                        foreach (DataRow oChangedRow in oDataTable.Rows)
                         {
-                            if (flag)
+                            if (bHasRef)
                             {
                                 try
                                 {
-                                    iRefNumber = Conversions.ToString(dataRow3["RefNumber"]);
-                                    if (!arrayList.Contains(iRefNumber))
+                                    iRefNumber = Conversions.ToString(oChangedRow["RefNumber"]);
+                                    if (!alRefNumberList.Contains(iRefNumber))
                                     {
                                         sQuery = "DELETE FROM [" + _NameOfTable + "] WHERE RefNumber = " +
                                                  SQLText(iRefNumber);
                                         sqlServer2.ExecuteNonQuery(sQuery);
-                                        if (!arrayList.Contains(iRefNumber))
+                                        if (!alRefNumberList.Contains(iRefNumber))
                                         {
-                                            arrayList.Add(iRefNumber);
+                                            alRefNumberList.Add(iRefNumber);
                                             iInsertedToRemoveCount = checked(iInsertedToRemoveCount + 1);
                                             iDeleted = checked(iDeleted + 1);
                                             var lhs = pbMinor;
@@ -445,10 +444,10 @@ namespace SELVETIA
                             }
                             else
                             {
-                                var columnValue = dataRow3[_QBTablePrimaryKey].ToString();
-                                text = sqlServer2.DBLookup("id", "[" + _NameOfTable + "]",
+                                var columnValue = oChangedRow[_QBTablePrimaryKey].ToString();
+                                strID = sqlServer2.DBLookup("id", "[" + _NameOfTable + "]",
                                     _QBTablePrimaryKey + " = " + SQLText(columnValue), "", true);
-                                if (Operators.CompareString(text, "", false) != 0)
+                                if (Operators.CompareString(strID, "", false) != 0)
                                 {
                                     iInsertedToRemoveCount = checked(iInsertedToRemoveCount + 1);
                                     sQuery = "DELETE FROM [" + _NameOfTable + "] WHERE " + _QBTablePrimaryKey +
@@ -458,7 +457,7 @@ namespace SELVETIA
                                 }
                             }
 
-                            if (!flag)
+                            if (!bHasRef)
                             {
                                 var lhs2 = pbMinor;
                                 NewLateBinding.LateSet(lhs2, null, "value1",
@@ -480,10 +479,10 @@ namespace SELVETIA
                     ProjectData.ClearProjectError();
                 }
 
-                num = iDeleted;
+                functionReturnValue = iDeleted;
             }
 
-            return num;
+            return functionReturnValue;
         }
     }
 }

@@ -91,7 +91,7 @@ namespace SELVETIA
 					strWhere,
 					""
 				};
-				bool[] array = new bool[]
+				bool[] copyBack = new bool[]
 				{
 					false,
 					true,
@@ -100,12 +100,12 @@ namespace SELVETIA
 				};
 				// Arguments 1 and 2 are passed by reference, and a changed table name is written
 				// back to _NameOfTable.
-				string sCount = Conversions.ToString(NewLateBinding.LateGet(this.oODBC, null, "DBLookup", Args, null, null, array));
-				if (array[1])
+				string sCount = Conversions.ToString(NewLateBinding.LateGet(this.oODBC, null, "DBLookup", Args, null, null, copyBack));
+				if (copyBack[1])
 				{
 					this._NameOfTable = Conversions.ToString(Args[1]);
 				}
-				if (array[2])
+				if (copyBack[2])
 				{
 					strWhere = Conversions.ToString(Args[2]);
 				}
@@ -186,9 +186,9 @@ namespace SELVETIA
 			string sMaxTimeModified = "";
 			string sMaxTimeCreated = "";
 			string sMinTimeCreated = "";
-			string sMinTimeCreated2 = "";
-			string sMaxTimeCreated2 = "";
-			string sMaxTimeModified2 = "";
+			string sSQLMinTimeCreated = "";
+			string sSQLMaxTimeCreated = "";
+			string sSQLMaxTimeModified = "";
 			string tableNameWithBraces = this.AddBracesToTableName();
 			bool blnHasTimeModified = true;
 			blnHasTimeModified = this.TableHasTimeModifiedField(this._NameOfTable);
@@ -222,14 +222,14 @@ namespace SELVETIA
 				{
 					sSQLText
 				};
-				bool[] array = new bool[]
+				bool[] copyBack = new bool[]
 				{
 					true
 				};
-				DataTable dt = (DataTable)NewLateBinding.LateGet(this.oODBC, null, "GetDataTable", Args, null, null, array);
+				DataTable dt = (DataTable)NewLateBinding.LateGet(this.oODBC, null, "GetDataTable", Args, null, null, copyBack);
 				// The call passes the SQL text by reference, so a changed value is copied back
 				// before sSQLText runs again on SQL Server.
-				if (array[0])
+				if (copyBack[0])
 				{
 					sSQLText = Conversions.ToString(Args[0]);
 				}
@@ -286,32 +286,32 @@ namespace SELVETIA
 					this._QBToTimeStampString = this.ConvertDateToQBDateString(this._QBToDate, CreditMemo.BeginingOrEndingOfDay.EndOfDay, CreditMemo.DateFormatStyle.DateTimeStamp);
 				}
 				dt = oSQL.GetDataTable(sSQLText);
-				foreach (DataRow dr2 in dt.Rows)
+				foreach (DataRow drSQL in dt.Rows)
 				{
-					sCountOfRecords = dr2["RecordCount"].ToString();
+					sCountOfRecords = drSQL["RecordCount"].ToString();
 					if (blnHasTimeModified)
 					{
-						sMinTimeCreated2 = dr2["MinTimeCreated"].ToString();
-					}
-					if (blnHasTimeModified)
-					{
-						sMaxTimeCreated2 = dr2["MaxTimeCreated"].ToString();
+						sSQLMinTimeCreated = drSQL["MinTimeCreated"].ToString();
 					}
 					if (blnHasTimeModified)
 					{
-						sMaxTimeModified2 = dr2["MaxTimeModified"].ToString();
+						sSQLMaxTimeCreated = drSQL["MaxTimeCreated"].ToString();
+					}
+					if (blnHasTimeModified)
+					{
+						sSQLMaxTimeModified = drSQL["MaxTimeModified"].ToString();
 					}
 					if (blnSpecialTable)
 					{
-						sMinTimeCreated2 = dr2["MinTimeCreated"].ToString();
+						sSQLMinTimeCreated = drSQL["MinTimeCreated"].ToString();
 					}
 					if (blnSpecialTable)
 					{
-						sMaxTimeCreated2 = dr2["MaxTimeCreated"].ToString();
+						sSQLMaxTimeCreated = drSQL["MaxTimeCreated"].ToString();
 					}
 					if (blnSpecialTable)
 					{
-						sMaxTimeModified2 = dr2["MaxTimeModified"].ToString();
+						sSQLMaxTimeModified = drSQL["MaxTimeModified"].ToString();
 					}
 				}
 				// When the SQL Server table is empty, its blank dates take the company file's
@@ -319,43 +319,43 @@ namespace SELVETIA
 				// from-date that follows.
 				if (Conversions.ToInteger(sCountOfRecords) == 0 && (blnHasTimeModified || blnSpecialTable))
 				{
-					if (Operators.CompareString(sMinTimeCreated2, "", false) == 0)
+					if (Operators.CompareString(sSQLMinTimeCreated, "", false) == 0)
 					{
-						sMinTimeCreated2 = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
+						sSQLMinTimeCreated = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
 					}
-					if (Operators.CompareString(sMaxTimeCreated2, "", false) == 0)
+					if (Operators.CompareString(sSQLMaxTimeCreated, "", false) == 0)
 					{
-						sMaxTimeCreated2 = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
+						sSQLMaxTimeCreated = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
 					}
-					if (Operators.CompareString(sMaxTimeModified2, "", false) == 0)
+					if (Operators.CompareString(sSQLMaxTimeModified, "", false) == 0)
 					{
-						sMaxTimeModified2 = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
+						sSQLMaxTimeModified = Conversions.ToString(Conversions.ToDate(sMinTimeCreated));
 					}
-					sMinTimeCreated = sMinTimeCreated2;
-					sMaxTimeCreated = sMinTimeCreated2;
+					sMinTimeCreated = sSQLMinTimeCreated;
+					sMaxTimeCreated = sSQLMinTimeCreated;
 				}
 				this._SQLTotalRecordCount = Conversions.ToInteger(sCountOfRecords);
 				if (blnHasTimeModified || blnSpecialTable)
 				{
-					if (!Information.IsDate(sMinTimeCreated2))
+					if (!Information.IsDate(sSQLMinTimeCreated))
 					{
-						sMinTimeCreated2 = "01/01/1900";
+						sSQLMinTimeCreated = "01/01/1900";
 					}
-					// This uses sMinTimeCreated2, the SQL Server value, so the SQL Server from-date
+					// This uses sSQLMinTimeCreated, the SQL Server value, so the SQL Server from-date
 					// follows the SQL Server table.
-					this._SQLFromDate = Conversions.ToString(Conversions.ToDate(sMinTimeCreated2));
+					this._SQLFromDate = Conversions.ToString(Conversions.ToDate(sSQLMinTimeCreated));
 					this._SQLFromDateString = Conversions.ToString(Strings.FormatDateTime(Conversions.ToDate(this._SQLFromDate), DateFormat.ShortDate));
 					this._SQLFromTimeStampString = this.ConvertDateToTimeStamp(Conversions.ToDate(this._SQLFromDate), 0);
-					if (!Information.IsDate(sMaxTimeCreated2))
+					if (!Information.IsDate(sSQLMaxTimeCreated))
 					{
-						sMaxTimeCreated2 = "01/01/1900";
+						sSQLMaxTimeCreated = "01/01/1900";
 					}
-					this._SQLMaxCreatedDate = Conversions.ToDate(sMaxTimeCreated2);
-					if (!Information.IsDate(sMaxTimeModified2))
+					this._SQLMaxCreatedDate = Conversions.ToDate(sSQLMaxTimeCreated);
+					if (!Information.IsDate(sSQLMaxTimeModified))
 					{
-						sMaxTimeModified2 = "01/01/1900";
+						sSQLMaxTimeModified = "01/01/1900";
 					}
-					this._SQLToDate = Conversions.ToDate(sMaxTimeModified2);
+					this._SQLToDate = Conversions.ToDate(sSQLMaxTimeModified);
 					this._SQLToDateString = Conversions.ToString(Strings.FormatDateTime(this._SQLToDate, DateFormat.ShortDate));
 					this._SQLToTimeStampString = this.ConvertDateToTimeStamp(this._SQLToDate, 0);
 					// The second argument of 1 gives the stamp that BuildWhereClause uses as its
