@@ -366,7 +366,7 @@ namespace SELVETIA
             string strID = "";
             string strRefNumber = "";
             ArrayList alRefNumberList = new ArrayList();
-            bool CreatedAndMemoUsed = false;
+            bool bHasRef = false;
             string sWhereClause = "";
             int RowsToParseCount = 0;
             var oSQLServer = new SQLServer();
@@ -392,12 +392,12 @@ namespace SELVETIA
                                     string colname = col.ColumnName;
                                     if (Operators.CompareString(colname, "RefNumber", false) == 0)
                                     {
-                                        CreatedAndMemoUsed = true;
+                                        bHasRef = true;
                                         break;
                                     }
                                 }
 
-                                if (CreatedAndMemoUsed)
+                                if (bHasRef)
                                     break;
                             }
                         }
@@ -410,7 +410,7 @@ namespace SELVETIA
                     {
                         {
                             // *** Process Records:
-                            if (CreatedAndMemoUsed)
+                            if (bHasRef)
                             {
                                 try
                                 {
@@ -449,7 +449,7 @@ namespace SELVETIA
                                 }
                             }
 
-                            if (!CreatedAndMemoUsed)
+                            if (!bHasRef)
                             {
                                 NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { Operators.AddObject(NewLateBinding.LateGet(pbMinor, null, "value1", new object[0], null, null, null), 1) }, null, null);
                                 Application.DoEvents();

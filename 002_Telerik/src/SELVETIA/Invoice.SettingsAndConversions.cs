@@ -60,9 +60,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with1 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with1.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -81,9 +79,8 @@ namespace SELVETIA
 
             try
             {
-                var _with2 = Int32Value;
 
-                if (Operators.CompareString(_with2, "", false) == 0)
+                if (Operators.CompareString(Int32Value, "", false) == 0)
                 {
                     returnstr = "NULL";
                 }
@@ -96,9 +93,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with3 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with3.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -113,7 +108,7 @@ namespace SELVETIA
         {
             string returnstr = "";
 
-            string returnstring18 = returnstr;
+            string returnValue = returnstr;
 
             try
             {
@@ -128,19 +123,17 @@ namespace SELVETIA
 
                 returnstr = Convert.ToBase64String(ByteHash).ToString();
 
-                returnstring18 = returnstr;
+                returnValue = returnstr;
             }
             catch (Exception ex)
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with4 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with4.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
-            return returnstring18;
+            return returnValue;
         }
 
         /// <summary>
@@ -199,9 +192,8 @@ namespace SELVETIA
             // at its previous value.
             foreach (DataRow drRecord in dtMasterPrimaryKeys.Rows)
             {
-                var _with5 = drRecord;
 
-                _QBTablePrimaryKey = _with5["COLUMNNAME"].ToString();
+                _QBTablePrimaryKey = drRecord["COLUMNNAME"].ToString();
             }
         }
 
@@ -222,7 +214,6 @@ namespace SELVETIA
             {
                 try
                 {
-                    var _with6 = this;
 
                     string SQL = "SELECT OptFileLocation, UseOptFile From OptFileLocations Where ConnectionFileName = " + SQLText(_VDBCNFileName);
 
@@ -245,22 +236,19 @@ namespace SELVETIA
 
                     foreach (DataRow drRecord in dtOptDataTable.Rows)
                     {
-                        var _with7 = drRecord;
 
-                        _OPTFileLocation = _with7["OptFileLocation"].ToString();
+                        _OPTFileLocation = drRecord["OptFileLocation"].ToString();
 
                         // ToBoolean throws on a DBNull or non-boolean value. The error is logged
                         // and any fields already set from earlier rows are kept.
-                        _UseOptFile = Conversions.ToBoolean(_with7["UseOptFile"]);
+                        _UseOptFile = Conversions.ToBoolean(drRecord["UseOptFile"]);
                     }
                 }
                 catch (Exception ex)
                 {
                     ProjectData.SetProjectError(ex);
 
-                    var _with8 = ex;
-
-                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with8.ToString());
+                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                     ProjectData.ClearProjectError();
                 }
             }
@@ -285,7 +273,6 @@ namespace SELVETIA
             {
                 try
                 {
-                    var _with9 = this;
 
                     string DaysBackFromTable;
 
@@ -311,9 +298,7 @@ namespace SELVETIA
                 {
                     ProjectData.SetProjectError(ex);
 
-                    var _with10 = ex;
-
-                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with10.ToString());
+                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                     ProjectData.ClearProjectError();
                 }
             }
@@ -344,7 +329,6 @@ namespace SELVETIA
             {
                 try
                 {
-                    var _with11 = this;
 
                     string DaysBackFromTable;
 
@@ -368,9 +352,7 @@ namespace SELVETIA
                 {
                     ProjectData.SetProjectError(ex);
 
-                    var _with12 = ex;
-
-                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with12.ToString());
+                    WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                     ProjectData.ClearProjectError();
                 }
             }
@@ -394,13 +376,12 @@ namespace SELVETIA
 
             try
             {
-                var _with13 = this;
 
                 _CurrentEvent = Retrieving_QuickBooks_Data;
 
                 _InstanceAction = Retrieving_QuickBooks_Data;
 
-                _with13.UpdateEventListBox(_InstanceAction);
+                UpdateEventListBox(_InstanceAction);
 
                 string sFilter = "";
 
@@ -448,7 +429,7 @@ namespace SELVETIA
                 {
                     if (Conversions.ToInteger(sCount) > 0)
                     {
-                        _with13.UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
+                        UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
 
                         // Only counts below 150000 fetch rows here. A larger count clears
                         // _QBDataTable and goes on to the null check below.
@@ -474,11 +455,11 @@ namespace SELVETIA
                                 }
                             }
 
-                            _with13.UpdateEventListBox(_QBSelect);
+                            UpdateEventListBox(_QBSelect);
                         }
                         else
                         {
-                            _with13.UpdateEventListBox("BELNELIX Finished " + Conversions.ToString(DateAndTime.Now));
+                            UpdateEventListBox("BELNELIX Finished " + Conversions.ToString(DateAndTime.Now));
                         }
                     }
                     else if (Conversions.ToInteger(sCount) > _RecordCountThreshold + 10000)
@@ -487,11 +468,11 @@ namespace SELVETIA
                     }
                     else
                     {
-                        _with13.UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
+                        UpdateEventListBox("Waiting On BELNELIX " + Conversions.ToString(DateAndTime.Now));
 
                         _QBDataTable = (DataTable)NewLateBinding.LateGet(oODBC, null, "GetDataTable", new object[] { FixODBCReservedWordFieldName(_QBSelect) }, null, null, null);
 
-                        _with13.UpdateEventListBox("BELNELIX Finished " + Conversions.ToString(DateAndTime.Now));
+                        UpdateEventListBox("BELNELIX Finished " + Conversions.ToString(DateAndTime.Now));
                     }
                 }
             }
@@ -499,9 +480,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with14 = ex;
-
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), _with14.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), ex.ToString());
 
                 ProjectData.ClearProjectError();
             }
@@ -554,55 +533,51 @@ namespace SELVETIA
 
                     _QBFromDate = Conversions.ToString(dtConvertedDate);
 
-                    var _with15 = this;
+                    qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                    _with15.qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
-
-                    if (_with15.qbDays.Length == 1)
+                    if (qbDays.Length == 1)
                     {
-                        _with15.qbDays = "0" + _with15.qbDays;
+                        qbDays = "0" + qbDays;
                     }
 
-                    _with15.qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                    qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                    if (_with15.qbMonths.Length == 1)
+                    if (qbMonths.Length == 1)
                     {
-                        _with15.qbMonths = "0" + _with15.qbMonths;
+                        qbMonths = "0" + qbMonths;
                     }
 
-                    _with15.qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                    qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
                     // This guards against a two-digit year from DatePart by assuming the 2000s.
-                    if (_with15.qbYears.Length == 2)
+                    if (qbYears.Length == 2)
                     {
-                        _with15.qbYears = "20" + _with15.qbYears;
+                        qbYears = "20" + qbYears;
                     }
                 }
                 else
                 {
                     dtConvertedDate = Conversions.ToDate(Strings.FormatDateTime(Conversions.ToDate(_QBFromDate), DateFormat.ShortDate));
 
-                    var _with16 = this;
+                    qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                    _with16.qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
-
-                    if (_with16.qbDays.Length == 1)
+                    if (qbDays.Length == 1)
                     {
-                        _with16.qbDays = "0" + _with16.qbDays;
+                        qbDays = "0" + qbDays;
                     }
 
-                    _with16.qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                    qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                    if (_with16.qbMonths.Length == 1)
+                    if (qbMonths.Length == 1)
                     {
-                        _with16.qbMonths = "0" + _with16.qbMonths;
+                        qbMonths = "0" + qbMonths;
                     }
 
-                    _with16.qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                    qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                    if (_with16.qbYears.Length == 2)
+                    if (qbYears.Length == 2)
                     {
-                        _with16.qbYears = "20" + _with16.qbYears;
+                        qbYears = "20" + qbYears;
                     }
                 }
 
@@ -623,9 +598,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with17 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with17.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -657,27 +630,25 @@ namespace SELVETIA
 
                 _QBToDate = dtConvertedDate;
 
-                var _with18 = this;
+                qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                _with18.qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
-
-                if (_with18.qbDays.Length == 1)
+                if (qbDays.Length == 1)
                 {
-                    _with18.qbDays = "0" + _with18.qbDays;
+                    qbDays = "0" + qbDays;
                 }
 
-                _with18.qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                if (_with18.qbMonths.Length == 1)
+                if (qbMonths.Length == 1)
                 {
-                    _with18.qbMonths = "0" + _with18.qbMonths;
+                    qbMonths = "0" + qbMonths;
                 }
 
-                _with18.qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                if (_with18.qbYears.Length == 2)
+                if (qbYears.Length == 2)
                 {
-                    _with18.qbYears = "20" + _with18.qbYears;
+                    qbYears = "20" + qbYears;
                 }
 
                 if (FormattedDateStyle == DateFormatStyle.StandardDate)
@@ -696,9 +667,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with19 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with19.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -720,27 +689,25 @@ namespace SELVETIA
 
                 string RetVal = "";
 
-                var _with20 = this;
+                qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                _with20.qbDays = DateAndTime.DatePart(DateInterval.Day, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
-
-                if (_with20.qbDays.Length == 1)
+                if (qbDays.Length == 1)
                 {
-                    _with20.qbDays = "0" + _with20.qbDays;
+                    qbDays = "0" + qbDays;
                 }
 
-                _with20.qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                qbMonths = DateAndTime.DatePart(DateInterval.Month, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                if (_with20.qbMonths.Length == 1)
+                if (qbMonths.Length == 1)
                 {
-                    _with20.qbMonths = "0" + _with20.qbMonths;
+                    qbMonths = "0" + qbMonths;
                 }
 
-                _with20.qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
+                qbYears = DateAndTime.DatePart(DateInterval.Year, dtConvertedDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1).ToString();
 
-                if (_with20.qbYears.Length == 2)
+                if (qbYears.Length == 2)
                 {
-                    _with20.qbYears = "20" + _with20.qbYears;
+                    qbYears = "20" + qbYears;
                 }
 
                 if (FormattedDateStyle == DateFormatStyle.StandardDate)
@@ -765,9 +732,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with21 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with21.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -784,7 +749,6 @@ namespace SELVETIA
 
             try
             {
-                var _with22 = this;
 
                 string ColName = "TimeCreated";
 
@@ -818,9 +782,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with23 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with23.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 
@@ -837,7 +799,6 @@ namespace SELVETIA
 
             try
             {
-                var _with24 = this;
 
                 string ColName = "TimeCreated";
 
@@ -870,9 +831,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
 
-                var _with25 = ex;
-
-                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), _with25.ToString());
+                WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString());
                 ProjectData.ClearProjectError();
             }
 

@@ -62,31 +62,31 @@ namespace SELVETIA
             string result = SQLText;
             try
             {
-                string text = SQLText;
-                result = text;
-                if (Strings.InStr(text, "", Microsoft.VisualBasic.CompareMethod.Binary) != 0)
+                string sQuery = SQLText;
+                result = sQuery;
+                if (Strings.InStr(sQuery, "", Microsoft.VisualBasic.CompareMethod.Binary) != 0)
                 {
-                    text = Strings.Replace(text, "", "");
+                    sQuery = Strings.Replace(sQuery, "", "");
                 }
                 // The comma form and the space form are separate cases. A name followed by another
                 // character, such as a line break, stays unquoted.
-                if (Strings.InStr(text, " Desc,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Desc,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Desc,", " \"Desc\",");
+                    sQuery = Strings.Replace(sQuery, " Desc,", " \"Desc\",");
                 }
-                if (Strings.InStr(text, " Desc ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Desc ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Desc ", " \"Desc\" ");
+                    sQuery = Strings.Replace(sQuery, " Desc ", " \"Desc\" ");
                 }
-                if (Strings.InStr(text, " Memo ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Memo ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Memo ", " \"Memo\" ");
+                    sQuery = Strings.Replace(sQuery, " Memo ", " \"Memo\" ");
                 }
-                if (Strings.InStr(text, " Memo,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Memo,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Memo,", " \"Memo\",");
+                    sQuery = Strings.Replace(sQuery, " Memo,", " \"Memo\",");
                 }
-                result = text;
+                result = sQuery;
             }
             catch (Exception ex)
             {
@@ -115,7 +115,7 @@ namespace SELVETIA
             string tableName = AddBracesToTableName();
             bool tableHasTimeModifiedField = true;
             tableHasTimeModifiedField = TableHasTimeModifiedField(_NameOfTable);
-            bool specialBook = false;
+            bool specialTable = false;
             if (tableHasTimeModifiedField)
             {
                 // This same query text runs against QuickBooks and then SQL Server, so the SQL
@@ -125,16 +125,16 @@ namespace SELVETIA
             else if (Operators.CompareString(_NameOfTable, "[ReceivePaymentToDeposit]", false) == 0 || Operators.CompareString(_NameOfTable, "ReceivePaymentToDeposit", false) == 0)
             {
                 // This table has no TimeModified, so TxnDate stands in for all three date columns.
-                // specialBook makes the reads below pick them up.
+                // specialTable makes the reads below pick them up.
                 query = "SELECT COUNT(*) AS RecordCount, Min(TxnDate) AS MinTimeCreated, Max(TxnDate) AS MaxTimeCreated, Max(TxnDate) AS MaxTimeModified FROM " + tableName;
-                specialBook = true;
+                specialTable = true;
             }
             else if (Operators.CompareString(_NameOfTable, "ItemAssembliesCanBuild", false) == 0 || Operators.CompareString(_NameOfTable, "[ItemAssembliesCanBuild]", false) == 0)
             {
                 // Only a count is read here. Neither date flag is set, so all date fields below
                 // stay untouched.
                 query = "SELECT COUNT(*) AS RecordCount FROM " + tableName;
-                specialBook = false;
+                specialTable = false;
             }
             else
             {
@@ -170,20 +170,20 @@ namespace SELVETIA
                     {
                         qbMaxTimeModified = row["MaxTimeModified"].ToString();
                     }
-                    if (specialBook)
+                    if (specialTable)
                     {
                         qbMinTimeCreated = row["MinTimeCreated"].ToString();
                     }
-                    if (specialBook)
+                    if (specialTable)
                     {
                         qbMaxTimeCreated = row["MaxTimeCreated"].ToString();
                     }
-                    if (specialBook)
+                    if (specialTable)
                     {
                         qbMaxTimeModified = row["MaxTimeModified"].ToString();
                     }
                 }
-                if (tableHasTimeModifiedField || specialBook)
+                if (tableHasTimeModifiedField || specialTable)
                 {
                     // MIN/MAX over an empty table comes back as "". Any value that is not a date
                     // falls back to 01/01/1900 so the conversions that follow do not throw.
@@ -208,32 +208,32 @@ namespace SELVETIA
                     _QBToTimeStampString = ConvertDateToQBDateString(_QBToDate, BeginingOrEndingOfDay.EndOfDay, DateFormatStyle.DateTimeStamp);
                 }
                 table = server.GetDataTable(query);
-                foreach (DataRow row2 in table.Rows)
+                foreach (DataRow sqlRow in table.Rows)
                 {
-                    recordCount = row2["RecordCount"].ToString();
+                    recordCount = sqlRow["RecordCount"].ToString();
                     if (tableHasTimeModifiedField)
                     {
-                        sqlMinTimeCreated = row2["MinTimeCreated"].ToString();
-                    }
-                    if (tableHasTimeModifiedField)
-                    {
-                        sqlMaxTimeCreated = row2["MaxTimeCreated"].ToString();
+                        sqlMinTimeCreated = sqlRow["MinTimeCreated"].ToString();
                     }
                     if (tableHasTimeModifiedField)
                     {
-                        sqlMaxTimeModified = row2["MaxTimeModified"].ToString();
+                        sqlMaxTimeCreated = sqlRow["MaxTimeCreated"].ToString();
                     }
-                    if (specialBook)
+                    if (tableHasTimeModifiedField)
                     {
-                        sqlMinTimeCreated = row2["MinTimeCreated"].ToString();
+                        sqlMaxTimeModified = sqlRow["MaxTimeModified"].ToString();
                     }
-                    if (specialBook)
+                    if (specialTable)
                     {
-                        sqlMaxTimeCreated = row2["MaxTimeCreated"].ToString();
+                        sqlMinTimeCreated = sqlRow["MinTimeCreated"].ToString();
                     }
-                    if (specialBook)
+                    if (specialTable)
                     {
-                        sqlMaxTimeModified = row2["MaxTimeModified"].ToString();
+                        sqlMaxTimeCreated = sqlRow["MaxTimeCreated"].ToString();
+                    }
+                    if (specialTable)
+                    {
+                        sqlMaxTimeModified = sqlRow["MaxTimeModified"].ToString();
                     }
                 }
                 // When the SQL table is empty, its missing dates are seeded from the QuickBooks
@@ -241,7 +241,7 @@ namespace SELVETIA
                 // replaced by that SQL minimum.
                 if (Conversions.ToInteger(recordCount) == 0)
                 {
-                    if (tableHasTimeModifiedField || specialBook)
+                    if (tableHasTimeModifiedField || specialTable)
                     {
                         if (Operators.CompareString(sqlMinTimeCreated, "", false) == 0)
                         {
@@ -260,7 +260,7 @@ namespace SELVETIA
                     }
                 }
                 _SQLTotalRecordCount = Conversions.ToInteger(recordCount);
-                if (tableHasTimeModifiedField || specialBook)
+                if (tableHasTimeModifiedField || specialTable)
                 {
                     if (!Information.IsDate(sqlMinTimeCreated))
                     {
@@ -389,33 +389,33 @@ namespace SELVETIA
             string result = SQLText;
             try
             {
-                string text = SQLText;
-                result = text;
-                if (Strings.InStr(text, "", Microsoft.VisualBasic.CompareMethod.Binary) != 0)
+                string sQuery = SQLText;
+                result = sQuery;
+                if (Strings.InStr(sQuery, "", Microsoft.VisualBasic.CompareMethod.Binary) != 0)
                 {
-                    text = Strings.Replace(text, "", "");
+                    sQuery = Strings.Replace(sQuery, "", "");
                 }
-                if (Strings.InStr(text, " Desc,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Desc,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Desc,", " [Desc],");
+                    sQuery = Strings.Replace(sQuery, " Desc,", " [Desc],");
                 }
-                if (Strings.InStr(text, " Desc ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Desc ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Desc ", " [Desc] ");
+                    sQuery = Strings.Replace(sQuery, " Desc ", " [Desc] ");
                 }
-                if (Strings.InStr(text, " Memo,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Memo,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Memo,", " [Memo],");
+                    sQuery = Strings.Replace(sQuery, " Memo,", " [Memo],");
                 }
-                if (Strings.InStr(text, " Memo ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Memo ", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Memo ", " [Memo] ");
+                    sQuery = Strings.Replace(sQuery, " Memo ", " [Memo] ");
                 }
-                if (Strings.InStr(text, " Name,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Name,", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
                 {
-                    text = Strings.Replace(text, " Name,", " [Name],");
+                    sQuery = Strings.Replace(sQuery, " Name,", " [Name],");
                 }
-                result = text;
+                result = sQuery;
             }
             catch (Exception ex)
             {
