@@ -121,9 +121,9 @@ namespace SELVETIA
 				sSQLCmd = "CREATE TABLE [dbo].[" + sQuotedTableName + "]([id] [int] IDENTITY(1,1) NOT NULL, ";
 				foreach (DataRow oCol in oTableCol.Rows)
 				{
-					// flag only decides whether the column goes into CREATE TABLE. The name checks
+					// bIncludeColumn only decides whether the column goes into CREATE TABLE. The name checks
 					// below still run for a skipped column.
-					bool flag = true;
+					bool bIncludeColumn = true;
 					ssFieldName = oCol["ColumnName"].ToString();
 					// The table name must match exactly, with case, while the column only has to
 					// contain the text. Any column whose name includes
@@ -131,7 +131,7 @@ namespace SELVETIA
 					if (Operators.CompareString(theTableName, "SalesReceiptItem", false) == 0 & Strings.InStr(ssFieldName, "SalesReceiptItemUnitOfMeasure", Microsoft.VisualBasic.CompareMethod.Binary) > 0)
 					{
 						// SalesReceiptItemUnitOfMeasure is causing errors
-						flag = false;
+						bIncludeColumn = false;
 					}
 					// Precision and Scale are converted to integers here, so a row where either
 					// value cannot be converted throws and ends the whole build.
@@ -391,7 +391,7 @@ namespace SELVETIA
 					// The column definition text comes entirely from
 					// TranslateBELNELIXFieldTypeToSQLFieldType, which is given the type, precision,
 					// scale and nullability read from the source row.
-					if (flag)
+					if (bIncludeColumn)
 					{
 						ssFieldType = TranslateBELNELIXFieldTypeToSQLFieldType(ssFieldName, ssTypeName, iPrecision, iScale, sIsNullable);
 						// The trailing comma is intentional. The CONSTRAINT clause added after the
