@@ -62,7 +62,7 @@ public partial class ucSync : UserControl
 	private void ShowSuccessForCodeDomExecutingInstance()
 	{
 
-		int myRowIndex = Convert.ToInt32(gridData.Rows.Count - 1);
+		int myRowIndex = gridData.Rows.Count - 1;
 
 
 		try {
@@ -113,7 +113,7 @@ public partial class ucSync : UserControl
 	private void UpdateRowForSyncGrid_SyncEnding()
 	{
 
-		int MyRowIndex = Convert.ToInt32(gridData.Rows.Count - 1);
+		int MyRowIndex = gridData.Rows.Count - 1;
 		lblHeader.Image = My.Resources.Resources.SELVETIA;
 		lblHeader.Text = "<html><color=White><font=Arial><size=20> Synchronization Status - <font=Arial><size=12>Working....</html>";
 
@@ -151,14 +151,13 @@ public partial class ucSync : UserControl
 			_CodeDomTotalRecordsInserted += Conversions.ToInteger(txtInserted.Text);
 
 
-			var _with1 = gridData;
 			//Last Table Synced
-			_with1.Rows[Convert.ToInt32(gridData.Rows.Count - 1)].Cells[(int)GridFields.TableName].Value = ChangeClassNameToTableNameForSync(_NameOfTable);
-            _with1.Rows[Convert.ToInt32(gridData.Rows.Count - 1)].Cells[(int)GridFields.RecordsInserted].Value = Conversions.ToInteger(txtInserted.Text);
+			gridData.Rows[gridData.Rows.Count - 1].Cells[(int)GridFields.TableName].Value = ChangeClassNameToTableNameForSync(_NameOfTable);
+            gridData.Rows[gridData.Rows.Count - 1].Cells[(int)GridFields.RecordsInserted].Value = Conversions.ToInteger(txtInserted.Text);
 
-            _with1.Rows[Convert.ToInt32(gridData.Rows.Count - 1)].Cells[(int)GridFields.RecordsDeleted].Value = Conversions.ToInteger(txtDeleted.Text);
+            gridData.Rows[gridData.Rows.Count - 1].Cells[(int)GridFields.RecordsDeleted].Value = Conversions.ToInteger(txtDeleted.Text);
 
-            _with1.Rows[Convert.ToInt32(gridData.Rows.Count - 1)].Cells[(int)GridFields.TotalRecords].Value = NewLateBinding.LateGet(_CodeDomExecutingInstance, null, "QBTotalRecordCount", new object[] {}, null, null, null);
+            gridData.Rows[gridData.Rows.Count - 1].Cells[(int)GridFields.TotalRecords].Value = NewLateBinding.LateGet(_CodeDomExecutingInstance, null, "QBTotalRecordCount", new object[] {}, null, null, null);
 
 
 		} catch (Exception Ex) {
@@ -203,19 +202,18 @@ public partial class ucSync : UserControl
 			//Use CodeDom to Create a Compiler
 			//*************************************************************************************************
 			_CodeDomParams = new CompilerParameters();
-			dynamic _with2 = _CodeDomParams;
-			_with2.ReferencedAssemblies.Add("mscorlib.dll");
-			_with2.ReferencedAssemblies.Add("System.dll");
-			_with2.ReferencedAssemblies.Add("System.Windows.Forms.dll");
-			_with2.ReferencedAssemblies.Add("System.XML.dll");
-			_with2.ReferencedAssemblies.Add("System.Data.dll");
-			_with2.ReferencedAssemblies.Add("Microsoft.VisualBasic.dll");
-			_with2.ReferencedAssemblies.Add(Application.StartupPath + @"\DataObjx.dll");
-			_with2.ReferencedAssemblies.Add(Application.StartupPath + @"\BitFactory.Logging.dll");
-			_with2.GenerateExecutable = false;
-			_with2.GenerateInMemory = true;
-			_with2.CompilerOptions = "/optimize";
-			_with2.TreatWarningsAsErrors = false;
+			_CodeDomParams.ReferencedAssemblies.Add("mscorlib.dll");
+			_CodeDomParams.ReferencedAssemblies.Add("System.dll");
+			_CodeDomParams.ReferencedAssemblies.Add("System.Windows.Forms.dll");
+			_CodeDomParams.ReferencedAssemblies.Add("System.XML.dll");
+			_CodeDomParams.ReferencedAssemblies.Add("System.Data.dll");
+			_CodeDomParams.ReferencedAssemblies.Add("Microsoft.VisualBasic.dll");
+			_CodeDomParams.ReferencedAssemblies.Add(Application.StartupPath + @"\DataObjx.dll");
+			_CodeDomParams.ReferencedAssemblies.Add(Application.StartupPath + @"\BitFactory.Logging.dll");
+			_CodeDomParams.GenerateExecutable = false;
+			_CodeDomParams.GenerateInMemory = true;
+			_CodeDomParams.CompilerOptions = "/optimize";
+			_CodeDomParams.TreatWarningsAsErrors = false;
 			//********************************CodeDOM Params and Path*****************************************'
 
 
@@ -238,7 +236,7 @@ public partial class ucSync : UserControl
 		gridData.Rows[0].Cells[(int)GridFields.EndTime].Value = ElapsedTimeTableSync.EndDateTimeAmPm;
 		gridData.Rows[0].Cells[(int)GridFields.ElapsedTime].Value = ElapsedTimeTotalSync.ElapsedTimeSpanAsString;
 
-		int MyRowIndex = Convert.ToInt32(gridData.Rows.Count - 1);
+		int MyRowIndex = gridData.Rows.Count - 1;
 
 		gridData.Rows[MyRowIndex].Cells[(int)GridFields.EndTime].Value = ElapsedTimeTableSync.EndDateTimeAmPm;
 
@@ -259,7 +257,7 @@ public partial class ucSync : UserControl
 		gridData.Rows[0].Cells[(int)GridFields.EndTime].Value = ElapsedTimeTableSync.EndDateTimeAmPm;
 		gridData.Rows[0].Cells[(int)GridFields.ElapsedTime].Value = ElapsedTimeTotalSync.ElapsedTimeSpanAsString;
 
-		int MyRowIndex = Convert.ToInt32(gridData.Rows.Count - 1);
+		int MyRowIndex = gridData.Rows.Count - 1;
 
 		gridData.Rows[MyRowIndex].Cells[(int)GridFields.ElapsedTime].Value = ElapsedTimeTableSync.ElapsedTimeSpanAsString;
 
