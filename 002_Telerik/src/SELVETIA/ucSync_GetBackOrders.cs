@@ -243,8 +243,8 @@ namespace SELVETIA
 
                 // There is one last-run row per connection file and computer. It is inserted on
                 // the first run and updated after that.
-                string id2 = modDatabase.oSQL.DBLookup("id", "BackOrdersLastRunTime", "ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
-                if (id2 == "")
+                string lastRunId = modDatabase.oSQL.DBLookup("id", "BackOrdersLastRunTime", "ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
+                if (lastRunId == "")
                 {
                     SQL = "INSERT INTO BackOrdersLastRunTime (LastRunDateTime, ConnectionFile, ComputerName) VALUES ";
                     SQL = SQL + "(";
@@ -258,7 +258,7 @@ namespace SELVETIA
                 else
                 {
                     // Update LastRunDateTime
-                    modDatabase.oSQL.ExecuteNonQuery("Update BackOrdersLastRunTime SET LastRunDateTime = " + modDatabase.SQLText(Conversions.ToString(DateAndTime.Now)) + " WHERE id = " + id2);
+                    modDatabase.oSQL.ExecuteNonQuery("Update BackOrdersLastRunTime SET LastRunDateTime = " + modDatabase.SQLText(Conversions.ToString(DateAndTime.Now)) + " WHERE id = " + lastRunId);
                 }
 
                 string nBackOrders = modDatabase.oSQL.DBLookup("Count(*)", "BackOrders", "ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
@@ -406,8 +406,8 @@ namespace SELVETIA
                     // row.
                     object id = drw["id"];
                     int SaleOrderRefNumber = Conversions.ToInteger(drw["SaleOrderRefNumber"]);
-                    string id2 = oNewSQL.DBLookup("id", "BackOrderItems", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
-                    if (id2 == "")
+                    string itemId = oNewSQL.DBLookup("id", "BackOrderItems", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
+                    if (itemId == "")
                     {
                         oNewSQL.ExecuteNonQuery(Conversions.ToString(Operators.ConcatenateObject("Delete From BackOrders Where id = ", id)));
                     }
