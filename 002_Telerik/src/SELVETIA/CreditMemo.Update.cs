@@ -19,9 +19,9 @@ namespace SELVETIA
             string strOrderBy = "";
             string StrTimeModifiedField = "TimeModified";
             int i = 0;
-            var _with1 = new DAL.SQLServer();
-            _with1.ConnectionString = _SQLConnectionString;
-            _with1.InitializeLogging(_BitFactoryLogFilePath);
+            var oSQLServer = new DAL.SQLServer();
+            oSQLServer.ConnectionString = _SQLConnectionString;
+            oSQLServer.InitializeLogging(_BitFactoryLogFilePath);
             bool bTimeModifiedField = true;
             bTimeModifiedField = TableHasTimeModifiedField(_NameOfTable);
             GetRecordCountAndTimeDataFromSQLandQBTable();
@@ -233,7 +233,7 @@ namespace SELVETIA
             else if (!TableHasTimeModifiedField(_NameOfTable))
             {
                 // This is a COMPLETE TRUNCATE/RELOAD of the table.
-                _with1.ExecuteNonQuery("Truncate Table " + _NameOfTable);
+                oSQLServer.ExecuteNonQuery("Truncate Table " + _NameOfTable);
                 // Counts and SQL rows are refreshed after the truncate so the sync step sees an
                 // empty target.
                 GetRecordCountFromSQLTable();
@@ -595,7 +595,7 @@ namespace SELVETIA
 
             // Dropping the tables and the data layer before GCCollect lets large row sets be
             // reclaimed between runs.
-            _with1 = null;
+            oSQLServer = null;
             _SQLDataTable = null;
             _QBDataTable = null;
 

@@ -38,8 +38,7 @@ namespace SELVETIA
 					DeleteAllRecordsFromSQLTable();
 					DeepScanOccurred = true;
 					_DeepScanDaysBack = DaysBack;
-					bool argob1 = _QBTotalRecordCount < 40000;
-					if (argob1)
+					if (_QBTotalRecordCount < 40000)
 					{
 						_DeepScanDaysBack = 5475;
 					}
