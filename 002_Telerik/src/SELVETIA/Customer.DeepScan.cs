@@ -27,8 +27,7 @@ namespace SELVETIA
 					SQLSR.ConnectionString = _SQLConnectionString;
 					var curSQLSR = SQLSR;
 					curSQLSR.InitializeLogging( _BitFactoryLogFilePath );
-					bool argob = Operators.CompareString(_NameOfTable, "TxnDeleted", false) == 0;
-					if (argob)
+					if (Operators.CompareString(_NameOfTable, "TxnDeleted", false) == 0)
 					{
 						OrderByStatement = " ORDER BY TimeCreated, TimeDeleted";
 					}

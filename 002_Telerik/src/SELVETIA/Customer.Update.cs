@@ -37,10 +37,10 @@ namespace SELVETIA
             int counter = 0;
             var SQLServer = new DAL.SQLServer();
             SQLServer.ConnectionString = _SQLConnectionString;
-            // q refers to the same connection object as SQLServer; the truncate and logging go
+            // pSQLServer refers to the same connection object as SQLServer; the truncate and logging go
             // through it.
-            DAL.SQLServer q = SQLServer;
-            q.InitializeLogging(_BitFactoryLogFilePath);
+            DAL.SQLServer pSQLServer = SQLServer;
+            pSQLServer.InitializeLogging(_BitFactoryLogFilePath);
             // The initial true is replaced straight away by the result of the column check. The
             // check decides between the incremental path and RefreshNoDateTable.
             bool AllowDeepScan = true;     // Allow Deep scan but only if the table contains a TimeModified Field
@@ -332,7 +332,7 @@ namespace SELVETIA
                     // recounted and reread so the following steps see an empty SQL side.
                     if (!TableHasTimeModifiedField(_NameOfTable))
                     {
-                        q.ExecuteNonQuery("Truncate Table " + _NameOfTable);
+                        pSQLServer.ExecuteNonQuery("Truncate Table " + _NameOfTable);
                         GetRecordCountFromSQLTable();
                         GetSQLData();
                     }
@@ -797,7 +797,7 @@ namespace SELVETIA
             {
                 // Only the local reference is cleared here; the object it referred to is not
                 // otherwise closed in this method.
-                q = null;
+                pSQLServer = null;
             }
 
             // Both tables are released so a later call fetches fresh data. Setting them to null

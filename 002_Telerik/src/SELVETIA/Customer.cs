@@ -41,8 +41,7 @@ namespace SELVETIA
             catch (Exception e)
             {
                 functionReturnValue = -1;
-                dynamic argETable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argETable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
 
             return functionReturnValue;
@@ -59,34 +58,33 @@ namespace SELVETIA
 
             try
             {
-                string SQLText2 = SQLText;
-                functionReturnValue = SQLText2;
-                if (Strings.InStr(SQLText2, "", CompareMethod.Binary) != 0)
+                string sQuery = SQLText;
+                functionReturnValue = sQuery;
+                if (Strings.InStr(sQuery, "", CompareMethod.Binary) != 0)
                 {
-                    SQLText2 = Strings.Replace(SQLText2, "", "", 1, -1, CompareMethod.Binary);
+                    sQuery = Strings.Replace(sQuery, "", "", 1, -1, CompareMethod.Binary);
                 }
-                if (Strings.InStr(SQLText2, " Desc,", CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Desc,", CompareMethod.Binary) > 0)
                 {
-                    SQLText2 = Strings.Replace(SQLText2, " Desc,", " \"Desc\",", 1, -1, CompareMethod.Binary);
+                    sQuery = Strings.Replace(sQuery, " Desc,", " \"Desc\",", 1, -1, CompareMethod.Binary);
                 }
-                if (Strings.InStr(SQLText2, " Desc ", CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Desc ", CompareMethod.Binary) > 0)
                 {
-                    SQLText2 = Strings.Replace(SQLText2, " Desc ", " \"Desc\" ", 1, -1, CompareMethod.Binary);
+                    sQuery = Strings.Replace(sQuery, " Desc ", " \"Desc\" ", 1, -1, CompareMethod.Binary);
                 }
-                if (Strings.InStr(SQLText2, " Memo ", CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Memo ", CompareMethod.Binary) > 0)
                 {
-                    SQLText2 = Strings.Replace(SQLText2, " Memo ", " \"Memo\" ", 1, -1, CompareMethod.Binary);
+                    sQuery = Strings.Replace(sQuery, " Memo ", " \"Memo\" ", 1, -1, CompareMethod.Binary);
                 }
-                if (Strings.InStr(SQLText2, " Memo,", CompareMethod.Binary) > 0)
+                if (Strings.InStr(sQuery, " Memo,", CompareMethod.Binary) > 0)
                 {
-                    SQLText2 = Strings.Replace(SQLText2, " Memo,", " \"Memo\",", 1, -1, CompareMethod.Binary);
+                    sQuery = Strings.Replace(sQuery, " Memo,", " \"Memo\",", 1, -1, CompareMethod.Binary);
                 }
-                functionReturnValue = SQLText2;
+                functionReturnValue = sQuery;
             }
             catch (Exception e)
             {
-                dynamic argETable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argETable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
 
             return functionReturnValue;
@@ -313,12 +311,11 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEQueryText = e;
                 // ItemAssembliesCanBuild errors are not logged here, so failures for that table
                 // leave no trace in the log file.
                 if (string.Compare(_NameOfTable, "ItemAssembliesCanBuild", false) != 0)
                 {
-                    WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEQueryText.ToString() + "\r\n" + SQLText);
+                    WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString() + "\r\n" + SQLText);
                 }
             }
         }
@@ -350,8 +347,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argETable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argETable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
         }
 
@@ -367,8 +363,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEsText = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEsText.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
 
             return functionReturnValue;
@@ -388,8 +383,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argetable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argetable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
             finally
             {
@@ -443,8 +437,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEtable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEtable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
 
             return functionReturnValue;
@@ -462,10 +455,10 @@ namespace SELVETIA
                 SQLServer oSQL = new SQLServer();
                 oSQL.ConnectionString = _SQLConnectionString;
                 oSQL.InitializeLogging(_BitFactoryLogFilePath);
-                var strday = oSQL.DBLookup("MAX(TimeModified)", _NameOfTable, "", "", true);
-                if (Information.IsDate(strday))
+                var sMaxTimeModified = oSQL.DBLookup("MAX(TimeModified)", _NameOfTable, "", "", true);
+                if (Information.IsDate(sMaxTimeModified))
                 {
-                    functionReturnValue = ConvertDateToTimeStamp(Conversions.ToDate(strday), 1);
+                    functionReturnValue = ConvertDateToTimeStamp(Conversions.ToDate(sMaxTimeModified), 1);
                 }
                 else
                 {
@@ -474,8 +467,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEtable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEtable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
             finally
             {
@@ -501,8 +493,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEtable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEtable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
             finally
             {
@@ -532,8 +523,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEtable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEtable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
             finally
             {
@@ -569,8 +559,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEtable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEtable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
             finally
             {
@@ -646,8 +635,7 @@ namespace SELVETIA
             }
             catch (Exception e)
             {
-                dynamic argEtable = e;
-                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), argEtable.ToString());
+                WriteToLogFile(System.Reflection.MethodBase.GetCurrentMethod().ToString(), e.ToString());
             }
 
             return functionReturnValue;
