@@ -16,7 +16,7 @@ namespace SELVETIA
             TextBox txtErrors, ref bool DeepScanOccurred,
             DateTime DateFrom = default(DateTime), DateTime DateTo = default(DateTime), bool OverrideDateTo = false)
         {
-            var itype = default(int);
+            var iProgress = default(int);
             var sQuery = "";
             int iInserted = 0;
             int iRefreshCount = 0;
@@ -28,8 +28,7 @@ namespace SELVETIA
             {
                 ConnectionString = _SQLConnectionString
             };
-            var sqlServer2 = sqlServer;
-            sqlServer2.InitializeLogging(_BitFactoryLogFilePath);
+            sqlServer.InitializeLogging(_BitFactoryLogFilePath);
             try
             {
                 _InstanceAction = "Refreshing Data On Table ";
@@ -45,7 +44,7 @@ namespace SELVETIA
                     UpdateGridRow(RuntimeHelpers.GetObjectValue(orgvTableLastStatus),
                         CreditMemo.GridFields.EndTime, "Refresh Running");
                     _QBTableRecordCount = _QBDataTable.Rows.Count;
-                    itype = 0;
+                    iProgress = 0;
                     NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { 0 }, null, null);
                     NewLateBinding.LateSet(pbMinor, null, "Maximum", new object[] { _QBDataTable.Rows.Count },
                         null, null);
@@ -261,11 +260,11 @@ namespace SELVETIA
                                 continue;
                             }
 
-                            itype = checked(itype + 1);
-                            sqlServer2.ExecuteNonQuery(sQuery);
+                            iProgress = checked(iProgress + 1);
+                            sqlServer.ExecuteNonQuery(sQuery);
                             try
                             {
-                                NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { itype }, null,
+                                NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { iProgress }, null,
                                     null);
                                 iInserted = checked(iInserted + 1);
                                 txtSQLRecords.Text = Conversions.ToString(iInserted);
@@ -340,15 +339,14 @@ namespace SELVETIA
             {
                 ConnectionString = _SQLConnectionString
             };
-            var sqlServer2 = sqlServer;
-            sqlServer2.InitializeLogging(_BitFactoryLogFilePath);
+            sqlServer.InitializeLogging(_BitFactoryLogFilePath);
             sQuery = "INSERT INTO SELVETIA_RecordsSyncAuditTrail (NameOfTable, Action, PrimaryKey, KeyValue) VALUES (";
             sQuery = sQuery + SQLText(_NameOfTable);
             sQuery = sQuery + "," + SQLText(InsertedDeleted);
             sQuery = sQuery + "," + SQLText(_QBTablePrimaryKey);
             sQuery = sQuery + "," + SQLText(KeyValue);
             sQuery = sQuery + ")";
-            sqlServer2.ExecuteNonQuery(sQuery);
+            sqlServer.ExecuteNonQuery(sQuery);
         }
 
         public int DeleteChangedRows(object orgvTableLastStatus, object pbMinor, DataTable oDataTable)
@@ -363,8 +361,7 @@ namespace SELVETIA
             {
                 ConnectionString = _SQLConnectionString
             };
-            var sqlServer2 = sqlServer;
-            sqlServer2.InitializeLogging(_BitFactoryLogFilePath);
+            sqlServer.InitializeLogging(_BitFactoryLogFilePath);
             if (oDataTable != null)
             {
                 try
@@ -417,17 +414,16 @@ namespace SELVETIA
                                     {
                                         sQuery = "DELETE FROM [" + _NameOfTable + "] WHERE RefNumber = " +
                                                  SQLText(iRefNumber);
-                                        sqlServer2.ExecuteNonQuery(sQuery);
+                                        sqlServer.ExecuteNonQuery(sQuery);
                                         if (!alRefNumberList.Contains(iRefNumber))
                                         {
                                             alRefNumberList.Add(iRefNumber);
                                             iInsertedToRemoveCount = checked(iInsertedToRemoveCount + 1);
                                             iDeleted = checked(iDeleted + 1);
-                                            var lhs = pbMinor;
-                                            NewLateBinding.LateSet(lhs, null, "value1",
+                                            NewLateBinding.LateSet(pbMinor, null, "value1",
                                                 new object[]
                                                 {
-                                                    Operators.AddObject(NewLateBinding.LateGet(lhs, null,
+                                                    Operators.AddObject(NewLateBinding.LateGet(pbMinor, null,
                                                         "value1", new object[0], null, null, null), 1)
                                                 }, null, null);
                                             Application.DoEvents();
@@ -445,26 +441,25 @@ namespace SELVETIA
                             else
                             {
                                 var columnValue = oChangedRow[_QBTablePrimaryKey].ToString();
-                                strID = sqlServer2.DBLookup("id", "[" + _NameOfTable + "]",
+                                strID = sqlServer.DBLookup("id", "[" + _NameOfTable + "]",
                                     _QBTablePrimaryKey + " = " + SQLText(columnValue), "", true);
                                 if (Operators.CompareString(strID, "", false) != 0)
                                 {
                                     iInsertedToRemoveCount = checked(iInsertedToRemoveCount + 1);
                                     sQuery = "DELETE FROM [" + _NameOfTable + "] WHERE " + _QBTablePrimaryKey +
                                              " = " + SQLText(columnValue);
-                                    sqlServer2.ExecuteNonQuery(sQuery);
+                                    sqlServer.ExecuteNonQuery(sQuery);
                                     iDeleted = checked(iDeleted + 1);
                                 }
                             }
 
                             if (!bHasRef)
                             {
-                                var lhs2 = pbMinor;
-                                NewLateBinding.LateSet(lhs2, null, "value1",
+                                NewLateBinding.LateSet(pbMinor, null, "value1",
                                     new object[]
                                     {
                                         Operators.AddObject(
-                                            NewLateBinding.LateGet(lhs2, null, "value1", new object[0], null, null, null),
+                                            NewLateBinding.LateGet(pbMinor, null, "value1", new object[0], null, null, null),
                                             1)
                                     }, null, null);
                                 Application.DoEvents();
