@@ -248,15 +248,13 @@ namespace SELVETIA {
 
         public int ProgressMax {
             get {
-                var p = _ProgressMax;
-                return p;
+                return _ProgressMax;
             }
         }
 
         public int ProgressValue {
             get {
-                var v = _ProgressValue;
-                return v;
+                return _ProgressValue;
             }
         }
 

@@ -67,12 +67,12 @@ namespace SELVETIA
 
                 // If several rows match, the values from the last row are kept. If no row matches,
                 // the id stays 0 and the names stay empty.
-                foreach (System.Data.DataRow d in dtCircularSync.Rows)
+                foreach (System.Data.DataRow drCircularSync in dtCircularSync.Rows)
                 {
-                    CompanyID = Conversions.ToInteger(d["CompanyID"]);
-                    CompanyDisplayName = Conversions.ToString(d["CompanyDisplayName"]);
-                    ConnectionFileName = Conversions.ToString(d["ConnectionFileName"]);
-                    CompanyFileName = Conversions.ToString(d["CompanyFileName"]);
+                    CompanyID = Conversions.ToInteger(drCircularSync["CompanyID"]);
+                    CompanyDisplayName = Conversions.ToString(drCircularSync["CompanyDisplayName"]);
+                    ConnectionFileName = Conversions.ToString(drCircularSync["ConnectionFileName"]);
+                    CompanyFileName = Conversions.ToString(drCircularSync["CompanyFileName"]);
                 }
 
                 // Exactly one matching row marks the first company in the cycle and resets the
@@ -255,42 +255,42 @@ namespace SELVETIA
         {
             InitializeCodeGen();
             string strFinalGeneratedCode = "";
-            string str = "";
+            string generatedCode = "";
             GetSchemaForQuickBooksTable(_NameOfTable);
             rowCount = schemaTable.Rows.Count;
-            str = str + oCodeGen.GenerateImportRoutines();
-            str = str + oCodeGen.StartClass(_NameOfTable);
-            str = str + oCodeGen.GenerateIDisposable();
-            str = str + oCodeGen.CreateRegion(" Constants, Enumerations & Properties ");
-            str = str + oCodeGen.GenerateConstants();
-            str = str + oCodeGen.GenerateEnumerations();
-            str = str + oCodeGen.DataTableProperties();
-            str = str + oCodeGen.GeneratePrivateVariables();
-            str = Conversions.ToString(Operators.ConcatenateObject(str, oCodeGen.GenerateProperties()));
-            str = str + oCodeGen.CreateEndRegion();
-            str = str + oCodeGen.GenerateUIElements();
-            str = str + oCodeGen.GenerateLoggingFileRoutines();
-            str = str + oCodeGen.CreateDataTransformationRoutines();
-            str = str + oCodeGen.ValidationRoutines();
-            str = str + oCodeGen.GCCollect();
-            str = str + oCodeGen.CreateSubInitialize(modClassInitization.oBELNELIXHelper.GetPrimaryKeyForQuickBooksTable(_NameOfTable));
-            str = str + oCodeGen.VistaDBRoutines();
-            str = str + oCodeGen.QODBCDBRoutines();
-            str = str + oCodeGen.SQLDBRoutines();
-            str = str + oCodeGen.DeepScanRoutines();
-            str = str + oCodeGen.CreateSubNew();
-            str = str + oCodeGen.SynchronizeTablesRoutine();
-            str = str + oCodeGen.FixDuplicateSeqNosSalesOrderLineRoutine();
+            generatedCode = generatedCode + oCodeGen.GenerateImportRoutines();
+            generatedCode = generatedCode + oCodeGen.StartClass(_NameOfTable);
+            generatedCode = generatedCode + oCodeGen.GenerateIDisposable();
+            generatedCode = generatedCode + oCodeGen.CreateRegion(" Constants, Enumerations & Properties ");
+            generatedCode = generatedCode + oCodeGen.GenerateConstants();
+            generatedCode = generatedCode + oCodeGen.GenerateEnumerations();
+            generatedCode = generatedCode + oCodeGen.DataTableProperties();
+            generatedCode = generatedCode + oCodeGen.GeneratePrivateVariables();
+            generatedCode = Conversions.ToString(Operators.ConcatenateObject(generatedCode, oCodeGen.GenerateProperties()));
+            generatedCode = generatedCode + oCodeGen.CreateEndRegion();
+            generatedCode = generatedCode + oCodeGen.GenerateUIElements();
+            generatedCode = generatedCode + oCodeGen.GenerateLoggingFileRoutines();
+            generatedCode = generatedCode + oCodeGen.CreateDataTransformationRoutines();
+            generatedCode = generatedCode + oCodeGen.ValidationRoutines();
+            generatedCode = generatedCode + oCodeGen.GCCollect();
+            generatedCode = generatedCode + oCodeGen.CreateSubInitialize(modClassInitization.oBELNELIXHelper.GetPrimaryKeyForQuickBooksTable(_NameOfTable));
+            generatedCode = generatedCode + oCodeGen.VistaDBRoutines();
+            generatedCode = generatedCode + oCodeGen.QODBCDBRoutines();
+            generatedCode = generatedCode + oCodeGen.SQLDBRoutines();
+            generatedCode = generatedCode + oCodeGen.DeepScanRoutines();
+            generatedCode = generatedCode + oCodeGen.CreateSubNew();
+            generatedCode = generatedCode + oCodeGen.SynchronizeTablesRoutine();
+            generatedCode = generatedCode + oCodeGen.FixDuplicateSeqNosSalesOrderLineRoutine();
             // The name is passed by reference, so any change one builder makes is what the next
             // builders and generators receive.
             string strColumnsFromBELNELIX = modClassInitization.oBELNELIXHelper.BuildSelectStatment(ref _NameOfTable);
             string strColumnsForInsert = modClassInitization.oBELNELIXHelper.BuildInsertStatement(ref _NameOfTable);
             string strColumnsForInsertValues = modClassInitization.oBELNELIXHelper.BuildInsertValuesStatement(ref _NameOfTable);
-            str = str + oCodeGen.RefreshNoDateTableRoutine(strColumnsForInsert, strColumnsForInsertValues);
-            str = str + oCodeGen.UpdateRoutine(strColumnsFromBELNELIX, strColumnsForInsert, strColumnsForInsertValues);
-            str = str + oCodeGen.DeepScanRoutine(strColumnsForInsert, strColumnsForInsertValues);
-            str = str + oCodeGen.EndClass();
-            strFinalGeneratedCode = str;
+            generatedCode = generatedCode + oCodeGen.RefreshNoDateTableRoutine(strColumnsForInsert, strColumnsForInsertValues);
+            generatedCode = generatedCode + oCodeGen.UpdateRoutine(strColumnsFromBELNELIX, strColumnsForInsert, strColumnsForInsertValues);
+            generatedCode = generatedCode + oCodeGen.DeepScanRoutine(strColumnsForInsert, strColumnsForInsertValues);
+            generatedCode = generatedCode + oCodeGen.EndClass();
+            strFinalGeneratedCode = generatedCode;
 
             return strFinalGeneratedCode;
         }

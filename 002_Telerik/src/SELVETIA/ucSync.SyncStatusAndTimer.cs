@@ -258,16 +258,16 @@ namespace SELVETIA
         public static void MyGCCollet()
         {
             // Force garbage collector to run in a BIG way
-            int gen = GC.MaxGeneration;
-            int g = 0;
+            int maxGeneration = GC.MaxGeneration;
+            int generation = 0;
             // Collects each generation from 0 up to MaxGeneration, pumping messages between passes
             // so the UI stays responsive, then runs a full collection before and after waiting for
             // finalizers so objects freed by finalizers are also reclaimed.
-            while (g <= gen)
+            while (generation <= maxGeneration)
             {
-                GC.Collect(g, GCCollectionMode.Forced);
+                GC.Collect(generation, GCCollectionMode.Forced);
                 Application.DoEvents();
-                g = checked(g + 1);
+                generation = checked(generation + 1);
             }
 
             GC.Collect();
@@ -284,8 +284,8 @@ namespace SELVETIA
                 return;
             }
 
-            bool belnelixFlag = false;
-            InitializeBELNELIX(ref belnelixFlag);
+            bool resetConnectionString = false;
+            InitializeBELNELIX(ref resetConnectionString);
             modDatabase.InitializeSQLServer(true);
             SyncIsRunning = true;
             if (PerformCircularSync)
