@@ -159,10 +159,9 @@ namespace SELVETIA
 			string PrimaryKeyFieldName = "";
 			string TablePrimaryKeysTableID = "";
 			string LastSavedPrimaryKeyFieldName = "";
-			string TableName1 = TableName;
 			try
 			{
-				DataTable dt = modClassInitization.oBELNELIXHelper.oBELNELIX.GetDataTable("SP_PRIMARYKEYS " + TableName1);
+				DataTable dt = modClassInitization.oBELNELIXHelper.oBELNELIX.GetDataTable("SP_PRIMARYKEYS " + TableName);
 				foreach (DataRow row in dt.Rows)
 					PrimaryKeyFieldName = row["ColumnName"].ToString();
 				Application.DoEvents();
@@ -212,12 +211,11 @@ namespace SELVETIA
 			modTelerikHelper.SetListViewAlternatingColor(e);
 			// Any message containing "3260" is drawn in yellow on red so it stands out in the
 			// list.
-			bool InStr3260 = Strings.InStr(e.VisualItem.Text, "3260") > 0;
-			if (InStr3260)
+			if (Strings.InStr(e.VisualItem.Text, "3260") > 0)
 			{
 				e.VisualItem.NumberOfColors = 1;
 				e.VisualItem.ForeColor = Color.Yellow;
-				e.VisualItem.BackColor = Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(0)))), ((int)(((byte)(0)))));
+				e.VisualItem.BackColor = Color.FromArgb(255, 0, 0);
 				e.VisualItem.DrawFill = true;
 			}
 		}

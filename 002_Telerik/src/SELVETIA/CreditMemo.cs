@@ -1111,7 +1111,7 @@ namespace SELVETIA
                 // NumSecondsToAdd may be negative to step back in time. Each part below is taken
                 // from the adjusted date, so a shift that crosses midnight also rolls the day,
                 // month and year.
-                vAdjDate = DateAndTime.DateAdd(DateInterval.Second, Convert.ToDouble(NumSecondsToAdd), theDate);
+                vAdjDate = DateAndTime.DateAdd(DateInterval.Second, NumSecondsToAdd, theDate);
                 // Day component of return value
                 vDay = Convert.ToString(DateAndTime.DatePart(DateInterval.Day, vAdjDate, FirstDayOfWeek.Sunday, FirstWeekOfYear.Jan1));
                 if ((vDay.Length == 1))

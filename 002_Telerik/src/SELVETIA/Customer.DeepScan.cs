@@ -73,7 +73,7 @@ namespace SELVETIA
 							// and we we get the incorrect record count.
 							if ( (OverrideDateTo && _QBTotalRecordCount > 60000) || (OverrideDateTo == false) )
 							{
-								_QBToDate = DateAndTime.DateAdd( DateInterval.Day, (double)_DeepScanDaysBack, Conversions.ToDate(_QBFromDate) );
+								_QBToDate = DateAndTime.DateAdd( DateInterval.Day, _DeepScanDaysBack, Conversions.ToDate(_QBFromDate) );
 							}
 							else
 							{

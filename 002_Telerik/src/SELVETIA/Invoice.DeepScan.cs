@@ -145,7 +145,7 @@ namespace SELVETIA
                                 // example, a from date of 1 January with 29 days back ends on 30
                                 // January. Together with the end-of-day bound below, both edge
                                 // days are included.
-                                _QBToDate = DateAndTime.DateAdd(DateInterval.Day, (double)_DeepScanDaysBack, Conversions.ToDate(_QBFromDate));
+                                _QBToDate = DateAndTime.DateAdd(DateInterval.Day, _DeepScanDaysBack, Conversions.ToDate(_QBFromDate));
                             }
                             else
                             {
