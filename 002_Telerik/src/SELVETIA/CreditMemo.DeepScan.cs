@@ -76,7 +76,7 @@ namespace SELVETIA
             string sql = "";
             string selveTia = "";
             string SQLDelete = "";
-            string DTF = " ORDER BY TimeCreated, TimeModified";
+            string orderBy = " ORDER BY TimeCreated, TimeModified";
             string CreatedDateFieldName = "TimeCreated";
             int SQLInsertStatementCount = 0;
             int NumberOfSQLErrors = 0;
@@ -101,7 +101,7 @@ namespace SELVETIA
             // Deleted-transaction rows are ordered by their delete time instead of TimeModified.
             if (_NameOfTable == "TxnDeleted")
             {
-                DTF = " ORDER BY TimeCreated, TimeDeleted";
+                orderBy = " ORDER BY TimeCreated, TimeDeleted";
             }
 
             _InstanceAction = "DeepScan Function Executing On Table ";
@@ -174,13 +174,13 @@ namespace SELVETIA
                         else
                         {
                             //This wont work unless the table has a TimeModified field
-                            DTF = "";
+                            orderBy = "";
                         }
                         // The select is rebuilt from the original text each pass. Appending to
                         // _QBSelect itself would stack one WHERE clause on another.
                         selveTia = _SQLSelectOriginal;
                         _QBSelect = selveTia;
-                        _QBSelect = _QBSelect + _QBWhere + DTF;
+                        _QBSelect = _QBSelect + _QBWhere + orderBy;
                         // Memory is reclaimed before the next batch is loaded into _QBDataTable.
                         GCCollect();
                         // In windowed mode every pass fetches its window. In override mode with

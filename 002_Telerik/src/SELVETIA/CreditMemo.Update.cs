@@ -13,7 +13,7 @@ namespace SELVETIA
         public void Update(object orgvTableLastStatus, object pbMinor, TextBox txtInserted, TextBox txtDeleted, RichTextBox rtbMessages, TextBox txtSQLRecords, TextBox txtRecordsScanned, TextBox txtErrors, ref bool DeepScanOccurred, DateTime DateFrom = default(DateTime), DateTime DateTo = default(DateTime))
         {
             Initialize();
-            int Z = 0;
+            int intFieldErrorCount = 0;
             string strSQLInsert = "";
             string strSQL = "";
             string strOrderBy = "";
@@ -530,13 +530,13 @@ namespace SELVETIA
                             }
                             catch (Exception ex)
                             {
-                                // Z makes only the first field failure per call get logged, so a
-                                // column missing from every row writes one log entry, not one per
-                                // row.
-                                if (Z == 0)
+                                // intFieldErrorCount makes only the first field failure per call
+                                // get logged, so a column missing from every row writes one log
+                                // entry, not one per row.
+                                if (intFieldErrorCount == 0)
                                 {
                                     WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
-                                    Z = Z + 1;
+                                    intFieldErrorCount = intFieldErrorCount + 1;
                                 }
                                 strSQLInsert = "";
                             }

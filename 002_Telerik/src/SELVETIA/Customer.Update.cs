@@ -37,8 +37,8 @@ namespace SELVETIA
             int counter = 0;
             var SQLServer = new DAL.SQLServer();
             SQLServer.ConnectionString = _SQLConnectionString;
-            // pSQLServer refers to the same connection object as SQLServer; the truncate and logging go
-            // through it.
+            // pSQLServer refers to the same connection object as SQLServer; the truncate and
+            // logging go through it.
             DAL.SQLServer pSQLServer = SQLServer;
             pSQLServer.InitializeLogging(_BitFactoryLogFilePath);
             // The initial true is replaced straight away by the result of the column check. The

@@ -20,7 +20,7 @@ namespace SELVETIA
             string strUpdateList = "";
             int iRowCount = 0;
             int i = 0;
-            int m = 0;
+            int iRecordsInserted = 0;
             int iNewRecordsCount = 0;
             double iPercentage;
             int iOrgvTableRowCount = Conversions.ToInteger(NewLateBinding.LateGet(NewLateBinding.LateGet(orgvTableLastStatus, null, "Rows", new object[0], null, null, null), null, "Count", new object[0], null, null, null));
@@ -28,7 +28,7 @@ namespace SELVETIA
             oSQLServer.ConnectionString = _SQLConnectionString;
             var argDBType = oSQLServer;
             argDBType.InitializeLogging(_BitFactoryLogFilePath);
-            int j = 0;
+            int iFieldErrors = 0;
             try
             {
                 _InstanceAction = "Refreshing Data On Table ";
@@ -267,10 +267,10 @@ namespace SELVETIA
                                         }
                                         catch (Exception Ex)
                                         {
-                                            if (j == 0)
+                                            if (iFieldErrors == 0)
                                             {
                                                 WriteToLogFile(MethodBase.GetCurrentMethod().ToString(), Ex.ToString() + "\r\n" + _NameOfTable + " A field is not exposed by the BELNELIX Driver ");
-                                                j = checked(j + 1);
+                                                iFieldErrors = checked(iFieldErrors + 1);
                                             }
 
                                             i = checked(i + 1);
@@ -284,9 +284,9 @@ namespace SELVETIA
                                         try
                                         {
                                             NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { i }, null, null);
-                                            m = checked(m + 1);
-                                            txtSQLRecords.Text = Conversions.ToString(m);
-                                            txtSQLRecords.Text = Conversions.ToString(m);
+                                            iRecordsInserted = checked(iRecordsInserted + 1);
+                                            txtSQLRecords.Text = Conversions.ToString(iRecordsInserted);
+                                            txtSQLRecords.Text = Conversions.ToString(iRecordsInserted);
                                         }
                                         catch (Exception ex)
                                         {
@@ -297,12 +297,12 @@ namespace SELVETIA
                                 }
 
                                 UpdateGridRow(orgvTableLastStatus, GridFields.SQL, Conversions.ToString(GetRecordCountFromSQLTable()));
-                                UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, Conversions.ToString(m));
+                                UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, Conversions.ToString(iRecordsInserted));
                             }
                             catch (Exception ex)
                             {
                                 WriteToLogFile(MethodInfo.GetCurrentMethod().ToString(), ex.ToString());
-                                UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, Conversions.ToString(m));
+                                UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, Conversions.ToString(iRecordsInserted));
                             }
 
                             _QBToDate = DateAndTime.DateAdd(DateInterval.Day, 1d, _QBToDate);
@@ -332,7 +332,7 @@ namespace SELVETIA
             txtRecordsScanned.Text = _QBTotalRecordCount.ToString();
             txtInserted.Text = DeepScanRecordsInsertedCount.ToString();
             txtDeleted.Text = "0";
-            _InstanceAction = "Data Refresh On Table  Executed With " + m.ToString() + " Records Inserted Out Of: " + Conversions.ToString(_QBTableRecordCount);
+            _InstanceAction = "Data Refresh On Table  Executed With " + iRecordsInserted.ToString() + " Records Inserted Out Of: " + Conversions.ToString(_QBTableRecordCount);
             UpdateEventListBox(_InstanceAction);
             _PerformingDeepScan = false;
             NewLateBinding.LateSet(pbMinor, null, "value1", new object[] { 0 }, null, null);
