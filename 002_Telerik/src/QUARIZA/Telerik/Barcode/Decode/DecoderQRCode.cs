@@ -64,7 +64,7 @@ namespace QUARIZA.Telerik.Barcode.Decode
             int rowCorrection = 0;
             if (realDisplacement != 0)
             {
-                double rowRatio = ((double)segment / (double)totalSegments);
+                double rowRatio = ((double)segment / totalSegments);
                 rowCorrection = (int)(realDisplacement * rowRatio);
             }
             return rowCorrection;

@@ -18,12 +18,12 @@ namespace Telerik.Windows.Documents.Fixed.Model.Data
         #region Ctors
 
         public CharCode(byte code)
-            : this((int)code, 1)
+            : this(code, 1)
         {
         }
 
         public CharCode(ushort code)
-            : this((int)code, 2)
+            : this(code, 2)
         {
         }
 

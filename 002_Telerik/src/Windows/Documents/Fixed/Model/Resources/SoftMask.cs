@@ -24,8 +24,8 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
             // Transparency and Background are compared by reference, so distinct objects with the
             // same content make masks unequal.
             if (this.MaskType != softMask.MaskType ||
-                (object)this.Transparency != (object)softMask.Transparency ||
-                (object)this.Background != (object)softMask.Background)
+                this.Transparency != softMask.Transparency ||
+                this.Background != softMask.Background)
             {
                 return false;
             }

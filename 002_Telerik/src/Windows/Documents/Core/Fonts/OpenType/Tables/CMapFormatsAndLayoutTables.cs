@@ -351,7 +351,7 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
             {
                 long diff = charCode - group.StartCharCode;
 
-                glyphId = (ushort)((uint)group.StartGlyphID + diff);
+                glyphId = (ushort)(group.StartGlyphID + diff);
 
                 return true;
             }

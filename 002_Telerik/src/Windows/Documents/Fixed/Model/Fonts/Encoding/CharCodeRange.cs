@@ -60,7 +60,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Fonts.Encoding
                 return 1;
             }
 
-            return this.CompareTo((CharCodeRange)range);
+            return this.CompareTo(range);
         }
     }
 }

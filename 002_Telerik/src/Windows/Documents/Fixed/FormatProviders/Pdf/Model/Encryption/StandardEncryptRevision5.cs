@@ -491,7 +491,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption
 
             // Rebuilds the signed 32-bit value in little-endian order, so bytes C0 F0 FF FF give
             // -3904 and can be compared to P directly.
-            var intValue = (int)(((decryptedData[3] & 0xFF) << 24) |
+            var intValue = (((decryptedData[3] & 0xFF) << 24) |
                 ((decryptedData[2] & 0xFF) << 16) |
                 ((decryptedData[1] & 0xFF) << 8) |
                 (decryptedData[0]));

@@ -51,7 +51,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Met
             Guard.ThrowExceptionIfNull(data, "data");
             this.InnerText = data;
 
-            this.language = this.RegisterAttribute("lang", XmpNamespaces.Xml, (string)null, false);
+            this.language = this.RegisterAttribute("lang", XmpNamespaces.Xml, null, false);
         }
 
         /// <summary>
