@@ -340,10 +340,9 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
                 {
                     TextFragment textFragment = new TextFragment(textElement.Text);
                     textFragment.Font = font;
-                    TextFragment textFragmentLayout = textFragment;
 
-                    Matrix fontMatrix = textFragmentLayout.CalculateFontMatrix();
-                    TextCollection textCollection = textFragmentLayout.TextCollection;
+                    Matrix fontMatrix = textFragment.CalculateFontMatrix();
+                    TextCollection textCollection = textFragment.TextCollection;
                     ReadOnlyCollection<CharInfo> collection = textCollection.Characters;
 
                     Matrix textMatrix = new Matrix();
@@ -381,7 +380,7 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
                         // The advance uses the fragment's word spacing, character spacing and
                         // horizontal scaling at the default font size, matching the size the
                         // outlines were loaded with.
-                        double glyphWidth = TextFragmentLayoutElement.MeasureWidth(width, charCode, font, FixedDocumentDefaults.FontSize, textFragmentLayout.WordSpacing, textFragmentLayout.CharacterSpacing, textFragmentLayout.HorizontalScaling);
+                        double glyphWidth = TextFragmentLayoutElement.MeasureWidth(width, charCode, font, FixedDocumentDefaults.FontSize, textFragment.WordSpacing, textFragment.CharacterSpacing, textFragment.HorizontalScaling);
 
                         // The pen moves by the measured width, so each glyph starts where the
                         // previous one ended.

@@ -325,11 +325,10 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
                 // provide its GSub table.
                 Lookup lookup = this.FontSource.GSub.GetLookup(sequenceLookup.LookupListIndex);
 
-                var lookupTable = lookup;
                 var temp = new GlyphsSequence();
                 temp.Add(glyphInfo);
 
-                processed = lookupTable.Apply(temp);
+                processed = lookup.Apply(temp);
                 glyphInfo = processed[0];
             }
 

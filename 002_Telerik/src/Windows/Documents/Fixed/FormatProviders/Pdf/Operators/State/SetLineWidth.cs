@@ -34,9 +34,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Operators.State
         /// </summary>
         public void Write(PdfWriter writer, IPdfContentExportContext context, double width)
         {
-            double d = width;
-
-            this.WriteInternal(writer, context.Owner, d.ToPdfReal());
+            this.WriteInternal(writer, context.Owner, width.ToPdfReal());
         }
     }
 }

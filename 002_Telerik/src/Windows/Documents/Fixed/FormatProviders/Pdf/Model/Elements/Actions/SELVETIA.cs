@@ -200,11 +200,9 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Act
         {
             Telerik.Windows.Documents.Fixed.Model.Actions.NamedAction namedAction = (Telerik.Windows.Documents.Fixed.Model.Actions.NamedAction)action;
             this.Subtype = new Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types.PdfName("Named");
-            NamedActionObject namedActionObject = this;
-            Telerik.Windows.Documents.Fixed.Model.Actions.NamedActionType type = namedAction.Type;
             // The enum member name is written as the PDF name, which is what Enum.TryParse on
             // import expects back.
-            namedActionObject.ActionName = new Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types.PdfName(type.ToString());
+            this.ActionName = new Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types.PdfName(namedAction.Type.ToString());
         }
 
         protected override Telerik.Windows.Documents.Fixed.Model.Actions.Action ToActionOverride(Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import.Parser.PostScriptReader reader, Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Import.IRadFixedDocumentImportContext context)
