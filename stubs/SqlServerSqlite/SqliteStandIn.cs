@@ -257,8 +257,8 @@ namespace SqlServerSqlite
 			{
 				throw new InvalidOperationException("Invalid object name '" + table + "'.");
 			}
-			int num = sql.IndexOf('(');
-			List<string> items = SplitItems(sql.Substring(num + 1, sql.LastIndexOf(')') - num - 1));
+			int openParen = sql.IndexOf('(');
+			List<string> items = SplitItems(sql.Substring(openParen + 1, sql.LastIndexOf(')') - openParen - 1));
 			Match match = constraint == null ? null : Regex.Match(constraint, @"^DEFAULT\s+(.*?)\s+FOR\s+(\[[^\]]+\]|\w+)$", I);
 			if (match != null && match.Success)
 			{

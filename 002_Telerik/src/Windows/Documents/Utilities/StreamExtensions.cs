@@ -22,15 +22,15 @@ namespace Telerik.Windows.Documents.Utilities
 
             while (offset < count)
             {
-                int num = stream.Read(buffer, offset, count - offset);
+                int bytesRead = stream.Read(buffer, offset, count - offset);
                 // Stream.Read returns 0 only at the end of the stream, so looping again would
                 // never finish.
-                if (num == 0)
+                if (bytesRead == 0)
                 {
                     throw new EndOfStreamException();
                 }
 
-                offset += num;
+                offset += bytesRead;
             }
 
             if (offset != count)
