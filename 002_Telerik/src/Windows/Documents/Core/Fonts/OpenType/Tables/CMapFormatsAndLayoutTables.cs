@@ -312,8 +312,8 @@ namespace Telerik.Windows.Documents.Core.Fonts.OpenType.Tables
 
             this.length = reader.ReadULong();
             this.language = reader.ReadULong();
-            this.is32 = new byte[8192];
-            for (int i = 0; i < 8192; i++)
+            this.is32 = new byte[CMapFormat8Table.EightKBytes];
+            for (int i = 0; i < CMapFormat8Table.EightKBytes; i++)
             {
                 is32[i] = reader.Read();
             }

@@ -341,14 +341,14 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Act
             switch (resetFormType)
             {
             case Telerik.Windows.Documents.Fixed.Model.Actions.ResetFormType.Include:
-                result = 0;
+                result = IncludeValue;
                 break;
             case Telerik.Windows.Documents.Fixed.Model.Actions.ResetFormType.Exclude:
-                result = 1;
+                result = ExcludeValue;
                 break;
             // Any type other than Include is written as 1, the Exclude value.
             default:
-                result = 1;
+                result = ExcludeValue;
                 break;
             }
             return result;
@@ -364,10 +364,10 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Act
             Telerik.Windows.Documents.Fixed.Model.Actions.ResetFormType result;
             switch (value)
             {
-            case 0:
+            case IncludeValue:
                 result = Telerik.Windows.Documents.Fixed.Model.Actions.ResetFormType.Include;
                 break;
-            case 1:
+            case ExcludeValue:
                 result = Telerik.Windows.Documents.Fixed.Model.Actions.ResetFormType.Exclude;
                 break;
             default:
