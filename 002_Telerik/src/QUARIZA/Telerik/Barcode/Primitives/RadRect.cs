@@ -245,16 +245,16 @@ namespace QUARIZA.Telerik.Barcode.Primitives
         /// <returns>True if rectangles intersect.</returns>
         internal static bool TryIntersect(RadRect rect1, RadRect rect2, out RadRect clipRect)
         {
-            double a = Math.Max(rect1.X, rect2.X);
-            double b = Math.Max(rect1.Y, rect2.Y);
-            double a2 = Math.Min(rect1.Right, rect2.Right);
-            double b2 = Math.Min(rect1.Bottom, rect2.Bottom);
+            double left = Math.Max(rect1.X, rect2.X);
+            double top = Math.Max(rect1.Y, rect2.Y);
+            double right = Math.Min(rect1.Right, rect2.Right);
+            double bottom = Math.Min(rect1.Bottom, rect2.Bottom);
             // The comparisons are strict, so rectangles that only touch at an edge do not
             // intersect, and a zero-size rectangle never intersects. For example, (0, 0, 10, 10)
             // and (5, 5, 10, 10) give (5, 5, 5, 5).
-            if ((a < a2) && (b < b2))
+            if ((left < right) && (top < bottom))
             {
-                clipRect = new RadRect(a, b, a2 - a, b2 - b);
+                clipRect = new RadRect(left, top, right - left, bottom - top);
                 return true;
             }
             else
