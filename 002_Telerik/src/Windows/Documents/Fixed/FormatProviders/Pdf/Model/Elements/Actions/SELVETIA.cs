@@ -281,8 +281,8 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.Act
 
         public Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types.PdfName Subtype
         {
-            get { return subtype.GetValue(true); ; }
-            set { subtype.SetValue(value); ; }
+            get { return subtype.GetValue(true); }
+            set { subtype.SetValue(value); }
         }
 
         public Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types.PdfArray Fields
