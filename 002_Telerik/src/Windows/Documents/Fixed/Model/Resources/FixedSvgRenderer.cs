@@ -293,7 +293,6 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
             }
             set
             {
-                Matrix viewportTransform = this.FormSource.Matrix;
                 Matrix newTransform = value.Clone();
                 ResetAndTranslateTransform(ref newTransform, value.OffsetX, value.OffsetY);
                 this.FormSource.Matrix = newTransform;
