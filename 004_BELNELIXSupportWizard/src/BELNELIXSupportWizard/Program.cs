@@ -46,7 +46,7 @@ namespace Encryption
     internal static class Program
     {
         [STAThread]
-        private static void Main(string[] i)
+        private static void Main(string[] args)
         {
             try
             {
@@ -66,15 +66,15 @@ namespace Encryption
             Logger.C();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            string args = string.Empty;
+            string startArgs = string.Empty;
 
-            if (i.Length > 0)
+            if (args.Length > 0)
             {
-                if (i[0].ToLower().StartsWith("/setupguru"))
+                if (args[0].ToLower().StartsWith("/setupguru"))
                 {
                     if (IsRunningAsAdministrator())
                     {
-                        DriverSetup.DispatchCommand(i);
+                        DriverSetup.DispatchCommand(args);
                     }
                     else
                     {
@@ -83,13 +83,13 @@ namespace Encryption
                     Application.Exit();
                     return;
                 }
-                if (!i[0].ToLower().StartsWith("/restoreodbc") && !i[0].ToLower().StartsWith("/nuke") && !i[0].ToLower().StartsWith("/reset"))
+                if (!args[0].ToLower().StartsWith("/restoreodbc") && !args[0].ToLower().StartsWith("/nuke") && !args[0].ToLower().StartsWith("/reset"))
                 {
                     return;
                 }
-                args = i[0].ToLower().ToString();
+                startArgs = args[0].ToLower().ToString();
             }
-            Application.Run(new StartupForm(args));
+            Application.Run(new StartupForm(startArgs));
             if (RunMode == RegistryViewMode.Legacy)
             {
                 return;
@@ -111,7 +111,7 @@ namespace Encryption
             Application.Run(new Form1());
         }
 
-        private static void OnUnhandledException(object i, UnhandledExceptionEventArgs j)
+        private static void OnUnhandledException(object sender, UnhandledExceptionEventArgs e)
         {
         }
     }
@@ -280,92 +280,92 @@ namespace Encryption
         }
         public bool? DetectLicensedInstall()
         {
-            int i;
-            string j, k;
-            i = DateTime.Today.Year;
-            i = i + 1;
-            j = Environment.ExpandEnvironmentVariables("%PROGRAMW6432%");
-            k = Environment.ExpandEnvironmentVariables("%PROGRAMFILES(X86)%");
-            if (i > 2000)
+            int year;
+            string programFiles64, programFilesX86;
+            year = DateTime.Today.Year;
+            year = year + 1;
+            programFiles64 = Environment.ExpandEnvironmentVariables("%PROGRAMW6432%");
+            programFilesX86 = Environment.ExpandEnvironmentVariables("%PROGRAMFILES(X86)%");
+            if (year > 2000)
             {
-                i -= 2000;
+                year -= 2000;
             }
-            while (i > 12)
+            while (year > 12)
             {
-                RegistryKey mysubkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\ValleraSystems\\Versions\\20" + i + "\\ODBCAllVersions");
-                string instdir = string.Empty;
-                if (mysubkey != null)
+                RegistryKey versionKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\ValleraSystems\\Versions\\20" + year + "\\ODBCAllVersions");
+                string wizardPath = string.Empty;
+                if (versionKey != null)
                 {
-                    string mysub_value = mysubkey.GetValue("data_directory")?.ToString();
-                    if (!string.IsNullOrEmpty(mysub_value) && Directory.Exists(mysub_value))
+                    string dataDirectory = versionKey.GetValue("data_directory")?.ToString();
+                    if (!string.IsNullOrEmpty(dataDirectory) && Directory.Exists(dataDirectory))
                     {
-                        instdir = mysub_value + "\\BELNELIX_Support_Wizard.exe";
-                        instdir = instdir.Replace("WOW6432Node\\", "");
-                        if (File.Exists(instdir))
+                        wizardPath = dataDirectory + "\\BELNELIX_Support_Wizard.exe";
+                        wizardPath = wizardPath.Replace("WOW6432Node\\", "");
+                        if (File.Exists(wizardPath))
                         {
-                            bool? b = default(bool?);
-                            b = CheckExecutableKind(instdir);
-                            if (b == true)
+                            bool? is32Bit = default(bool?);
+                            is32Bit = CheckExecutableKind(wizardPath);
+                            if (is32Bit == true)
                             {
                                 return true;
                             }
                         }
                     }
-                    mysubkey.Close();
+                    versionKey.Close();
                 }
-                if (HasSupportWizard(j, i))
+                if (HasSupportWizard(programFiles64, year))
                 {
                     return false;
                 }
-                if (HasSupportWizard(k, i))
+                if (HasSupportWizard(programFilesX86, year))
                 {
                     return true;
                 }
-                i--;
+                year--;
             }
             return null;
         }
-        private static bool HasSupportWizard(string i, int j)
+        private static bool HasSupportWizard(string programFiles, int year)
         {
-            string b = i + "\\ValleraSystems\\BELNELIX" + j + "\\BELNELIX_Support_Wizard.exe";
-            if (File.Exists(b))
+            string path = programFiles + "\\ValleraSystems\\BELNELIX" + year + "\\BELNELIX_Support_Wizard.exe";
+            if (File.Exists(path))
             {
-                new Version(FileVersionInfo.GetVersionInfo(b).FileVersion);
+                new Version(FileVersionInfo.GetVersionInfo(path).FileVersion);
                 return true;
             }
-            b = i + "\\Vallera Systems\\BELNELIX" + j + "\\BELNELIX_Support_Wizard.exe";
-            if (File.Exists(b))
+            path = programFiles + "\\Vallera Systems\\BELNELIX" + year + "\\BELNELIX_Support_Wizard.exe";
+            if (File.Exists(path))
             {
-                new Version(FileVersionInfo.GetVersionInfo(b).FileVersion);
+                new Version(FileVersionInfo.GetVersionInfo(path).FileVersion);
                 return true;
             }
-            b = i + "\\Vallera Systems\\BELNELIX" + j + "\\BELNELIX_Support_Wizard.exe";
-            if (File.Exists(b))
+            path = programFiles + "\\Vallera Systems\\BELNELIX" + year + "\\BELNELIX_Support_Wizard.exe";
+            if (File.Exists(path))
             {
-                new Version(FileVersionInfo.GetVersionInfo(b).FileVersion);
+                new Version(FileVersionInfo.GetVersionInfo(path).FileVersion);
                 return true;
             }
             return false;
         }
-        public static MachineType ReadMachineType(string i)
+        public static MachineType ReadMachineType(string path)
         {
-            FileStream fs = new FileStream(i, FileMode.Open, FileAccess.Read);
-            BinaryReader a = new BinaryReader(fs);
-            a.BaseStream.Seek(60L, SeekOrigin.Begin);
-            int j = a.ReadInt32();
-            a.BaseStream.Seek(j, SeekOrigin.Begin);
-            if (a.ReadUInt32() != 17744u)
+            FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
+            BinaryReader reader = new BinaryReader(fs);
+            reader.BaseStream.Seek(60L, SeekOrigin.Begin);
+            int peHeaderOffset = reader.ReadInt32();
+            reader.BaseStream.Seek(peHeaderOffset, SeekOrigin.Begin);
+            if (reader.ReadUInt32() != 17744u)
             {
                 throw new Exception("Invalid PE File");
             }
-            MachineType b = (MachineType)((int)a.ReadUInt16());
-            a.Close();
+            MachineType machineType = (MachineType)((int)reader.ReadUInt16());
+            reader.Close();
             fs.Close();
-            return b;
+            return machineType;
         }
-        public static bool? CheckExecutableKind(string i)
+        public static bool? CheckExecutableKind(string path)
         {
-            MachineType kind = ReadMachineType(i);
+            MachineType kind = ReadMachineType(path);
             switch (kind)
             {
                 case MachineType.Ia64:
@@ -414,40 +414,40 @@ namespace Encryption
         
         public IniFile()
         {
-            string text = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BELNELIX_Support_Wizard";
-            this.EnsureDirectory(text);
-            this.FilePath = text + "\\BELNELIX_Support_Wizard.ini";
+            string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\BELNELIX_Support_Wizard";
+            this.EnsureDirectory(folder);
+            this.FilePath = folder + "\\BELNELIX_Support_Wizard.ini";
         }
  
-        private string EnsureDirectory(string i)
+        private string EnsureDirectory(string path)
         {
-            if (!Directory.Exists(i))
+            if (!Directory.Exists(path))
             {
-                Directory.CreateDirectory(i);
+                Directory.CreateDirectory(path);
             }
-            return i;
+            return path;
         }
         
-        public IniFile(string i, string j)
+        public IniFile(string directory, string fileName)
         {
-            this.EnsureDirectory(i);
-            this.FilePath = i + j;
+            this.EnsureDirectory(directory);
+            this.FilePath = directory + fileName;
         }
  
-        public void WriteSetting(H.IniKey i, string j)
+        public void WriteSetting(H.IniKey key, string value)
         {
-            WritePrivateProfileString("Application Options", i.ToString(), j, this.FilePath);
+            WritePrivateProfileString("Application Options", key.ToString(), value, this.FilePath);
         }
 
-        private static FileAttributes RemoveAttribute(FileAttributes i, FileAttributes j)
+        private static FileAttributes RemoveAttribute(FileAttributes attributes, FileAttributes attributeToRemove)
         {
-            return i & ~j;
+            return attributes & ~attributeToRemove;
         }
  
-        public long WriteValue(string i, string j, string k)
+        public long WriteValue(string section, string key, string value)
         {
             FileInfo fileInfo = new FileInfo(this.FilePath);
-            long num;
+            long result;
             try
             {
                 if (fileInfo.IsReadOnly)
@@ -460,29 +460,29 @@ namespace Encryption
             catch (Exception ex)
             {
             }
-            num = WritePrivateProfileString(i, j.ToString(), k, this.FilePath);
-            if (num == 0L || num == 21474836480L)
+            result = WritePrivateProfileString(section, key.ToString(), value, this.FilePath);
+            if (result == 0L || result == 21474836480L)
             {
                 if (Marshal.GetLastWin32Error() == 1008 || Marshal.GetLastWin32Error() == 183)
                 {
                     return (long)Marshal.GetLastWin32Error();
                 }
             }
-            return num;
+            return result;
         }
 
-        public string ReadValue(string i, string j)
+        public string ReadValue(string section, string key)
         {
             string result;
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder(255);
-            GetPrivateProfileString(i, j, "", stringBuilder, 255, this.FilePath);
+            GetPrivateProfileString(section, key, "", stringBuilder, 255, this.FilePath);
             result = stringBuilder.ToString();
             return result;
         }
         
-        public string ReadSetting(H.IniKey i)
+        public string ReadSetting(H.IniKey key)
         {
-            return this.ReadValue("Application Options", i.ToString());
+            return this.ReadValue("Application Options", key.ToString());
         }
     }
 }
@@ -512,25 +512,25 @@ namespace BELNELIXSupportWizard
             this.startArgs = args;
         }
 
-        private void OnExitClick(object c, EventArgs d)
+        private void OnExitClick(object sender, EventArgs e)
         {
             RunMode = RegistryViewMode.Legacy;
             base.Close();
         }
 
-        private void OnStartClick(object c, EventArgs d)
+        private void OnStartClick(object sender, EventArgs e)
         {
             RunMode = RegistryViewMode.Default;
             base.Close();
         }
 
-        private void OnAlternateClick(object c, EventArgs d)
+        private void OnAlternateClick(object sender, EventArgs e)
         {
             RunMode = RegistryViewMode.Alternate;
             base.Close();
         }
 
-        private void StartupForm_Load(object c, EventArgs d)
+        private void StartupForm_Load(object sender, EventArgs e)
         {
             if (IntPtr.Size == 8)
             {
