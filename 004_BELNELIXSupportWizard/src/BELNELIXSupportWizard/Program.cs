@@ -87,7 +87,7 @@ namespace Encryption
                 {
                     return;
                 }
-                startArgs = args[0].ToLower().ToString();
+                startArgs = args[0].ToLower();
             }
             Application.Run(new StartupForm(startArgs));
             if (RunMode == RegistryViewMode.Legacy)
@@ -303,8 +303,7 @@ namespace Encryption
                         wizardPath = wizardPath.Replace("WOW6432Node\\", "");
                         if (File.Exists(wizardPath))
                         {
-                            bool? is32Bit = default(bool?);
-                            is32Bit = CheckExecutableKind(wizardPath);
+                            bool? is32Bit = CheckExecutableKind(wizardPath);
                             if (is32Bit == true)
                             {
                                 return true;
@@ -358,7 +357,7 @@ namespace Encryption
             {
                 throw new Exception("Invalid PE File");
             }
-            MachineType machineType = (MachineType)((int)reader.ReadUInt16());
+            MachineType machineType = (MachineType)reader.ReadUInt16();
             reader.Close();
             fs.Close();
             return machineType;
@@ -436,7 +435,7 @@ namespace Encryption
  
         public void WriteSetting(H.IniKey key, string value)
         {
-            WritePrivateProfileString("Application Options", key.ToString(), value, this.FilePath);
+            WritePrivateProfileString(SectionName, key.ToString(), value, this.FilePath);
         }
 
         private static FileAttributes RemoveAttribute(FileAttributes attributes, FileAttributes attributeToRemove)
@@ -460,12 +459,12 @@ namespace Encryption
             catch (Exception ex)
             {
             }
-            result = WritePrivateProfileString(section, key.ToString(), value, this.FilePath);
+            result = WritePrivateProfileString(section, key, value, this.FilePath);
             if (result == 0L || result == 21474836480L)
             {
                 if (Marshal.GetLastWin32Error() == 1008 || Marshal.GetLastWin32Error() == 183)
                 {
-                    return (long)Marshal.GetLastWin32Error();
+                    return Marshal.GetLastWin32Error();
                 }
             }
             return result;
@@ -473,16 +472,14 @@ namespace Encryption
 
         public string ReadValue(string section, string key)
         {
-            string result;
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder(255);
             GetPrivateProfileString(section, key, "", stringBuilder, 255, this.FilePath);
-            result = stringBuilder.ToString();
-            return result;
+            return stringBuilder.ToString();
         }
         
         public string ReadSetting(H.IniKey key)
         {
-            return this.ReadValue("Application Options", key.ToString());
+            return this.ReadValue(SectionName, key.ToString());
         }
     }
 }
