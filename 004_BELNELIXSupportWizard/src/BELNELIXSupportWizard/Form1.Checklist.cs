@@ -225,7 +225,7 @@ namespace BELNELIXSupportWizard
         {
           // Appends the installed driver's product version to a base link and hands it to the
           // shell to open.
-          System.Diagnostics.Process.Start(List50 + System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim());
+          System.Diagnostics.Process.Start(VersionPageUrl + System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim());
         }
 
         private void OnRefreshConnectionClick(object sender, EventArgs e)
@@ -245,7 +245,7 @@ namespace BELNELIXSupportWizard
           {
 
           }
-          CheckTestConnection(DriverSetup.ServiceSubKeyName, labelTestBELNELIX, toggleTestBELNELIX, labelTestBELNELIXSuggestion);
+          CheckTestConnection(DriverSetup.PrimaryDsnConnection, labelTestBELNELIX, toggleTestBELNELIX, labelTestBELNELIXSuggestion);
         }
 
         private void OpenLinkClicked(object sender, LinkClickedEventArgs e)
@@ -388,9 +388,9 @@ namespace BELNELIXSupportWizard
             MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
-          // The DSN name is placed into the List28 connection-string template. The suffixed
-          // variant below appends list8 to the name before formatting.
-          string addDSN = String.Format(List28, textBoxDSN.Text);
+          // The DSN name is placed into the DsnConnectionFormat connection-string template. The
+          // suffixed variant below appends Dsn64Suffix to the name before formatting.
+          string addDSN = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text);
           CheckTestConnection(addDSN, labelDSNActionResult, buttonCreateDSN, labelDSNActionSuggestion);
         }
 
@@ -407,7 +407,7 @@ namespace BELNELIXSupportWizard
             MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
-          string addDSN = String.Format(List28, textBoxDSN.Text + list8);
+          string addDSN = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text + Dsn64Suffix);
           CheckTestConnection(addDSN, labelDSNActionResult, buttonCreateDSN, labelDSNActionSuggestion);
         }
 
@@ -421,7 +421,7 @@ namespace BELNELIXSupportWizard
               FireWallModifySettings(true, EnableButton, DisableButton);
               return;
             }
-            INetFwPolicy2 firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(Type.GetTypeFromProgID(List42));
+            INetFwPolicy2 firewallPolicy = (INetFwPolicy2)Activator.CreateInstance(Type.GetTypeFromProgID(DriverSetup.FirewallProgId));
             bool firewallAllowAllAppsEnabled = false;
             bool firewallExclusionFoundSoNotValid = false;
             // The rule counts as valid only if some rule with this name allows and is enabled, and
@@ -624,7 +624,7 @@ namespace BELNELIXSupportWizard
             {
               // The failure is appended to the running problem log and also translated into a
               // suggestion for the user.
-              problemLogging += DriverSetup.NormalizePath(exp.Message) + List30;
+              problemLogging += DriverSetup.NormalizePath(exp.Message) + LineBreak;
               DriverSetup.Logger.WriteToLog(LogLevelWarning.Warning.GetDescription(), RS.strBELNELIX_DSN_Connection_Failed + DriverSetup.NormalizePath(exp.Message));
               labelTestConnection.Text = RS.strBELNELIX_DSN_Connection_Failure;
               toggleTestConnection.BackgroundImage = global::BELNELIXSupportWizard.Properties.Resources._45disablebutton;
@@ -708,9 +708,9 @@ namespace BELNELIXSupportWizard
               if (null != conn1)
               {
                 ConnectionStateLabel.Text = RS.strConnection_Not_Open;
-                ConnectionStateDetailsLabel.Text = String.Format(RS.strTrying_To_Close_DBConnection, addDSN.Replace(List31, List26));
+                ConnectionStateDetailsLabel.Text = String.Format(RS.strTrying_To_Close_DBConnection, addDSN.Replace(QuickBooksDriverPart, EmptyText));
                 connectionPicturebox.BackColor = Color.Red;
-                labelTestConnection.Text = String.Format(RS.strFailed_To_Open_DBConnection + "/{1}", addDSN.Replace(List31, List26), exp.Message);
+                labelTestConnection.Text = String.Format(RS.strFailed_To_Open_DBConnection + "/{1}", addDSN.Replace(QuickBooksDriverPart, EmptyText), exp.Message);
                 Application.DoEvents();
                 conn1.Close();
                 UpdateConnectionControls(ConnectionStateLabel.Text);
@@ -888,12 +888,12 @@ namespace BELNELIXSupportWizard
             {
               try
               {
-                string data = new WebClient().DownloadString(List51);
+                string data = new WebClient().DownloadString(DownloadPageUrl);
                 // With "||" this condition is true for any non-null page. A null page still
                 // reaches IndexOf, which throws into the catch below.
                 if (null != data || data != RM.String)
                 {
-                  int indexOfVersionDetail = data.IndexOf(List27);
+                  int indexOfVersionDetail = data.IndexOf(LatestVersionMarker);
                   // A marker found at index 0 is treated the same as not found, and nothing is
                   // saved.
                   if (indexOfVersionDetail > 0)
@@ -987,7 +987,7 @@ namespace BELNELIXSupportWizard
 
         private void OpenUpdatePage(object sender, EventArgs e)
         {
-          System.Diagnostics.Process.Start(List51 + List52 + System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim());
+          System.Diagnostics.Process.Start(DownloadPageUrl + VersionQueryPart + System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim());
         }
 
         private void OnUpdatePageClick(object sender, EventArgs e)
@@ -1102,7 +1102,7 @@ namespace BELNELIXSupportWizard
 
         private void OpenDownloadPage(object sender, EventArgs e)
         {
-          System.Diagnostics.Process.Start(List51 + List52 + System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim());
+          System.Diagnostics.Process.Start(DownloadPageUrl + VersionQueryPart + System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim());
         }
 
         private void OnDownloadLinkClick(object sender, EventArgs e)

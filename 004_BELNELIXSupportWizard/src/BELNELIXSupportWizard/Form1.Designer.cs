@@ -898,7 +898,7 @@ namespace BELNELIXSupportWizard
             this.sqlSelectTestLabel.Location = new System.Drawing.Point(220, 24);
             this.sqlSelectTestLabel.Size = new System.Drawing.Size(200, 20);
             this.sqlSelectTestLabel.Name = "sqlSelectTestLabel";
-            this.sqlSelectTestLabel.Text = DriverSetup.PrimaryDriverFile;
+            this.sqlSelectTestLabel.Text = DriverSetup.PrimaryDsnName;
             this.sqlDataViewerGroupBox.Controls.Add(this.sqlSelectTestLabel);
             // 
             // connectionStringTextBox

@@ -254,10 +254,10 @@ namespace BELNELIXSupportWizard
                 cboDatabase.Sorted = true;
                 // The default entry is selected only if it is in the list; otherwise the combo box
                 // keeps no selection.
-                if (cboDatabase.Items.Contains(isTableExisted ? DriverSetup.InstallerComponentB : DriverSetup.InstallerComponentA))
+                if (cboDatabase.Items.Contains(isTableExisted ? DriverSetup.OptimizerTablesName : DriverSetup.OptimizerName))
                 {
-                    cboDatabase.SelectedText = isTableExisted ? DriverSetup.InstallerComponentB : DriverSetup.InstallerComponentA;
-                    cboDatabase.SelectedItem = isTableExisted ? DriverSetup.InstallerComponentB : DriverSetup.InstallerComponentA;
+                    cboDatabase.SelectedText = isTableExisted ? DriverSetup.OptimizerTablesName : DriverSetup.OptimizerName;
+                    cboDatabase.SelectedItem = isTableExisted ? DriverSetup.OptimizerTablesName : DriverSetup.OptimizerName;
                 }
             }
             catch (Exception)
@@ -646,7 +646,7 @@ namespace BELNELIXSupportWizard
                     // When the data source lacks the required setting, all related buttons are
                     // disabled and the method returns. The finally block below still clears the
                     // result text.
-                    if (!VerifyOdbcConnection(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text)))
+                    if (!VerifyOdbcConnection(string.Format(DriverSetup.DsnConnectionFormat, cboOptimizerDSNSource.Text)))
                     {
                         MessageBox.Show(StringTable.StringAt896() + cboOptimizerDSNSource.Text + StringTable.StringAt897(), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -659,7 +659,7 @@ namespace BELNELIXSupportWizard
                     }
                     pnlOptimizerFileCurruption.Visible = true;
                     pnlOptimizerFileCurruptionGrid.Visible = true;
-                    CheckOptimizerFileCorruptionCheck(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text), txtOptimizerCheckFileCurruptionResult, lblOptimizerCheckFileCurruptionExtendedCallWarning);
+                    CheckOptimizerFileCorruptionCheck(string.Format(DriverSetup.DsnConnectionFormat, cboOptimizerDSNSource.Text), txtOptimizerCheckFileCurruptionResult, lblOptimizerCheckFileCurruptionExtendedCallWarning);
                     pnlOptimizerFileCurruption.Visible = true;
                 }
                 else
@@ -708,10 +708,10 @@ namespace BELNELIXSupportWizard
 
             cboOptimizerDSNSource.Sorted = true;
             // The default entry is preselected only if it appears among the listed data sources.
-            if (cboOptimizerDSNSource.Items.Contains(DriverSetup.PrimaryDriverFile))
+            if (cboOptimizerDSNSource.Items.Contains(DriverSetup.PrimaryDsnName))
             {
-                cboOptimizerDSNSource.SelectedText = DriverSetup.PrimaryDriverFile;
-                cboOptimizerDSNSource.SelectedItem = DriverSetup.PrimaryDriverFile;
+                cboOptimizerDSNSource.SelectedText = DriverSetup.PrimaryDsnName;
+                cboOptimizerDSNSource.SelectedItem = DriverSetup.PrimaryDsnName;
             }
         }
 
@@ -768,7 +768,7 @@ namespace BELNELIXSupportWizard
             {
                 if (BELNELIXBuildNumber == -1)
                 {
-                    OpenOdbcConnection(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
+                    OpenOdbcConnection(string.Format(DriverSetup.DsnConnectionFormat, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
 
                     if (conn1 != null && conn1.State == ConnectionState.Open)
                     {
@@ -841,7 +841,7 @@ namespace BELNELIXSupportWizard
 
         private void RunSelectedQuery(object sender, EventArgs e)
         {
-            ExecuteOptimizerQuery(DriverSetup.ServiceValueName, txtOptimizerQueryResult, lblOptimizerQueryWarning);
+            ExecuteOptimizerQuery(DriverSetup.VersionQuery, txtOptimizerQueryResult, lblOptimizerQueryWarning);
         }
 
         private void ForwardRefresh(object sender, EventArgs e)
@@ -935,7 +935,7 @@ namespace BELNELIXSupportWizard
             {
                 if (EnabledFrequentlyUsedButtonFunctionality())
                 {
-                    OpenOdbcConnection(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
+                    OpenOdbcConnection(string.Format(DriverSetup.DsnConnectionFormat, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
                     if (conn1 != null && conn1.State == ConnectionState.Open)
                     {
                         using (OdbcCommand cmd = new OdbcCommand(StringTable.GetString681(), conn1))

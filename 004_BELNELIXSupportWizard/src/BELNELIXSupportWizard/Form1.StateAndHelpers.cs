@@ -48,16 +48,14 @@ namespace BELNELIXSupportWizard
         int tableHeightButtonX;
 
         const string SupportSite = "https://support.telberix.com/";
-        const string List26 = "";
-        const string List27 = "Latest version";
-        const string List28 = "DSN={0}";
-        const string List30 = "\r\n";
-        const string List31 = "Driver={QuickBooks ODBC Driver}";
-        const string List42 = DriverSetup.FirewallProgId;
-        const string List50 = SupportSite + "version/";
-        const string List51 = SupportSite + "download/";
-        const string List52 = "?version=";
-        const string list8 = " 64";
+        const string EmptyText = "";
+        const string LatestVersionMarker = "Latest version";
+        const string LineBreak = "\r\n";
+        const string QuickBooksDriverPart = "Driver={QuickBooks ODBC Driver}";
+        const string VersionPageUrl = SupportSite + "version/";
+        const string DownloadPageUrl = SupportSite + "download/";
+        const string VersionQueryPart = "?version=";
+        const string Dsn64Suffix = " 64";
         const string list20 = "Product";
         const string list21 = "LicenseSerialNumber";
         const string list22 = "BuildNumber";
@@ -255,7 +253,7 @@ namespace BELNELIXSupportWizard
         {
             try
             {
-                OpenOdbcConnection(string.Format(DriverSetup.ServiceKeyName, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
+                OpenOdbcConnection(string.Format(DriverSetup.DsnConnectionFormat, cboOptimizerDSNSource.Text), pnlOdbcConnectionStatus);
                 var table = new DataTable();
                 using (var cmd = new OdbcCommand(sql, conn1))
                 using (var reader = cmd.ExecuteReader())

@@ -256,7 +256,7 @@ namespace BELNELIXSupportWizard
                 // Index 0, and also no selection (-1), use the DSN built from the label; any other
                 // choice uses the connection string typed by the user.
                 if (comboBoxDataType.SelectedIndex <= 0)
-                    OpenOdbcConnection(string.Format(DriverSetup.ServiceKeyName,sqlSelectTestLabel.Text), sqlDataViewerGroupBox);
+                    OpenOdbcConnection(string.Format(DriverSetup.DsnConnectionFormat,sqlSelectTestLabel.Text), sqlDataViewerGroupBox);
                 else
                     OpenOdbcConnection(connectionStringTextBox.Text, sqlDataViewerGroupBox);
                 sqlStatusLabel.Text = string.Format(StringTable.GetString460(), sqlTextBox.Text);
@@ -972,8 +972,8 @@ namespace BELNELIXSupportWizard
                 returnMessage.AppendLine(StringTable.Text18());
 
                 AppendReportLine(StringTable.GetString562(), ReadRegistryTreeDefault(DriverSetup.DriverRegistryPath), ref returnMessage);
-                AppendReportLine(StringTable.GetString563() + DriverSetup.PrimaryDriverFile, ReadRegistryTreeDefault(DriverSetup.SubKeyRoot + DriverSetup.PrimaryDriverFile), ref returnMessage);
-                AppendReportLine(StringTable.GetString564() + DriverSetup.InstallerComponentA, ReadRegistryTreeDefault(DriverSetup.SubKeyRoot + DriverSetup.InstallerComponentA), ref returnMessage);
+                AppendReportLine(StringTable.GetString563() + DriverSetup.PrimaryDsnName, ReadRegistryTreeDefault(DriverSetup.SubKeyRoot + DriverSetup.PrimaryDsnName), ref returnMessage);
+                AppendReportLine(StringTable.GetString564() + DriverSetup.OptimizerName, ReadRegistryTreeDefault(DriverSetup.SubKeyRoot + DriverSetup.OptimizerName), ref returnMessage);
 
                 AppendReportLine(StringTable.GetString565(), ReadRegistryTreeDefault(DriverSetup.ProfileKeyName), ref returnMessage);
                 // Only this call reads the 64-bit registry view; the others above read the 32-bit

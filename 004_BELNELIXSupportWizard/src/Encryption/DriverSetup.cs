@@ -30,9 +30,9 @@ namespace Encryption
         public static bool UseCurrentUserHive { get; set; }
 
         public const string SettingsSubKeyName = "BELNELIXSupportWizard";
-        public const string PrimaryDriverFile = "BELNELIX Data";
-        public const string InstallerComponentA = "BELNELIX Optimizer";
-        public const string InstallerComponentB = "BELNELIX Optimizer Tables";
+        public const string PrimaryDsnName = "BELNELIX Data";
+        public const string OptimizerName = "BELNELIX Optimizer";
+        public const string OptimizerTablesName = "BELNELIX Optimizer Tables";
         public const string SubKeyRoot = @"SOFTWARE\ODBC\ODBC.INI\";
         public const string DataSourcesKey = @"SOFTWARE\ODBC\ODBC.INI\ODBC Data Sources";
         public const string DriverName = "BELNELIX ODBC Driver";
@@ -40,9 +40,9 @@ namespace Encryption
         // Lower case: the scan compares it with RegistryKey.Name, which Mono gives in lower case.
         public const string ProfileKeyName = @"software\belnelix\company";
         public const string PolicyKeyName = @"Software\Policies\BELNELIX";
-        public const string ServiceKeyName = "DSN={0}";
-        public const string ServiceSubKeyName = "DSN=" + PrimaryDriverFile;
-        public const string ServiceValueName = "SELECT * FROM Version";
+        public const string DsnConnectionFormat = "DSN={0}";
+        public const string PrimaryDsnConnection = "DSN=" + PrimaryDsnName;
+        public const string VersionQuery = "SELECT * FROM Version";
         public const string FirewallRuleName = "BELNELIX Support Wizard";
         public const string FirewallProgId = "HNetCfg.FwPolicy2";
         public const string FirewallRuleProgId = "HNetCfg.FWRule";
