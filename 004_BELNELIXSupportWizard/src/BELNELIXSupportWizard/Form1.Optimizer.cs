@@ -103,7 +103,7 @@ namespace BELNELIXSupportWizard
                         sqlConnection.Close();
                     }
                     cbForce2014Warning.Visible = false;
-                    DriverSetup.Logger.A(StringTable.StringAt856(), StringTable.StringAt749() + DriverSetup.NormalizePath(ex.Message));
+                    DriverSetup.Logger.WriteToLog(StringTable.StringAt856(), StringTable.StringAt749() + DriverSetup.NormalizePath(ex.Message));
                     txtResult.Text = StringTable.StringAt750();
                     btnConnect.BackgroundImage = Resources._45disablebutton;
                     lblHelpResult.Font = new Font(StringTable.StringAt836(), 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -117,7 +117,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
 
         }
@@ -226,7 +226,7 @@ namespace BELNELIXSupportWizard
                 {
                     sqlConnection.Close();
                 }
-                DriverSetup.Logger.A(StringTable.StringAt874(), StringTable.StringAt749() + DriverSetup.NormalizePath(ex.Message));
+                DriverSetup.Logger.WriteToLog(StringTable.StringAt874(), StringTable.StringAt749() + DriverSetup.NormalizePath(ex.Message));
                 txtResult.Text = StringTable.StringAt875();
                 btnConnect.BackgroundImage = Resources._45disablebutton;
                 lblHelpResult.Font = new Font(StringTable.StringAt836(), 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
@@ -422,7 +422,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
         }
         #endregion
@@ -562,7 +562,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
         }
 
@@ -678,7 +678,7 @@ namespace BELNELIXSupportWizard
 
                 txtResultCheckOptimizerFileCurruption.Text = DriverSetup.NormalizePath(ex.Message);
                 MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
 
             }
             finally
@@ -885,12 +885,12 @@ namespace BELNELIXSupportWizard
                 lblFilterInconsistenceCount.Text = string.Format(StringTable.StringAt902(), iInconsistenceCount);
                 pnlFilterInconsistenceCount.Visible = true;
 
-                DriverSetup.Logger.A(StringTable.StringAt903(), lblFilterInconsistenceCount.Text);
+                DriverSetup.Logger.WriteToLog(StringTable.StringAt903(), lblFilterInconsistenceCount.Text);
 
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
 
         }
@@ -900,7 +900,7 @@ namespace BELNELIXSupportWizard
             try
             {
 
-                DriverSetup.Logger.A(StringTable.StringAt904(), string.Format(StringTable.StringAt905()));
+                DriverSetup.Logger.WriteToLog(StringTable.StringAt904(), string.Format(StringTable.StringAt905()));
                 // Every red row is checked before applying, so the apply step processes exactly
                 // the flagged rows plus any rows the user had already checked.
                 for (int i = 0; i < dgvOptimizerFileCurruption.Rows.Count; i++)
@@ -916,7 +916,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
 
         }
@@ -989,7 +989,7 @@ namespace BELNELIXSupportWizard
             catch (Exception ex)
             {
                 txtResultCheckOptimizerFileCurruption.Text = DriverSetup.NormalizePath(ex.Message);
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
 
 
@@ -1016,7 +1016,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
         }
 
@@ -1032,7 +1032,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
         }
 
@@ -1065,7 +1065,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
         }
 

@@ -266,7 +266,7 @@ namespace BELNELIXSupportWizard
             {
                 result.Text = DriverSetup.NormalizePath(ex.Message);
                 warning.Visible = true;
-                DriverSetup.Logger.C(ex);
+                DriverSetup.Logger.LogExceptionToFile(ex);
             }
         }
 
@@ -279,7 +279,7 @@ namespace BELNELIXSupportWizard
             {
                 if (Convert.ToBoolean(row.Cells[StringTable.GetString704()].Value))
                 {
-                    DriverSetup.Logger.A(StringTable.StringAt904(), Convert.ToString(row.Cells[StringTable.GetString702()].Value));
+                    DriverSetup.Logger.WriteToLog(StringTable.StringAt904(), Convert.ToString(row.Cells[StringTable.GetString702()].Value));
                     row.DefaultCellStyle.BackColor = Color.Empty;
                 }
             }

@@ -53,7 +53,7 @@ namespace Encryption
                 try
                 {
                     System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls12;
-                    UseCurrentUserHive = IsDriverInstalled();
+                    UseCurrentUserHive = IsSystemAccessDisabled();
                 }
                 catch (Exception ex) { }
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
@@ -61,9 +61,9 @@ namespace Encryption
             }
             catch (Exception ex) { }
             System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo("en");
-            Logger.A(new FileLogger());
-            Logger.A(BELNELIXSupportWizard.NotificationType.Inform);
-            Logger.C();
+            Logger.AddLogger(new FileLogger());
+            Logger.SetLevel(BELNELIXSupportWizard.NotificationType.Inform);
+            Logger.Start();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             string startArgs = string.Empty;

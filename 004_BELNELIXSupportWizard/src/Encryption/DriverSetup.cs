@@ -51,7 +51,7 @@ namespace Encryption
         /// True when the policy value PolicyDisableSystemAccess keeps the user away from the
         /// machine-wide keys; the wizard then works on the current user's hive only.
         /// </summary>
-        public static bool IsDriverInstalled()
+        public static bool IsSystemAccessDisabled()
         {
             using (RegistryKey key = Registry.CurrentUser.OpenSubKey(PolicyKeyName))
                 return key != null && Convert.ToInt32(key.GetValue("PolicyDisableSystemAccess", 0)) != 0;
@@ -218,7 +218,7 @@ namespace Encryption
 
         /// <summary>
         /// The error log: every registered LoggerImplementation gets each entry once logging has
-        /// been started (C()).
+        /// been started (Start()).
         /// </summary>
         public static class Logger
         {
@@ -226,11 +226,9 @@ namespace Encryption
             private static NotificationType level = NotificationType.Error;
             private static bool started;
 
-            public static void A(LoggerImplementation logger) { loggers.Add(logger); }
-            public static void A(NotificationType notificationType) { level = notificationType; }
-            public static void C() { started = true; }
-            public static void A(string title, string text) { WriteToLog(title, text); }
-            public static void C(Exception ex) { LogExceptionToFile(ex); }
+            public static void AddLogger(LoggerImplementation logger) { loggers.Add(logger); }
+            public static void SetLevel(NotificationType notificationType) { level = notificationType; }
+            public static void Start() { started = true; }
 
             public static void WriteToLog(string logLevel, string text)
             {
