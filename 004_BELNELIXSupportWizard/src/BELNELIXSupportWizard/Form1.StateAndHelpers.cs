@@ -25,7 +25,7 @@ namespace BELNELIXSupportWizard
         string BELNELIXLicenseSerialNumber = string.Empty;
         string BELNELIXLicenseSerialNumberFromDLL = string.Empty;
         VersionDetail versionDetail = new VersionDetail();
-        List<string> methodInfoArray = new List<string>();
+        List<string> driverFiles = new List<string>();
         ListViewItem.ListViewSubItem currentSubItem;
         string driveSerial = string.Empty;
         bool registered;
@@ -137,12 +137,12 @@ namespace BELNELIXSupportWizard
 
         void CollectDriverFiles()
         {
-            methodInfoArray = new List<string>();
+            driverFiles = new List<string>();
             using (var key = Registry.LocalMachine.OpenSubKey(DriverSetup.DriverRegistryPath))
                 if (key != null)
                     foreach (var name in new[] { "Driver", "Setup" })
-                        if (key.GetValue(name) is string file && !methodInfoArray.Contains(file))
-                            methodInfoArray.Add(file);
+                        if (key.GetValue(name) is string file && !driverFiles.Contains(file))
+                            driverFiles.Add(file);
         }
 
         string ReadSettingValue(string key, string section)

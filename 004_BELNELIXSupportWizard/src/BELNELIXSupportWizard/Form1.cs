@@ -31,9 +31,9 @@ namespace BELNELIXSupportWizard
 		/// match wins, so a more specific pattern must stay above a more general one that would
 		/// also match it.
 		/// </summary>
-		string TranslateErrorMessage(Exception x)
+		string TranslateErrorMessage(Exception error)
 		{
-			string errorMessage = x.Message;
+			string errorMessage = error.Message;
 			try
 			{
 				// Paths in the message are normalized before matching, so the patterns are
@@ -199,9 +199,9 @@ namespace BELNELIXSupportWizard
                 // No pattern matched: the message gets a generic link instead of a specific page.
                 return BuildErrorText(errorMessage);
 			}
-			catch (Exception k)
+			catch (Exception ex)
 			{ 
-				DriverSetup.Logger2.LogException(k);
+				DriverSetup.Logger2.LogException(ex);
 			}
 			// Reached only when an exception was thrown during matching; the raw message is still
 			// returned with the generic link.
@@ -209,19 +209,19 @@ namespace BELNELIXSupportWizard
 		}
 
 		//add the link to the error log string
-		string BuildErrorText(string a)
+		string BuildErrorText(string message)
 		{
             // When the message already contains the marker string, the link part is left empty, so
             // no second link is added.
-            return string.Format(StringTable.GetString454(),a,a.Contains(StringTable.GetString455()) ? StringTable.Text18() : string.Format(StringTable.GetString456(),StringTable.GetString457()));
+            return string.Format(StringTable.GetString454(),message,message.Contains(StringTable.GetString455()) ? StringTable.Text18() : string.Format(StringTable.GetString456(),StringTable.GetString457()));
 		}
 
 		/// <summary>
 		/// Same as BuildErrorText, but it links to the page given in pagesToLink.
 		/// </summary>
-		string BuildErrorDetailText(string pagesToLink,string a)
+		string BuildErrorDetailText(string pagesToLink,string message)
 		{
-			return string.Format(StringTable.GetString458(),a,a.Contains(StringTable.GetString455()) ? StringTable.Text18() : string.Format(StringTable.GetString456(),pagesToLink));
+			return string.Format(StringTable.GetString458(),message,message.Contains(StringTable.GetString455()) ? StringTable.Text18() : string.Format(StringTable.GetString456(),pagesToLink));
 		}
 
 		#endregion
@@ -292,13 +292,13 @@ namespace BELNELIXSupportWizard
                 DriverSetup.Logger2.Write(StringTable.GetString468(),string.Format(StringTable.GetString462(),sqlStatusLabel.Text));
                 DriverSetup.Logger2.Write(StringTable.GetString469(), string.Format(StringTable.GetString470(), odbcCommand.CommandText));
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
                 // The message shown to the user goes through the same path normalization as the
                 // text that is logged.
-                sqlStatusLabel.Text = DriverSetup.NormalizePath(x.Message);
+                sqlStatusLabel.Text = DriverSetup.NormalizePath(ex.Message);
                 DriverSetup.Logger2.Write(StringTable.GetString471(),string.Format(StringTable.GetString472(),sqlTextBox.Text,sqlStatusLabel.Text));
-                MessageBox.Show(DriverSetup.NormalizePath(x.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 
@@ -336,13 +336,13 @@ namespace BELNELIXSupportWizard
         /// </summary>
         void FinishWizard(object sender, EventArgs e)
         {
-            var w =  wizard.WizardSteps[wizard.CurrentStepIndex];
+            var currentStep =  wizard.WizardSteps[wizard.CurrentStepIndex];
             var currentPageName = string.Empty;
             // A step without a Tag is logged with an empty page name.
-            if (w.Tag != null)
-                currentPageName = w.Tag.ToString();
+            if (currentStep.Tag != null)
+                currentPageName = currentStep.Tag.ToString();
 
-            DriverSetup.Logger2.Write(currentPageName, string.Format(StringTable.GetString478(), wizard.CurrentStepIndex), DescribeStep(w));
+            DriverSetup.Logger2.Write(currentPageName, string.Format(StringTable.GetString478(), wizard.CurrentStepIndex), DescribeStep(currentStep));
             DriverSetup.Logger2.Write(StringTable.GetString479(), string.Format(StringTable.GetString480()));
 
             SendUsageReport();
@@ -390,7 +390,7 @@ namespace BELNELIXSupportWizard
 
                     var sDateTime = GetDateTime();
 
-                    var data = BuildUploadKey(sDateTime);
+                    var uploadKey = BuildUploadKey(sDateTime);
 
                     // The returned text is not used here; the call runs for its side effect of
                     // writing each report line into the usage log through AppendReportLine, so it
@@ -411,7 +411,7 @@ namespace BELNELIXSupportWizard
                         {
                             // All text fields go out Base64 encoded; driveSerial is passed as it
                             // stands.
-                            returnMessage = srv.upload_usage(data,
+                            returnMessage = srv.upload_usage(uploadKey,
                                 Base64Encode(SystemInformation.ComputerName),
                                 Base64Encode(SystemInformation.UserName),
                                 Base64Encode(sDateTime),
@@ -422,17 +422,17 @@ namespace BELNELIXSupportWizard
                             //end the for loop
                             i = 999;
                         }
-                        catch (Exception g)
+                        catch (Exception ex)
                         {
                             if (i == 2)
-                                DriverSetup.Logger2.LogException(g);
+                                DriverSetup.Logger2.LogException(ex);
                         }
                     }
                 }
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                DriverSetup.Logger2.LogException(x);
+                DriverSetup.Logger2.LogException(ex);
             }            
         }
         /// <summary>
@@ -590,9 +590,9 @@ namespace BELNELIXSupportWizard
                 }
 
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                DriverSetup.Logger2.LogException(x);
+                DriverSetup.Logger2.LogException(ex);
             }
         }
 
@@ -629,14 +629,14 @@ namespace BELNELIXSupportWizard
             if (xmlDoc != null)
             {
                 resultListView.Items.Clear();
-                var lIterate = xmlDoc.SelectSingleNode(query);
+                var nodes = xmlDoc.SelectSingleNode(query);
 
                 // Each node must have both child elements; if one is missing, a
                 // NullReferenceException is thrown here and passed to the caller.
-                foreach (XmlNode f in lIterate)
+                foreach (XmlNode node in nodes)
                 {
-                    var title = f[StringTable.GetString495()].InnerText.Trim();
-                    var rowQuery = f[StringTable.GetString496()].InnerText.Trim();
+                    var title = node[StringTable.GetString495()].InnerText.Trim();
+                    var rowQuery = node[StringTable.GetString496()].InnerText.Trim();
                     AddListItem(title, rowQuery);
                 }
             }
@@ -715,15 +715,15 @@ namespace BELNELIXSupportWizard
         #region copyFromMethods
 
 
-        void ResetStartStepAppearance(StartStep p)
+        void ResetStartStepAppearance(StartStep step)
         {
-            p.TitleAppearence.Xshift = p.TitleAppearence.Yshift = 0;
-            p.SubtitleAppearence.Xshift = p.SubtitleAppearence.Yshift = 0;
+            step.TitleAppearence.Xshift = step.TitleAppearence.Yshift = 0;
+            step.SubtitleAppearence.Xshift = step.SubtitleAppearence.Yshift = 0;
         }
-        void ResetIntermediateStepAppearance(IntermediateStep p)
+        void ResetIntermediateStepAppearance(IntermediateStep step)
         {
-            p.TitleAppearence.Xshift = p.TitleAppearence.Yshift = 0;
-            p.SubtitleAppearence.Xshift = p.SubtitleAppearence.Yshift = 0;
+            step.TitleAppearence.Xshift = step.TitleAppearence.Yshift = 0;
+            step.SubtitleAppearence.Xshift = step.SubtitleAppearence.Yshift = 0;
         }
         /// <summary>
         /// Remove ignores steps that are not in the list, so running this more than once does no
@@ -789,9 +789,9 @@ namespace BELNELIXSupportWizard
                     }
                 }
             }
-            catch (Exception k) 
+            catch (Exception ex) 
             { 
-				DriverSetup.Logger2.LogException(k);
+				DriverSetup.Logger2.LogException(ex);
             }
         }
         void AddListItem(string testText, string linkText)
@@ -808,9 +808,9 @@ namespace BELNELIXSupportWizard
                 testListViewItem.ToolTipText =string.Format(StringTable.GetString533(), testText, Environment.NewLine, testListViewItem.SubItems[1].Text);
                 resultListView.Items.Add(testListViewItem);
             }
-            catch (Exception x) 
+            catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(x); 
+                DriverSetup.Logger2.LogException(ex); 
             }
         }
         //Adding items and file to a list view
@@ -851,9 +851,9 @@ namespace BELNELIXSupportWizard
 				DriverSetup.Logger2.Write(StringTable.GetString537(), string.Format(StringTable.GetString538(), txtResultListViewSolution.Text));
 				Process.Start(string.Format(supportSearchLink, txtResultListViewSolution.Text));
             }
-            catch (Exception x)
+            catch (Exception ex)
             {
-                DriverSetup.Logger2.LogException(x);
+                DriverSetup.Logger2.LogException(ex);
             }
         }
  
@@ -865,15 +865,15 @@ namespace BELNELIXSupportWizard
         /// <summary>
         /// Appends one line per value whose data is not null; a key with no values adds nothing.
         /// </summary>
-        void AppendRegistryValues(RegistryKey keyArray, ref StringBuilder allKeysValue)
+        void AppendRegistryValues(RegistryKey key, ref StringBuilder allKeysValue)
         {
-            var valueNames = keyArray.GetValueNames();
+            var valueNames = key.GetValueNames();
             if (valueNames == null || valueNames.Length == 0)
                 return;
             {
                 foreach (var valueName in valueNames)
                 {
-                    var value = keyArray.GetValue(valueName);
+                    var value = key.GetValue(valueName);
                     if (value != null)
                     {
                         allKeysValue.AppendLine(string.Format(StringTable.GetString539(), valueName, value.ToString()));
@@ -886,25 +886,25 @@ namespace BELNELIXSupportWizard
         /// Walks subkeys depth first, writing each subkey's name before its contents and then the
         /// key's own values. Any exception ends the walk at that level without notice.
         /// </summary>
-        public void OutputRegKey(RegistryKey Key, ref StringBuilder allKeysValue)
+        public void OutputRegKey(RegistryKey key, ref StringBuilder allKeysValue)
         {
             try
             {
-                var tNameArray = Key.GetSubKeyNames();
-                if (tNameArray == null || tNameArray.Length == 0)
+                var subKeyNames = key.GetSubKeyNames();
+                if (subKeyNames == null || subKeyNames.Length == 0)
                 {
-                    AppendRegistryValues(Key, ref allKeysValue);
+                    AppendRegistryValues(key, ref allKeysValue);
                     return;
                 }
                 {
-                    foreach (var T in tNameArray)
+                    foreach (var subKeyName in subKeyNames)
                     {
-                        allKeysValue.AppendLine(string.Format(StringTable.GetString540(), T));
-                        using (var subKey = Key.OpenSubKey(T)){
+                        allKeysValue.AppendLine(string.Format(StringTable.GetString540(), subKeyName));
+                        using (var subKey = key.OpenSubKey(subKeyName)){
                             OutputRegKey(subKey, ref allKeysValue);}
                     }
                 }
-                AppendRegistryValues(Key, ref allKeysValue);
+                AppendRegistryValues(key, ref allKeysValue);
             }
             catch (Exception){}
         }
@@ -954,21 +954,21 @@ namespace BELNELIXSupportWizard
                 AppendReportLine(StringTable.GetString557(), SystemInformation.PrimaryMonitorSize.ToString(), ref returnMessage);
                 AppendReportLine(StringTable.GetString558(), (DateTime.Now - Process.GetCurrentProcess().StartTime).ToString(), ref returnMessage);
 
-                var m = new MemoryStatus();
-                if (GlobalMemoryStatusEx(m))
+                var memoryStatus = new MemoryStatus();
+                if (GlobalMemoryStatusEx(memoryStatus))
                 {
                     // Memory is given in whole MiB; for example, 8589934592 bytes gives 8192.
-                    AppendReportLine(StringTable.GetString559(), (m.TotalPhys / (1024 * 1024)) + StringTable.Text197(), ref returnMessage);
-                    AppendReportLine(StringTable.GetString560(), (m.AvailPhys / (1024 * 1024)) + StringTable.Text197(), ref returnMessage);
+                    AppendReportLine(StringTable.GetString559(), (memoryStatus.TotalPhys / (1024 * 1024)) + StringTable.Text197(), ref returnMessage);
+                    AppendReportLine(StringTable.GetString560(), (memoryStatus.AvailPhys / (1024 * 1024)) + StringTable.Text197(), ref returnMessage);
                 }
 
                 returnMessage.AppendLine(StringTable.Text18());
 
                 // Driver files are collected only when the list is empty, so earlier results are
                 // reused.
-                if (methodInfoArray == null || methodInfoArray.Count == 0)
+                if (driverFiles == null || driverFiles.Count == 0)
                     CollectDriverFiles();
-                AppendReportLine(StringTable.GetString561(), DescribeFiles(methodInfoArray), ref returnMessage);
+                AppendReportLine(StringTable.GetString561(), DescribeFiles(driverFiles), ref returnMessage);
                 returnMessage.AppendLine(StringTable.Text18());
 
                 AppendReportLine(StringTable.GetString562(), ReadRegistryTreeDefault(DriverSetup.DriverRegistryPath), ref returnMessage);
@@ -984,9 +984,9 @@ namespace BELNELIXSupportWizard
                 returnMessage.AppendLine(StringTable.Text204());
                 return returnMessage.ToString();
             }
-            catch (Exception x) 
+            catch (Exception ex) 
             { 
-                DriverSetup.Logger2.LogException(x); 
+                DriverSetup.Logger2.LogException(ex); 
             }
             return returnMessage.ToString();
         }
@@ -997,10 +997,10 @@ namespace BELNELIXSupportWizard
         /// Each report line is written to the usage log too, which is why the report must be built
         /// before the log is serialized.
         /// </summary>
-        void AppendReportLine(string s, string subString, ref StringBuilder returnMessage)
+        void AppendReportLine(string label, string value, ref StringBuilder returnMessage)
         {
-            returnMessage.AppendLine(string.Format(StringTable.GetString567(), s, subString));
-            DriverSetup.Logger2.WriteDetail(s, subString);
+            returnMessage.AppendLine(string.Format(StringTable.GetString567(), label, value));
+            DriverSetup.Logger2.WriteDetail(label, value);
         }
 
 
@@ -1022,29 +1022,29 @@ namespace BELNELIXSupportWizard
 
             try
             {
-                var tVersion = String.Empty;
+                var blankLine = String.Empty;
 
                 var view = useRegistry64 ? RegistryView.Registry64 : RegistryView.Registry32;
 
                 using (var baseKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, view))
-                using (var k = baseKey.OpenSubKey(key, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey))
+                using (var registryKey = baseKey.OpenSubKey(key, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey))
                 {
                     // A key that is missing in the chosen view leaves only an empty line in the
                     // output.
-                    if (k != null)
+                    if (registryKey != null)
                     {
                         tempStringBuilder.AppendLine(string.Format(StringTable.GetString568(),key));
 
-                        OutputRegKey(k, ref tempStringBuilder);
+                        OutputRegKey(registryKey, ref tempStringBuilder);
 
                         tempStringBuilder.AppendLine(string.Format(StringTable.GetString569(), key));
                     }
-                    tempStringBuilder.AppendLine(tVersion);
+                    tempStringBuilder.AppendLine(blankLine);
                 }
             }
-            catch (Exception g) 
+            catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(g); 
+                DriverSetup.Logger2.LogException(ex); 
             }
             return tempStringBuilder.ToString();
         }
@@ -1052,34 +1052,34 @@ namespace BELNELIXSupportWizard
         /// Files that no longer exist are skipped without a line. Company name and signature each
         /// have their own catch, so a failure there loses only that line.
         /// </summary>
-        string DescribeFiles(List<string> methodInfoArray)
+        string DescribeFiles(List<string> driverFiles)
         {
-            var returnMethodInfo = new StringBuilder();
+            var fileReport = new StringBuilder();
             try
             {
-                if (methodInfoArray == null) return string.Empty;
-                if (methodInfoArray.Count == 0) return string.Empty;
+                if (driverFiles == null) return string.Empty;
+                if (driverFiles.Count == 0) return string.Empty;
                 {
-                    foreach (var filePath in methodInfoArray)
+                    foreach (var filePath in driverFiles)
                     {
                         if (File.Exists(filePath))
                         {
                             var fileInfo = new FileInfo(filePath);
-                            returnMethodInfo.AppendLine(StringTable.GetString570() + fileInfo.FullName + StringTable.Text100());
-                            returnMethodInfo.AppendLine(StringTable.GetString571() + fileInfo.CreationTime);
-                            returnMethodInfo.AppendLine(StringTable.GetString572() + fileInfo.Length);
+                            fileReport.AppendLine(StringTable.GetString570() + fileInfo.FullName + StringTable.Text100());
+                            fileReport.AppendLine(StringTable.GetString571() + fileInfo.CreationTime);
+                            fileReport.AppendLine(StringTable.GetString572() + fileInfo.Length);
 
                             var fileVersionInfo = FileVersionInfo.GetVersionInfo(filePath);
-                            returnMethodInfo.AppendLine(StringTable.GetString573() + fileVersionInfo.FileVersion);
-                            returnMethodInfo.AppendLine(StringTable.GetString574() + fileVersionInfo.ProductVersion);
-                            returnMethodInfo.AppendLine(StringTable.GetString575() + fileVersionInfo.ProductName);
+                            fileReport.AppendLine(StringTable.GetString573() + fileVersionInfo.FileVersion);
+                            fileReport.AppendLine(StringTable.GetString574() + fileVersionInfo.ProductVersion);
+                            fileReport.AppendLine(StringTable.GetString575() + fileVersionInfo.ProductName);
                             try
                             {
-                                returnMethodInfo.AppendLine(StringTable.GetString576() + fileVersionInfo.CompanyName);
+                                fileReport.AppendLine(StringTable.GetString576() + fileVersionInfo.CompanyName);
                             }
-                            catch (Exception t)
+                            catch (Exception ex)
                             {
-                                DriverSetup.Logger2.LogException(t);
+                                DriverSetup.Logger2.LogException(ex);
                             }
 
                             try
@@ -1087,32 +1087,32 @@ namespace BELNELIXSupportWizard
                                 var signature = IsSigned(filePath);
                                 if (signature != null)
                                 {
-                                    returnMethodInfo.AppendLine(StringTable.GetString577() + signature.SignerCertificate.Subject);
-                                    returnMethodInfo.AppendLine(StringTable.GetString578() + signature.SignerCertificate.NotAfter.ToString(StringTable.GetString579()));
+                                    fileReport.AppendLine(StringTable.GetString577() + signature.SignerCertificate.Subject);
+                                    fileReport.AppendLine(StringTable.GetString578() + signature.SignerCertificate.NotAfter.ToString(StringTable.GetString579()));
                                 }
                                 else
                                 {
                                     // An unsigned or invalid file still gets both labels, each
                                     // with an empty value, so every file entry has the same
                                     // layout.
-                                    returnMethodInfo.AppendLine(StringTable.GetString580() + string.Empty);
-                                    returnMethodInfo.AppendLine(StringTable.GetString581() + string.Empty);
+                                    fileReport.AppendLine(StringTable.GetString580() + string.Empty);
+                                    fileReport.AppendLine(StringTable.GetString581() + string.Empty);
                                 }
                             }
-                            catch (Exception q)
+                            catch (Exception ex)
                             {
-                                DriverSetup.Logger2.LogException(q);
+                                DriverSetup.Logger2.LogException(ex);
                             }
-                            returnMethodInfo.AppendLine(StringTable.Text18());
+                            fileReport.AppendLine(StringTable.Text18());
                         }
                     }
                 }
             }
-            catch (Exception x) 
+            catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(x); 
+                DriverSetup.Logger2.LogException(ex); 
             }
-            return returnMethodInfo.ToString();
+            return fileReport.ToString();
         }
 
         /// <summary>
@@ -1132,19 +1132,19 @@ namespace BELNELIXSupportWizard
                     // The path is placed directly into the script text, so a path that contains a
                     // quote character changes the script.
                     pipeline.Commands.AddScript(StringTable.GetString582() + filepath + StringTable.Text100());
-                    var s = pipeline.Invoke();
+                    var results = pipeline.Invoke();
                     runSpace.Close();
 
-                    // If the script returns no objects, s[0] throws; callers catch this.
-                    var test = s[0].BaseObject as Signature;
+                    // If the script returns no objects, results[0] throws; callers catch this.
+                    var signature = results[0].BaseObject as Signature;
 
-                    if (test == null || test.SignerCertificate == null) return null;
+                    if (signature == null || signature.SignerCertificate == null) return null;
 
                     // Only a signature with Valid status is returned; any other status gives null,
                     // as if the file were unsigned.
-                    if (test.Status == SignatureStatus.Valid)
+                    if (signature.Status == SignatureStatus.Valid)
                     {
-                        return test;
+                        return signature;
                     }
 
                     return null;
@@ -1179,9 +1179,9 @@ namespace BELNELIXSupportWizard
                     AddFileItem(StringTable.GetString589(), DriverSetup.GetDriverDataPath());
                 }
             }
-            catch (Exception x) 
+            catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(x); 
+                DriverSetup.Logger2.LogException(ex); 
             }
         }
    
