@@ -59,7 +59,7 @@ namespace BELNELIXSupportWizard.Tests
                 Call(form, "PopulateDsnList");
                 Assert.Contains("Sample Company", Get<ComboBox>(form, "cboOptimizerDSNSource").Items.Cast<string>());
 
-                Call(form, "TestConnectionClick2", null, EventArgs.Empty);
+                Call(form, "TestDsnConnectionClick", null, EventArgs.Empty);
                 Assert.Equal(RS.strBELNELIX_DSN_Connection_Success, Get<Label>(form, "labelDSNActionResult").Text);
                 Assert.Equal("S24-1234", Get<string>(form, "BELNELIXLicenseSerialNumber"));
                 Assert.Equal(341, Get<int>(form, "BELNELIXBuildNumber"));
@@ -90,7 +90,7 @@ namespace BELNELIXSupportWizard.Tests
                 dsn.Text = " ";
                 Call(form, "SaveDataSourceClick", null, EventArgs.Empty);
                 file.Text = "";
-                Call(form, "TestConnectionClick2", null, EventArgs.Empty);
+                Call(form, "TestDsnConnectionClick", null, EventArgs.Empty);
                 Assert.Equal(new[] { RS.strSelect_Provide_DSN, RS.strSelect_BELNELIX_Company_File }, Messages);
             });
         }
@@ -102,7 +102,7 @@ namespace BELNELIXSupportWizard.Tests
             {
                 Get<TextBox>(form, "textBoxChooseFile").Text = "/tmp/none.qbw";
                 Get<TextBox>(form, "textBoxDSN").Text = "No Such Source";
-                Call(form, "TestConnectionClick2", null, EventArgs.Empty);
+                Call(form, "TestDsnConnectionClick", null, EventArgs.Empty);
                 Assert.Equal(RS.strBELNELIX_DSN_Connection_Failure, Get<Label>(form, "labelDSNActionResult").Text);
                 Assert.True(Shown(Get<RichTextBox>(form, "labelDSNActionSuggestion")));
                 Assert.Contains("No Such Source", Get<string>(form, "problemLogging") + Get<Label>(form, "ConnectionStateDetailsLabel").Text);

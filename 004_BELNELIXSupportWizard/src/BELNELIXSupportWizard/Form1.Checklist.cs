@@ -37,15 +37,15 @@ namespace BELNELIXSupportWizard
         {
           try
           {
-            string strBelnelixTemp = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Gemseek\BELNELIXSupport\ODBCTraceAnalyzerV2.0";
+            string traceFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Gemseek\BELNELIXSupport\ODBCTraceAnalyzerV2.0";
             // The directory is listed twice, once here for the guard and again for the loop, so a
             // file created or removed in between is seen differently by the two calls.
-            if (Directory.Exists(strBelnelixTemp) && ((string[])Directory.GetFiles(strBelnelixTemp, "16*.csv")).Count() > 0)
+            if (Directory.Exists(traceFolder) && ((string[])Directory.GetFiles(traceFolder, "16*.csv")).Count() > 0)
             {
-              string[] traceFile = ((string[])Directory.GetFiles(strBelnelixTemp, "16*.csv"));
-              if (traceFile.Count() > 0)
+              string[] traceFiles = ((string[])Directory.GetFiles(traceFolder, "16*.csv"));
+              if (traceFiles.Count() > 0)
               {
-                foreach (string file in traceFile)
+                foreach (string file in traceFiles)
                 {
                   if (MessageBox.Show(String.Format(RS.strBELNELIX_Temp, Path.GetFileName(file)), RS.strBELNELIX_Support_Wizard, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                   {
@@ -92,18 +92,18 @@ namespace BELNELIXSupportWizard
         private int GetInstalledMajorVersion()
         {
           int belnelixDriverVersion = 0;
-          Microsoft.Win32.RegistryKey keyOdbc = DriverSetup.OpenKeyWithView(RegistryHive.LocalMachine, DriverSetup.ProfileKeyName, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey, RegistryView.Registry32);
-          if (keyOdbc != null)
+          Microsoft.Win32.RegistryKey key = DriverSetup.OpenKeyWithView(RegistryHive.LocalMachine, DriverSetup.ProfileKeyName, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey, RegistryView.Registry32);
+          if (key != null)
           {
-            ScanRegistryForVersion(keyOdbc, ref belnelixDriverVersion);
-            keyOdbc.Close();
+            ScanRegistryForVersion(key, ref belnelixDriverVersion);
+            key.Close();
           }
 
-          keyOdbc = DriverSetup.OpenKeyWithView(RegistryHive.LocalMachine, DriverSetup.ProfileKeyName, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey, RegistryView.Registry64);
-          if (keyOdbc != null)
+          key = DriverSetup.OpenKeyWithView(RegistryHive.LocalMachine, DriverSetup.ProfileKeyName, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey, RegistryView.Registry64);
+          if (key != null)
           {
-            ScanRegistryForVersion(keyOdbc, ref belnelixDriverVersion);
-            keyOdbc.Close();
+            ScanRegistryForVersion(key, ref belnelixDriverVersion);
+            key.Close();
           }
           return belnelixDriverVersion;
         }
@@ -111,46 +111,46 @@ namespace BELNELIXSupportWizard
         /// <summary>
         /// Recursive walk. At the profile key, each subkey name is parsed as a number and kept as
         /// the candidate version. A leaf key with no subkeys is tested by
-        /// DetectDriverNameAndVersion. Returns whether a driver was found anywhere below keyOdbc.
+        /// DetectDriverNameAndVersion. Returns whether a driver was found anywhere below key.
         /// </summary>
-        private bool ScanRegistryForVersion(Microsoft.Win32.RegistryKey keyOdbc, ref int belnelixDriverVersion)
+        private bool ScanRegistryForVersion(Microsoft.Win32.RegistryKey key, ref int belnelixDriverVersion)
         {
           bool belnelixDriverVersionFound = false;
-          int BELNELIXDriverOdbcRegValueName = 0;
+          int candidateVersion = 0;
           try
           {
-            string[] driverNames = keyOdbc.GetSubKeyNames();
-            if (driverNames == null || driverNames.Length == 0)
+            string[] subKeyNames = key.GetSubKeyNames();
+            if (subKeyNames == null || subKeyNames.Length == 0)
             {
-              belnelixDriverVersionFound = DetectDriverNameAndVersion(keyOdbc);
+              belnelixDriverVersionFound = DetectDriverNameAndVersion(key);
               if (belnelixDriverVersionFound)
               {
                 return true;
               }
             }
-            foreach (string intName in driverNames)
+            foreach (string subKeyName in subKeyNames)
             {
-              if (keyOdbc.Name.EndsWith(DriverSetup.ProfileKeyName))
+              if (key.Name.EndsWith(DriverSetup.ProfileKeyName))
               {
                 // Subkey names are parsed as doubles, rounded and narrowed to Int16, so a name
                 // like "14.6" gives 15. A name that is not numeric throws, and the catch below
                 // ends the whole scan with the flag as it stood.
-                BELNELIXDriverOdbcRegValueName = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(intName)));
+                candidateVersion = System.Convert.ToInt16(Math.Round(System.Convert.ToDouble(subKeyName)));
               }
               // Below the profile key, the scan stops descending into siblings once a match is
               // found. At the profile key itself, every version subkey is visited so the highest
               // one can win.
-              if (!belnelixDriverVersionFound || keyOdbc.Name.EndsWith(DriverSetup.ProfileKeyName))
+              if (!belnelixDriverVersionFound || key.Name.EndsWith(DriverSetup.ProfileKeyName))
               {
-                using (RegistryKey tempKey = keyOdbc.OpenSubKey(intName))
+                using (RegistryKey subKey = key.OpenSubKey(subKeyName))
                 {
-                  bool subKeyFound = ScanRegistryForVersion(tempKey, ref belnelixDriverVersion);
+                  bool subKeyFound = ScanRegistryForVersion(subKey, ref belnelixDriverVersion);
                   belnelixDriverVersionFound = belnelixDriverVersionFound || subKeyFound;
                   // The candidate version is raised only when a driver was found under this
                   // subkey. Otherwise the scan moves on to the next sibling subkey.
-                  if (subKeyFound && belnelixDriverVersion <= BELNELIXDriverOdbcRegValueName)
+                  if (subKeyFound && belnelixDriverVersion <= candidateVersion)
                   {
-                    belnelixDriverVersion = BELNELIXDriverOdbcRegValueName;
+                    belnelixDriverVersion = candidateVersion;
                   }
                 }
               }
@@ -340,13 +340,13 @@ namespace BELNELIXSupportWizard
               return;
             }
 
-            string parameterRegistryAddCompanyFileData = String.Format(HKLM_Softwarepath, textBoxDSN.Text, textBoxChooseFile.Text);
+            string addDsnCommand = String.Format(AddDsnCommandFormat, textBoxDSN.Text, textBoxChooseFile.Text);
             // The DSN counts as existing when its registry key opens. Creation runs directly only
             // when the key is absent, and asks for confirmation otherwise.
-            RegistryKey hklmSubKey = DriverSetup.GetRootKey().OpenSubKey(DriverSetup.SubKeyRoot + textBoxDSN.Text, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey);
-            if (null == hklmSubKey)
+            RegistryKey dsnKey = DriverSetup.GetRootKey().OpenSubKey(DriverSetup.SubKeyRoot + textBoxDSN.Text, RegistryKeyPermissionCheck.ReadSubTree, RegistryRights.ExecuteKey);
+            if (null == dsnKey)
             {
-              DriverSetup.RunFromStartupPath(parameterRegistryAddCompanyFileData);
+              DriverSetup.RunFromStartupPath(addDsnCommand);
               labelDSNActionResult.Text = RS.strNew_DSN_Created;
               buttonCreateDSN.BackgroundImage = global::BELNELIXSupportWizard.Properties.Resources.toggle_button_small2;
             }
@@ -354,16 +354,16 @@ namespace BELNELIXSupportWizard
             {
               // A key that exists but has no Description value is left alone, and no message is
               // shown.
-              if (hklmSubKey.GetValue("Description") != null)
+              if (dsnKey.GetValue("Description") != null)
               {
                 if (MessageBox.Show(RS.strDSN_Already_Exist, RM.String6, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
-                  DriverSetup.RunFromStartupPath(parameterRegistryAddCompanyFileData);
+                  DriverSetup.RunFromStartupPath(addDsnCommand);
                   labelDSNActionResult.Text = RS.strNew_DSN_Created;
                   buttonCreateDSN.BackgroundImage = global::BELNELIXSupportWizard.Properties.Resources.toggle_button_small2;
                 }
               }
-              hklmSubKey.Close();
+              dsnKey.Close();
             }
           }
           catch (Exception exp)
@@ -375,7 +375,7 @@ namespace BELNELIXSupportWizard
 
         }
 
-        private void TestConnectionClick2(object sender, EventArgs e)
+        private void TestDsnConnectionClick(object sender, EventArgs e)
         {
           if (string.IsNullOrEmpty(textBoxChooseFile.Text.Trim()))
           {
@@ -390,8 +390,8 @@ namespace BELNELIXSupportWizard
           }
           // The DSN name is placed into the DsnConnectionFormat connection-string template. The
           // suffixed variant below appends Dsn64Suffix to the name before formatting.
-          string addDSN = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text);
-          CheckTestConnection(addDSN, labelDSNActionResult, buttonCreateDSN, labelDSNActionSuggestion);
+          string connectionString = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text);
+          CheckTestConnection(connectionString, labelDSNActionResult, buttonCreateDSN, labelDSNActionSuggestion);
         }
 
         private void TestConnectionWithSuffixClick(object sender, EventArgs e)
@@ -407,8 +407,8 @@ namespace BELNELIXSupportWizard
             MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
-          string addDSN = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text + Dsn64Suffix);
-          CheckTestConnection(addDSN, labelDSNActionResult, buttonCreateDSN, labelDSNActionSuggestion);
+          string connectionString = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text + Dsn64Suffix);
+          CheckTestConnection(connectionString, labelDSNActionResult, buttonCreateDSN, labelDSNActionSuggestion);
         }
 
         private void CheckFirewallRule()
@@ -518,15 +518,15 @@ namespace BELNELIXSupportWizard
                 try
                 {
                   belnelixAccessResults = string.Empty;
-                  StringBuilder strList = new StringBuilder();
+                  StringBuilder queryValues = new StringBuilder();
 
-                  OdbcCommand command1 = new OdbcCommand(String.Format(@"SELECT {0},{1},{2} From Version", list20, list21, list22), conn1);
-                  OdbcDataReader oDBC1 = null;
+                  OdbcCommand versionCommand = new OdbcCommand(String.Format(@"SELECT {0},{1},{2} From Version", list20, list21, list22), conn1);
+                  OdbcDataReader versionReader = null;
                   DataTable dataTable = new DataTable();
                   try
                   {
-                    oDBC1 = command1.ExecuteReader();
-                    dataTable.Load(oDBC1);
+                    versionReader = versionCommand.ExecuteReader();
+                    dataTable.Load(versionReader);
                   }
                   catch (Exception)
                   {
@@ -541,7 +541,7 @@ namespace BELNELIXSupportWizard
                     {
                       foreach (DataColumn dataColumn in dataTable.Columns)
                       {
-                        strList.Append(String.Format(@"{0}={1};", dataColumn.ColumnName, dataRow[dataColumn.ColumnName].ToString()));
+                        queryValues.Append(String.Format(@"{0}={1};", dataColumn.ColumnName, dataRow[dataColumn.ColumnName].ToString()));
                         // The serial number comes from the list21 column. The list24 column is
                         // used only when no serial has been found yet and its value contains
                         // list25.
@@ -587,17 +587,17 @@ namespace BELNELIXSupportWizard
                         }
                       }
 
-                      strList.AppendLine(RM.String);
+                      queryValues.AppendLine(RM.String);
                     }
                   }
 
-                  belnelixAccessResults = strList.ToString();
+                  belnelixAccessResults = queryValues.ToString();
 
-                  // oDBC1 stays null when ExecuteReader throws, so it is closed only when the
+                  // versionReader stays null when ExecuteReader throws, so it is closed only when the
                   // query ran.
-                  if (oDBC1 != null)
+                  if (versionReader != null)
                   {
-                    oDBC1.Close();
+                    versionReader.Close();
                   }
 
                   if (!string.IsNullOrEmpty(BELNELIXLicenseSerialNumber))
@@ -605,7 +605,7 @@ namespace BELNELIXSupportWizard
                     SetLicenseControlsEnabled(true);
                   }
 
-                  DriverSetup.Logger.WriteToLog(LogLevelInformation.Info.GetDescription(), String.Format(@"The product returned the following values for the query: {0}", command1.CommandText));
+                  DriverSetup.Logger.WriteToLog(LogLevelInformation.Info.GetDescription(), String.Format(@"The product returned the following values for the query: {0}", versionCommand.CommandText));
                 }
                 catch (Exception exp)
                 {
@@ -662,7 +662,7 @@ namespace BELNELIXSupportWizard
         /// <summary>
         /// This method checks the result of the BELNELIX driver connection.
         /// </summary>
-        private void OpenOdbcConnection(string addDSN, Control labelTestConnection)
+        private void OpenOdbcConnection(string connectionString, Control labelTestConnection)
         {
           try
           {
@@ -671,11 +671,11 @@ namespace BELNELIXSupportWizard
             // simply replaced without being closed or disposed.
             if (null != conn1)
             {
-              if (conn1.State == ConnectionState.Open && conn1.ConnectionString == addDSN)
+              if (conn1.State == ConnectionState.Open && conn1.ConnectionString == connectionString)
               {
                 return;
               }
-              if (conn1.ConnectionString != addDSN)
+              if (conn1.ConnectionString != connectionString)
               {
                 CloseOdbcConnection();
               }
@@ -683,13 +683,13 @@ namespace BELNELIXSupportWizard
             ConnectionStateLabel.Text = RS.strConnecting;
             ConnectionStateDetailsLabel.Text = RS.strSearch_To_Open_DBConnection;
             connectionPicturebox.BackColor = Color.Orange;
-            labelTestConnection.Text = string.Format(@"Trying connection to {0}...", addDSN.Replace(@"Driver={QuickBooks ODBC Driver}", ""));
+            labelTestConnection.Text = string.Format(@"Trying connection to {0}...", connectionString.Replace(@"Driver={QuickBooks ODBC Driver}", ""));
             Application.DoEvents();
             // The half-second pause between message pumps keeps the "connecting" state visible
             // before Open blocks the UI thread.
             Thread.Sleep(500);
             Application.DoEvents();
-            conn1 = new OdbcConnection(addDSN);
+            conn1 = new OdbcConnection(connectionString);
             //we want to wait at least 90 seconds for open to occur
             conn1.ConnectionTimeout = 90;
             conn1.Open();
@@ -708,9 +708,9 @@ namespace BELNELIXSupportWizard
               if (null != conn1)
               {
                 ConnectionStateLabel.Text = RS.strConnection_Not_Open;
-                ConnectionStateDetailsLabel.Text = String.Format(RS.strTrying_To_Close_DBConnection, addDSN.Replace(QuickBooksDriverPart, EmptyText));
+                ConnectionStateDetailsLabel.Text = String.Format(RS.strTrying_To_Close_DBConnection, connectionString.Replace(QuickBooksDriverPart, EmptyText));
                 connectionPicturebox.BackColor = Color.Red;
-                labelTestConnection.Text = String.Format(RS.strFailed_To_Open_DBConnection + "/{1}", addDSN.Replace(QuickBooksDriverPart, EmptyText), exp.Message);
+                labelTestConnection.Text = String.Format(RS.strFailed_To_Open_DBConnection + "/{1}", connectionString.Replace(QuickBooksDriverPart, EmptyText), exp.Message);
                 Application.DoEvents();
                 conn1.Close();
                 UpdateConnectionControls(ConnectionStateLabel.Text);
@@ -853,7 +853,7 @@ namespace BELNELIXSupportWizard
         {
           // The latest published version is fetched at most once a day and cached in this file,
           // together with the date of the check.
-          string productPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Quosal\VersionCheck.xml";
+          string versionCheckFile = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Quosal\VersionCheck.xml";
           try
           {
             SetBELNELIXProductVersionAndDateResult(true, VersionLabelResult, VersionLabelSuggestion);
@@ -861,9 +861,9 @@ namespace BELNELIXSupportWizard
             string currentBELNELIXVersion = System.Diagnostics.FileVersionInfo.GetVersionInfo(DriverSetup.GetSystemDriverFile()).ProductVersion.Trim();
             DateTime dateLastVersionCheck = DateTime.MinValue;
             StreamReader sr;
-            if (File.Exists(productPath))
+            if (File.Exists(versionCheckFile))
             {
-              sr = new StreamReader(productPath);
+              sr = new StreamReader(versionCheckFile);
               try
               {
                 if (null != sr)
@@ -888,17 +888,17 @@ namespace BELNELIXSupportWizard
             {
               try
               {
-                string data = new WebClient().DownloadString(DownloadPageUrl);
+                string page = new WebClient().DownloadString(DownloadPageUrl);
                 // With "||" this condition is true for any non-null page. A null page still
                 // reaches IndexOf, which throws into the catch below.
-                if (null != data || data != RM.String)
+                if (null != page || page != RM.String)
                 {
-                  int indexOfVersionDetail = data.IndexOf(LatestVersionMarker);
+                  int indexOfVersionDetail = page.IndexOf(LatestVersionMarker);
                   // A marker found at index 0 is treated the same as not found, and nothing is
                   // saved.
                   if (indexOfVersionDetail > 0)
                   {
-                    string tabDetail = data.Substring(indexOfVersionDetail);
+                    string tabDetail = page.Substring(indexOfVersionDetail);
                     tabDetail = tabDetail.Substring(0, tabDetail.IndexOf(RM.String4));
                     tabDetail = tabDetail.Replace("<td>", RM.String);
                     if (tabDetail.Contains(StringTable.StringAt767()))
@@ -926,7 +926,7 @@ namespace BELNELIXSupportWizard
                       latestAvailableBELNELIXVersion = latestAvailableBELNELIXVersion.Substring(0, latestAvailableBELNELIXVersion.IndexOf(RS.strDot) + 1).Trim();
                     }
                     string tempAvailableVersion = latestAvailableBELNELIXVersion;
-                    SaveVersionDetails(tempAvailableVersion, DateTime.Today.Date.ToString(RS.strDate), productPath);
+                    SaveVersionDetails(tempAvailableVersion, DateTime.Today.Date.ToString(RS.strDate), versionCheckFile);
                   }
                 }
               }

@@ -587,7 +587,7 @@ namespace BELNELIXSupportWizard
             this.testDsnButton.Size = new System.Drawing.Size(120, 26);
             this.testDsnButton.Name = "testDsnButton";
             this.testDsnButton.Text = "Test DSN";
-            this.testDsnButton.Click += new System.EventHandler(this.TestConnectionClick2);
+            this.testDsnButton.Click += new System.EventHandler(this.TestDsnConnectionClick);
             this.banatoryForUser.Controls.Add(this.testDsnButton);
             // 
             // testDsnSuffixButton

@@ -63,7 +63,7 @@ namespace BELNELIXSupportWizard
         const string list24 = list20;
         const string list25 = "Serial:";
         const string titleSeparator = " - ";
-        const string HKLM_Softwarepath = "/setupguru adddsn \"{0}\" \"{1}\"";
+        const string AddDsnCommandFormat = "/setupguru adddsn \"{0}\" \"{1}\"";
         const string sqlConnectionFormat = "Server={0};User Id={1};Password={2};";
         const string databasesQuery = "SELECT name FROM sys.databases ORDER BY name";
         const string databasesWithTableQuery = "SELECT name FROM sys.databases WHERE HAS_DBACCESS(name) = 1 ORDER BY name";
