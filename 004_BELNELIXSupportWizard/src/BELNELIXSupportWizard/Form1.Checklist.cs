@@ -40,9 +40,9 @@ namespace BELNELIXSupportWizard
             string traceFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Gemseek\BELNELIXSupport\ODBCTraceAnalyzerV2.0";
             // The directory is listed twice, once here for the guard and again for the loop, so a
             // file created or removed in between is seen differently by the two calls.
-            if (Directory.Exists(traceFolder) && ((string[])Directory.GetFiles(traceFolder, "16*.csv")).Count() > 0)
+            if (Directory.Exists(traceFolder) && Directory.GetFiles(traceFolder, "16*.csv").Count() > 0)
             {
-              string[] traceFiles = ((string[])Directory.GetFiles(traceFolder, "16*.csv"));
+              string[] traceFiles = Directory.GetFiles(traceFolder, "16*.csv");
               if (traceFiles.Count() > 0)
               {
                 foreach (string file in traceFiles)
@@ -683,7 +683,7 @@ namespace BELNELIXSupportWizard
             ConnectionStateLabel.Text = RS.strConnecting;
             ConnectionStateDetailsLabel.Text = RS.strSearch_To_Open_DBConnection;
             connectionPicturebox.BackColor = Color.Orange;
-            labelTestConnection.Text = string.Format(@"Trying connection to {0}...", connectionString.Replace(@"Driver={QuickBooks ODBC Driver}", ""));
+            labelTestConnection.Text = string.Format(@"Trying connection to {0}...", connectionString.Replace(QuickBooksDriverPart, EmptyText));
             Application.DoEvents();
             // The half-second pause between message pumps keeps the "connecting" state visible
             // before Open blocks the UI thread.
@@ -925,8 +925,7 @@ namespace BELNELIXSupportWizard
                     {
                       latestAvailableBELNELIXVersion = latestAvailableBELNELIXVersion.Substring(0, latestAvailableBELNELIXVersion.IndexOf(RS.strDot) + 1).Trim();
                     }
-                    string tempAvailableVersion = latestAvailableBELNELIXVersion;
-                    SaveVersionDetails(tempAvailableVersion, DateTime.Today.Date.ToString(RS.strDate), versionCheckFile);
+                    SaveVersionDetails(latestAvailableBELNELIXVersion, DateTime.Today.Date.ToString(RS.strDate), versionCheckFile);
                   }
                 }
               }

@@ -230,9 +230,9 @@ namespace BELNELIXSupportWizard
                 txtResult.Text = StringTable.StringAt875();
                 btnConnect.BackgroundImage = Resources._45disablebutton;
                 lblHelpResult.Font = new Font(StringTable.StringAt836(), 7.8F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                lblHelpResult.Text = sqlBELNELIXOptimizerPrerequisiteInfo + StringTable.Text33() + ex.Message.ToString();
+                lblHelpResult.Text = sqlBELNELIXOptimizerPrerequisiteInfo + StringTable.Text33() + ex.Message;
                 lblHelpResult.Visible = true;
-                if (ex.Message.ToString().Contains(StringTable.StringAt876()))
+                if (ex.Message.Contains(StringTable.StringAt876()))
                 {
                     lblHelpResult.Text = lblHelpResult.Text + StringTable.StringAt877();
                 }
@@ -291,7 +291,7 @@ namespace BELNELIXSupportWizard
         {
             // Closing is cancelled while the path text still contains this marker value. The user
             // has to change the path before the form can close.
-            if (txtOdbcProgramPath.Text.Trim().ToString().Contains(StringTable.Text94()))
+            if (txtOdbcProgramPath.Text.Trim().Contains(StringTable.Text94()))
             {
                 e.Cancel = true;
                 MessageBox.Show(StringTable.StringAt878(), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -1100,7 +1100,7 @@ namespace BELNELIXSupportWizard
         /// </summary>
         private void OnSectionChanged(object sender, EventArgs e)
         {
-            string vari = cboTestVariable.Text.ToString();
+            string vari = cboTestVariable.Text;
             if (vari != null)
             {
                 if (vari == StringTable.StringAt909())

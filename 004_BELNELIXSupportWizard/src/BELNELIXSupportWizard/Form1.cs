@@ -753,11 +753,11 @@ namespace BELNELIXSupportWizard
                 Uri linkUri;
                 // Only absolute http or https links are opened; any other text in the column does
                 // nothing.
-                if (!Uri.TryCreate(listViewItem.SubItems[1].Text.ToString(), UriKind.Absolute, out linkUri)
+                if (!Uri.TryCreate(listViewItem.SubItems[1].Text, UriKind.Absolute, out linkUri)
                     || (linkUri.Scheme != Uri.UriSchemeHttp && linkUri.Scheme != Uri.UriSchemeHttps))
                     return;
 				Process.Start(linkUri.AbsoluteUri);
-                DriverSetup.Logger2.Write(StringTable.GetString530(), string.Format(StringTable.GetString531(), listViewItem.SubItems[0].Text.ToString(), listViewItem.SubItems[1].Text.ToString()));
+                DriverSetup.Logger2.Write(StringTable.GetString530(), string.Format(StringTable.GetString531(), listViewItem.SubItems[0].Text, listViewItem.SubItems[1].Text));
             }
             catch (Exception){}
         }

@@ -32,8 +32,7 @@ namespace Encryption
                 List<string> list = new List<string>();
                 // Locking on this only serialises callers sharing this FileLogger instance;
                 // separate instances or processes are not excluded.
-                object obj = this;
-                lock (obj)
+                lock (this)
                 {
                     if (File.Exists(path))
                     {
