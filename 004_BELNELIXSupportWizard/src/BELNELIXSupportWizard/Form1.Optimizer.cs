@@ -429,14 +429,14 @@ namespace BELNELIXSupportWizard
 
         #region previously in region name BELNELIX Optimizer AutoLinkerTest
         /// <summary>
-        /// Only the first process with this name is examined. If none is running, process[0]
+        /// Only the first process with this name is examined. If none is running, processes[0]
         /// throws, so callers must check first, as RefreshRemoteStatus does.
         /// </summary>
         public static string GetLocalQRemoteOwner()
         {
-            Process[] process = Process.GetProcessesByName(StringTable.Text125());
+            Process[] processes = Process.GetProcessesByName(StringTable.Text125());
             string strQuery = StringTable.Text126();
-            int iProcessId = process[0].Id;
+            int iProcessId = processes[0].Id;
             ManagementObjectSearcher searcher = new ManagementObjectSearcher(strQuery + iProcessId.ToString());
             foreach (ManagementObject mo in searcher.Get())
             {
@@ -474,14 +474,14 @@ namespace BELNELIXSupportWizard
                     if (qRemoteOwnerName == StringTable.StringAt879())
                     {
                         DriverSetup.RunFromStartupPath(StringTable.Text106());
-                        string text_File_Path = Path.GetTempPath() + StringTable.Text128() + Application.ProductName + StringTable.Text129();
+                        string ownerFilePath = Path.GetTempPath() + StringTable.Text128() + Application.ProductName + StringTable.Text129();
                         // OpenOrCreate means a missing file gives an empty string rather than an
                         // exception, so the empty check below still applies. The file is deleted
                         // after reading so a later run cannot read old output.
-                        StreamReader reader = new StreamReader(new FileStream(text_File_Path, FileMode.OpenOrCreate, FileAccess.Read));
+                        StreamReader reader = new StreamReader(new FileStream(ownerFilePath, FileMode.OpenOrCreate, FileAccess.Read));
                         qRemoteOwnerName = reader.ReadToEnd();
                         reader.Close();
-                        if (File.Exists(text_File_Path)) File.Delete(text_File_Path);
+                        if (File.Exists(ownerFilePath)) File.Delete(ownerFilePath);
                     }
 
                     if (string.IsNullOrEmpty(qRemoteOwnerName))
@@ -1100,54 +1100,54 @@ namespace BELNELIXSupportWizard
         /// </summary>
         private void OnSectionChanged(object sender, EventArgs e)
         {
-            string vari = cboTestVariable.Text;
-            if (vari != null)
+            string section = cboTestVariable.Text;
+            if (section != null)
             {
-                if (vari == StringTable.StringAt909())
+                if (section == StringTable.StringAt909())
                 {
                     LoadSampleQueryOne(null, null);
                 }
-                else if (vari == StringTable.StringAt910())
+                else if (section == StringTable.StringAt910())
                 {
                     LoadSampleQueryTwo(null, null);
                 }
-                else if (vari == StringTable.StringAt913() || vari == StringTable.StringAt921())
+                else if (section == StringTable.StringAt913() || section == StringTable.StringAt921())
                 {
                     LoadSampleQueryThree(null, null);
                 }
-                else if (vari == StringTable.StringAt914() || vari == StringTable.StringAt922())
+                else if (section == StringTable.StringAt914() || section == StringTable.StringAt922())
                 {
                     LoadSampleQueryFour(null, null);
                 }
-                else if (vari == StringTable.StringAt925() || vari == StringTable.StringAt915() || vari == StringTable.StringAt924())
+                else if (section == StringTable.StringAt925() || section == StringTable.StringAt915() || section == StringTable.StringAt924())
                 {
                     LoadSampleQueryFive(null, null);
                 }
-                else if (vari == StringTable.StringAt911())
+                else if (section == StringTable.StringAt911())
                 {
                     cboTestResult.Text = StringTable.StringAt928();
                 }
-                else if (vari == StringTable.StringAt912())
+                else if (section == StringTable.StringAt912())
                 {
                     cboTestResult.Text = StringTable.StringAt929();
                 }
-                else if (vari == StringTable.StringAt916() || vari == StringTable.StringAt926())
+                else if (section == StringTable.StringAt916() || section == StringTable.StringAt926())
                 {
                     cboTestResult.Text = StringTable.StringAt930();
                 }
-                else if (vari == StringTable.StringAt917())
+                else if (section == StringTable.StringAt917())
                 {
                     cboTestResult.Text = StringTable.StringAt931();
                 }
-                else if (vari == StringTable.StringAt923() || vari == StringTable.StringAt918())
+                else if (section == StringTable.StringAt923() || section == StringTable.StringAt918())
                 {
                     cboTestResult.Text = StringTable.StringAt932();
                 }
-                else if (vari == StringTable.StringAt919() || vari == StringTable.StringAt927())
+                else if (section == StringTable.StringAt919() || section == StringTable.StringAt927())
                 {
                     cboTestResult.Text = StringTable.StringAt933();
                 }
-                else if (vari == StringTable.StringAt920())
+                else if (section == StringTable.StringAt920())
                 {
                     cboTestResult.Text = StringTable.StringAt934();
                 }
