@@ -88,10 +88,10 @@ namespace QRemoteInstallSetup
                         switch (args[0].ToLower().Trim())
                         {
                             case "addcustomdsn":
-                                AddDNS(appendedKey, true, customDSN, customIP, customPort);
+                                AddDSN(appendedKey, true, customDSN, customIP, customPort);
                                 break;
                             case "removecustomdsn":
-                                RemoveDNS(appendedKey, true, customDSN);
+                                RemoveDSN(appendedKey, true, customDSN);
                                 break;
                         }
                     }
@@ -144,12 +144,12 @@ namespace QRemoteInstallSetup
 
                             case "adddsn":
                             case "adddns":
-                                AddDNS(appendedKey);
+                                AddDSN(appendedKey);
                                 break;
 
                             case "removedsn":
                             case "removedns":
-                                RemoveDNS(appendedKey);
+                                RemoveDSN(appendedKey);
                                 break;
 
                             case "removedriver":
@@ -361,12 +361,12 @@ namespace QRemoteInstallSetup
             }
         }
 
-        static private void RemoveDNS(string appendedKey)
+        static private void RemoveDSN(string appendedKey)
         {
-            RemoveDNS(appendedKey, false, string.Empty);
+            RemoveDSN(appendedKey, false, string.Empty);
         }
 
-        static private void RemoveDNS(string appendedKey, bool isCustomDSN, string customDSNName)
+        static private void RemoveDSN(string appendedKey, bool isCustomDSN, string customDSNName)
         {
             try
             {
@@ -430,12 +430,12 @@ namespace QRemoteInstallSetup
             }
         }
 
-        static private void AddDNS(string appendedKey)
+        static private void AddDSN(string appendedKey)
         {
-            AddDNS(appendedKey, false, string.Empty, string.Empty, string.Empty);
+            AddDSN(appendedKey, false, string.Empty, string.Empty, string.Empty);
         }
 
-        static private void AddDNS(string appendedKey, bool isCustomDSN, string customDSNName, string customIPAddress, string customPort)
+        static private void AddDSN(string appendedKey, bool isCustomDSN, string customDSNName, string customIPAddress, string customPort)
         {
             try
             {

@@ -39,7 +39,7 @@ namespace QInstallerHelper
 
                 case "removeshortcut":
                     string[] command2 = strArgs.Split(';');
-                    Removehortcut(command2);
+                    RemoveShortcut(command2);
                     break;
             }
 
@@ -184,7 +184,7 @@ namespace QInstallerHelper
  
         }
 
-        private static void Removehortcut(string[] args)
+        private static void RemoveShortcut(string[] args)
         {
             if (args.Length < 3)
                 return;
