@@ -62,7 +62,7 @@ namespace BELNELIXSupportWizard
                     catch (Exception exp)
                     {
                       autoCleanProcessing.Text = DriverSetup.NormalizePath(exp.Message);
-                      MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                      MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                       DriverSetup.Logger.LogExceptionToFile(exp);
                     }
                   }
@@ -78,7 +78,7 @@ namespace BELNELIXSupportWizard
           catch (Exception exp)
           {
             autoCleanProcessing.Text = DriverSetup.NormalizePath(exp.Message);
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
 
@@ -180,7 +180,7 @@ namespace BELNELIXSupportWizard
           catch (Exception exp)
           {
             autoCleanProcessing.Text = DriverSetup.NormalizePath(exp.Message);
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
           return outStream.ToString();
@@ -216,7 +216,7 @@ namespace BELNELIXSupportWizard
           catch (Exception exp)
           {
             autoCleanProcessing.Text = DriverSetup.NormalizePath(exp.Message);
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
         }
@@ -310,13 +310,13 @@ namespace BELNELIXSupportWizard
           {
             if (string.IsNullOrEmpty(textBoxChooseFile.Text.Trim()))
             {
-              MessageBox.Show(RS.strSelect_BELNELIX_Company_File, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+              MessageBox.Show(RS.strSelect_BELNELIX_Company_File, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
               return;
             }
 
             if (string.IsNullOrEmpty(textBoxDSN.Text.Trim()))
             {
-              MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+              MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
               return;
             }
 
@@ -336,7 +336,7 @@ namespace BELNELIXSupportWizard
                 || textBoxDSN.Text.Contains("/")
                 || textBoxDSN.Text.Contains("="))
             {
-              MessageBox.Show(RS.strInvalid_DSN_Mesage, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+              MessageBox.Show(RS.strInvalid_DSN_Mesage, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
               return;
             }
 
@@ -369,7 +369,7 @@ namespace BELNELIXSupportWizard
           catch (Exception exp)
           {
             autoCleanProcessing.Text = DriverSetup.NormalizePath(exp.Message);
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
 
@@ -379,13 +379,13 @@ namespace BELNELIXSupportWizard
         {
           if (string.IsNullOrEmpty(textBoxChooseFile.Text.Trim()))
           {
-            MessageBox.Show(RS.strSelect_BELNELIX_Company_File, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(RS.strSelect_BELNELIX_Company_File, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
 
           if (string.IsNullOrEmpty(textBoxDSN.Text.Trim()))
           {
-            MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
           // The DSN name is placed into the DsnConnectionFormat connection-string template. The
@@ -398,13 +398,13 @@ namespace BELNELIXSupportWizard
         {
           if (string.IsNullOrEmpty(textBoxChooseFile.Text.Trim()))
           {
-            MessageBox.Show(RS.strSelect_BELNELIX_Company_File, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(RS.strSelect_BELNELIX_Company_File, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
 
           if (string.IsNullOrEmpty(textBoxDSN.Text.Trim()))
           {
-            MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+            MessageBox.Show(RS.strSelect_Provide_DSN, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
             return;
           }
           string connectionString = String.Format(DriverSetup.DsnConnectionFormat, textBoxDSN.Text + Dsn64Suffix);
@@ -454,7 +454,7 @@ namespace BELNELIXSupportWizard
           catch (Exception exp)
           {
             DisableButton.BackgroundImage = global::BELNELIXSupportWizard.Properties.Resources._45disablebutton___gray;
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
         }
@@ -465,7 +465,7 @@ namespace BELNELIXSupportWizard
           {
             if (DriverSetup.UseCurrentUserHive)
             {
-              MessageBox.Show(RS.strChange_Exe_File_Name, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+              MessageBox.Show(RS.strChange_Exe_File_Name, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
               return;
             }
 
@@ -497,7 +497,7 @@ namespace BELNELIXSupportWizard
             if (!string.IsNullOrEmpty(filePath) && !File.Exists(filePath))
             {
               string msg = string.Format(Resources.strDatabase_Locked_Message, filePath);
-              MessageBox.Show(msg, UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Information);
+              MessageBox.Show(msg, UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Information);
               DriverSetup.Logger.WriteToLog(LogLevelCritical.Critical.GetDescription(), msg);
               return;
             }
@@ -932,7 +932,7 @@ namespace BELNELIXSupportWizard
               catch (Exception exp)
               {
                 autoCleanProcessing.Text = DriverSetup.NormalizePath(exp.Message);
-                MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 DriverSetup.Logger.LogExceptionToFile(exp);
               }
             }
@@ -949,7 +949,7 @@ namespace BELNELIXSupportWizard
           }
           catch (Exception exp)
           {
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
         }
@@ -979,7 +979,7 @@ namespace BELNELIXSupportWizard
           }
           catch (Exception exp)
           {
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
         }
@@ -1080,7 +1080,7 @@ namespace BELNELIXSupportWizard
           }
           catch (Exception exp)
           {
-            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            MessageBox.Show(DriverSetup.NormalizePath(exp.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             DriverSetup.Logger.LogExceptionToFile(exp);
           }
         }

@@ -32,7 +32,7 @@ namespace BELNELIXSupportWizard
                 {
                     txtServerName.Focus();
                     MessageBox.Show(StringTable.StringAt850(),
-                        UiStrings.GetText6(),
+                        UiStrings.MessageCaption(),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                  
@@ -43,7 +43,7 @@ namespace BELNELIXSupportWizard
                 {
                     txtUser.Focus();
                     MessageBox.Show(StringTable.StringAt851(),
-                        UiStrings.GetText6(),
+                        UiStrings.MessageCaption(),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     return;
@@ -53,7 +53,7 @@ namespace BELNELIXSupportWizard
                 {
                     txtPassword.Focus();
                     MessageBox.Show(StringTable.StringAt852(),
-                        UiStrings.GetText6(),
+                        UiStrings.MessageCaption(),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Asterisk);
                     return;
@@ -294,7 +294,7 @@ namespace BELNELIXSupportWizard
             if (txtOdbcProgramPath.Text.Trim().Contains(StringTable.Text94()))
             {
                 e.Cancel = true;
-                MessageBox.Show(StringTable.StringAt878(), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(StringTable.StringAt878(), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
@@ -648,7 +648,7 @@ namespace BELNELIXSupportWizard
                     // result text.
                     if (!VerifyOdbcConnection(string.Format(DriverSetup.DsnConnectionFormat, cboOptimizerDSNSource.Text)))
                     {
-                        MessageBox.Show(StringTable.StringAt896() + cboOptimizerDSNSource.Text + StringTable.StringAt897(), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(StringTable.StringAt896() + cboOptimizerDSNSource.Text + StringTable.StringAt897(), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                         pnlOptimizerFileCurruption.Visible = false;
                         btnOptimizerCheckFileCurruption.Enabled = false;
@@ -665,7 +665,7 @@ namespace BELNELIXSupportWizard
                 else
                 {
                     pnlOptimizerFileCurruption.Visible = false;
-                    MessageBox.Show(UiStrings.GetText8().Replace(StringTable.StringAt898(), cboOptimizerDSNSource.Text),UiStrings.GetText6(),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(UiStrings.GetText8().Replace(StringTable.StringAt898(), cboOptimizerDSNSource.Text),UiStrings.MessageCaption(),MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 } 
 
                 CloseOdbcConnection();
@@ -677,7 +677,7 @@ namespace BELNELIXSupportWizard
                 pnlOptimizerFileCurruption.Visible = false;
 
                 txtResultCheckOptimizerFileCurruption.Text = DriverSetup.NormalizePath(ex.Message);
-                MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 DriverSetup.Logger.LogExceptionToFile(ex);
 
             }
@@ -983,7 +983,7 @@ namespace BELNELIXSupportWizard
                 }
                 else
                 {
-                    MessageBox.Show(UiStrings.GetText9().Replace(StringTable.StringAt898(), strSelectedDsn), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show(UiStrings.GetText9().Replace(StringTable.StringAt898(), strSelectedDsn), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 } 
             }
             catch (Exception ex)

@@ -298,7 +298,7 @@ namespace BELNELIXSupportWizard
                 // text that is logged.
                 sqlStatusLabel.Text = DriverSetup.NormalizePath(ex.Message);
                 DriverSetup.Logger2.Write(StringTable.GetString471(),string.Format(StringTable.GetString472(),sqlTextBox.Text,sqlStatusLabel.Text));
-                MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
 

@@ -78,7 +78,7 @@ namespace Encryption
                     }
                     else
                     {
-                        MessageBox.Show(UiStrings.GetText10(), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(UiStrings.AdministratorRequiredText(), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     Application.Exit();
                     return;
@@ -103,7 +103,7 @@ namespace Encryption
                         Application.Run(new Form1());
                         return;
                     }
-                    MessageBox.Show(StringTable.MutexBusyText(), UiStrings.GetText6(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(StringTable.MutexBusyText(), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     Application.Exit();
                     return;
                 }
@@ -212,7 +212,7 @@ namespace Encryption
         {
             return Resources.GetString(StringTable.UiKey5(), resourceCulture);
         }
-        internal static string GetText6()
+        internal static string MessageCaption()
         {
             return Resources.GetString(StringTable.UiKey6(), resourceCulture);
         }
@@ -228,7 +228,7 @@ namespace Encryption
         {
             return Resources.GetString(StringTable.UiKey9(), resourceCulture);
         }
-        internal static string GetText10()
+        internal static string AdministratorRequiredText()
         {
             return Resources.GetString(StringTable.UiKey10(), resourceCulture);
         }
