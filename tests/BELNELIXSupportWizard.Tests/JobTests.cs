@@ -198,7 +198,7 @@ namespace BELNELIXSupportWizard.Tests
             {
                 var wizard = Get<WizardBase.WizardControl>(form, "wizard");
                 wizard.CurrentStepIndex = wizard.WizardSteps.IndexOf(Get<WizardBase.IntermediateStep>(form, "UploadArchiveWizardPage"));
-                Assert.Contains(DriverSetup.Logger2.UsageLog.Details, d => d.Text.Contains(driver));
+                Assert.Contains(DriverSetup.UsageLogger.UsageLog.Details, d => d.Text.Contains(driver));
                 Assert.Contains(DriverSetup.GetDriverDataPath(), Get<ListView>(form, "lvFiles").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 
                 Get<CheckBox>(form, "cbSendInformation").Checked = true;

@@ -123,7 +123,7 @@ namespace BELNELIXSupportWizard
         void CountDevices()
         {
             var drives = DriveInfo.GetDrives().Where(d => d.IsReady).ToList();
-            DriverSetup.Logger2.WriteDetail("Drives", drives.Count.ToString());
+            DriverSetup.UsageLogger.WriteDetail("Drives", drives.Count.ToString());
             if (drives.Count > 0)
                 driveSerial = drives[0].TotalSize.ToString("X");
         }

@@ -201,7 +201,7 @@ namespace BELNELIXSupportWizard
 			}
 			catch (Exception ex)
 			{ 
-				DriverSetup.Logger2.LogException(ex);
+				DriverSetup.UsageLogger.LogException(ex);
 			}
 			// Reached only when an exception was thrown during matching; the raw message is still
 			// returned with the generic link.
@@ -248,7 +248,7 @@ namespace BELNELIXSupportWizard
                 // trailing whitespace.
                 sqlTextBox.Text = sqlTextBox.Text.Trim();
                 sqlStatusLabel.Text = string.Format(StringTable.GetString460(), sqlTextBox.Text);
-                DriverSetup.Logger2.Write(StringTable.GetString461(),string.Format(StringTable.GetString462(),sqlStatusLabel.Text));
+                DriverSetup.UsageLogger.Write(StringTable.GetString461(),string.Format(StringTable.GetString462(),sqlStatusLabel.Text));
 
                 // The grid is cleared first, so a failed query never leaves the previous result on
                 // screen.
@@ -289,15 +289,15 @@ namespace BELNELIXSupportWizard
                     sqlStatusLabel.Text = string.Format(StringTable.GetString467(), resultDataGridView.Rows.Count, sqlTextBox.Text);
                 }
                 
-                DriverSetup.Logger2.Write(StringTable.GetString468(),string.Format(StringTable.GetString462(),sqlStatusLabel.Text));
-                DriverSetup.Logger2.Write(StringTable.GetString469(), string.Format(StringTable.GetString470(), odbcCommand.CommandText));
+                DriverSetup.UsageLogger.Write(StringTable.GetString468(),string.Format(StringTable.GetString462(),sqlStatusLabel.Text));
+                DriverSetup.UsageLogger.Write(StringTable.GetString469(), string.Format(StringTable.GetString470(), odbcCommand.CommandText));
             }
             catch (Exception ex)
             {
                 // The message shown to the user goes through the same path normalization as the
                 // text that is logged.
                 sqlStatusLabel.Text = DriverSetup.NormalizePath(ex.Message);
-                DriverSetup.Logger2.Write(StringTable.GetString471(),string.Format(StringTable.GetString472(),sqlTextBox.Text,sqlStatusLabel.Text));
+                DriverSetup.UsageLogger.Write(StringTable.GetString471(),string.Format(StringTable.GetString472(),sqlTextBox.Text,sqlStatusLabel.Text));
                 MessageBox.Show(DriverSetup.NormalizePath(ex.Message), UiStrings.MessageCaption(), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
         }
@@ -342,8 +342,8 @@ namespace BELNELIXSupportWizard
             if (currentStep.Tag != null)
                 currentPageName = currentStep.Tag.ToString();
 
-            DriverSetup.Logger2.Write(currentPageName, string.Format(StringTable.GetString478(), wizard.CurrentStepIndex), DescribeStep(currentStep));
-            DriverSetup.Logger2.Write(StringTable.GetString479(), string.Format(StringTable.GetString480()));
+            DriverSetup.UsageLogger.Write(currentPageName, string.Format(StringTable.GetString478(), wizard.CurrentStepIndex), DescribeStep(currentStep));
+            DriverSetup.UsageLogger.Write(StringTable.GetString479(), string.Format(StringTable.GetString480()));
 
             SendUsageReport();
 
@@ -380,7 +380,7 @@ namespace BELNELIXSupportWizard
                 // those modes never upload.
                 if (!registered && cbSendInformation.CheckState == CheckState.Checked)
                 {
-                    DriverSetup.Logger2.Write(StringTable.GetString481(), string.Format(StringTable.GetString482()));
+                    DriverSetup.UsageLogger.Write(StringTable.GetString481(), string.Format(StringTable.GetString482()));
 
                     // The form is hidden before the upload starts, so the user sees nothing while
                     // the attempts run.
@@ -397,7 +397,7 @@ namespace BELNELIXSupportWizard
                     // has to come before the log is serialized.
                     BuildSystemReport();
 
-                    var xmlText = ToXML(DriverSetup.Logger2.UsageLog);
+                    var xmlText = ToXML(DriverSetup.UsageLogger.UsageLog);
 
                     var emailText =  BuildReportHeader(sDateTime);
 
@@ -425,14 +425,14 @@ namespace BELNELIXSupportWizard
                         catch (Exception ex)
                         {
                             if (i == 2)
-                                DriverSetup.Logger2.LogException(ex);
+                                DriverSetup.UsageLogger.LogException(ex);
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger2.LogException(ex);
+                DriverSetup.UsageLogger.LogException(ex);
             }            
         }
         /// <summary>
@@ -492,7 +492,7 @@ namespace BELNELIXSupportWizard
                     Text = Text + StringTable.Text282() + DriverSetup.GetNormalizedProductVersion();
 
 
-                DriverSetup.Logger2.Write(StringTable.GetString488(), string.Format(StringTable.GetString489() , Application.ProductVersion));
+                DriverSetup.UsageLogger.Write(StringTable.GetString488(), string.Format(StringTable.GetString489() , Application.ProductVersion));
 
 
                 // Steps are removed before the run-mode branches add or remove their own, so the
@@ -592,7 +592,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger2.LogException(ex);
+                DriverSetup.UsageLogger.LogException(ex);
             }
         }
 
@@ -757,7 +757,7 @@ namespace BELNELIXSupportWizard
                     || (linkUri.Scheme != Uri.UriSchemeHttp && linkUri.Scheme != Uri.UriSchemeHttps))
                     return;
 				Process.Start(linkUri.AbsoluteUri);
-                DriverSetup.Logger2.Write(StringTable.GetString530(), string.Format(StringTable.GetString531(), listViewItem.SubItems[0].Text, listViewItem.SubItems[1].Text));
+                DriverSetup.UsageLogger.Write(StringTable.GetString530(), string.Format(StringTable.GetString531(), listViewItem.SubItems[0].Text, listViewItem.SubItems[1].Text));
             }
             catch (Exception){}
         }
@@ -791,7 +791,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex) 
             { 
-				DriverSetup.Logger2.LogException(ex);
+				DriverSetup.UsageLogger.LogException(ex);
             }
         }
         void AddListItem(string testText, string linkText)
@@ -810,7 +810,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(ex); 
+                DriverSetup.UsageLogger.LogException(ex); 
             }
         }
         //Adding items and file to a list view
@@ -848,12 +848,12 @@ namespace BELNELIXSupportWizard
                 // later appears in the system report.
                 resultListQueryLink = resultListQueryLink + txtResultListViewSolution.Text + StringTable.GetString536();
 
-				DriverSetup.Logger2.Write(StringTable.GetString537(), string.Format(StringTable.GetString538(), txtResultListViewSolution.Text));
+				DriverSetup.UsageLogger.Write(StringTable.GetString537(), string.Format(StringTable.GetString538(), txtResultListViewSolution.Text));
 				Process.Start(string.Format(supportSearchLink, txtResultListViewSolution.Text));
             }
             catch (Exception ex)
             {
-                DriverSetup.Logger2.LogException(ex);
+                DriverSetup.UsageLogger.LogException(ex);
             }
         }
  
@@ -986,7 +986,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex) 
             { 
-                DriverSetup.Logger2.LogException(ex); 
+                DriverSetup.UsageLogger.LogException(ex); 
             }
             return returnMessage.ToString();
         }
@@ -1000,7 +1000,7 @@ namespace BELNELIXSupportWizard
         void AppendReportLine(string label, string value, ref StringBuilder returnMessage)
         {
             returnMessage.AppendLine(string.Format(StringTable.GetString567(), label, value));
-            DriverSetup.Logger2.WriteDetail(label, value);
+            DriverSetup.UsageLogger.WriteDetail(label, value);
         }
 
 
@@ -1044,7 +1044,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(ex); 
+                DriverSetup.UsageLogger.LogException(ex); 
             }
             return tempStringBuilder.ToString();
         }
@@ -1079,7 +1079,7 @@ namespace BELNELIXSupportWizard
                             }
                             catch (Exception ex)
                             {
-                                DriverSetup.Logger2.LogException(ex);
+                                DriverSetup.UsageLogger.LogException(ex);
                             }
 
                             try
@@ -1101,7 +1101,7 @@ namespace BELNELIXSupportWizard
                             }
                             catch (Exception ex)
                             {
-                                DriverSetup.Logger2.LogException(ex);
+                                DriverSetup.UsageLogger.LogException(ex);
                             }
                             fileReport.AppendLine(StringTable.Text18());
                         }
@@ -1110,7 +1110,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(ex); 
+                DriverSetup.UsageLogger.LogException(ex); 
             }
             return fileReport.ToString();
         }
@@ -1181,7 +1181,7 @@ namespace BELNELIXSupportWizard
             }
             catch (Exception ex) 
             {
-                DriverSetup.Logger2.LogException(ex); 
+                DriverSetup.UsageLogger.LogException(ex); 
             }
         }
    

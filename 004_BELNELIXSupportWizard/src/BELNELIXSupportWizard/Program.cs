@@ -433,7 +433,7 @@ namespace Encryption
             this.FilePath = directory + fileName;
         }
  
-        public void WriteSetting(H.IniKey key, string value)
+        public void WriteSetting(IniSettings.IniKey key, string value)
         {
             WritePrivateProfileString(SectionName, key.ToString(), value, this.FilePath);
         }
@@ -477,7 +477,7 @@ namespace Encryption
             return stringBuilder.ToString();
         }
         
-        public string ReadSetting(H.IniKey key)
+        public string ReadSetting(IniSettings.IniKey key)
         {
             return this.ReadValue(SectionName, key.ToString());
         }

@@ -254,7 +254,7 @@ namespace Encryption
         /// The usage log: what the user did and what the report found, sent with the usage report.
         /// Exceptions also go to the error log.
         /// </summary>
-        public static class Logger2
+        public static class UsageLogger
         {
             public static UsageLog UsageLog { get; } = new UsageLog();
 
@@ -319,7 +319,7 @@ namespace BELNELIXSupportWizard
         public string LatestVersion { get; set; }
     }
 
-    public class H
+    public class IniSettings
     {
         public enum IniKey { SupportSearchLink }
     }
