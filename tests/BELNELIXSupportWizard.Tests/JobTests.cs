@@ -199,7 +199,7 @@ namespace BELNELIXSupportWizard.Tests
                 var wizard = Get<WizardBase.WizardControl>(form, "wizard");
                 wizard.CurrentStepIndex = wizard.WizardSteps.IndexOf(Get<WizardBase.IntermediateStep>(form, "UploadArchiveWizardPage"));
                 Assert.Contains(DriverSetup.UsageLogger.UsageLog.Details, d => d.Text.Contains(driver));
-                Assert.Contains(DriverSetup.GetDriverDataPath(), Get<ListView>(form, "lvFiles").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+                Assert.Contains(DriverSetup.GetLogFilePath(), Get<ListView>(form, "lvFiles").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
 
                 Get<CheckBox>(form, "cbSendInformation").Checked = true;
                 Call(form, "FinishWizard", null, EventArgs.Empty);
@@ -208,7 +208,7 @@ namespace BELNELIXSupportWizard.Tests
             Assert.Equal(SystemInformation.ComputerName, (string)upload.Element("computer"));
             var usage = XDocument.Parse((string)upload.Element("usage"));
             Assert.Contains(usage.Descendants("Text"), t => t.Value.Contains(driver));
-            Assert.Contains("<lension>", File.ReadAllText(DriverSetup.GetDriverDataPath()));
+            Assert.Contains("<lension>", File.ReadAllText(DriverSetup.GetLogFilePath()));
         }
 
         [Fact]

@@ -488,7 +488,7 @@ namespace BELNELIXSupportWizard
         {
           try
           {
-            DriverSetup.ShowWizardPage(labelTestConnection, toggleTestConnection, labelTestConnectionSuggestion);
+            DriverSetup.ClearTestResult(labelTestConnection, toggleTestConnection, labelTestConnectionSuggestion);
 
             DriverSetup.Logger.WriteToLog(LogLevelInformation.Info.GetDescription(), RS.strClick_Test_BELNELIX_Com_File_Connection);
 

@@ -59,7 +59,7 @@ namespace BELNELIXSupportWizard
                     return;
                 }
 
-                DriverSetup.ShowWizardPage(txtResult, btnConnect, lblHelpResult);
+                DriverSetup.ClearTestResult(txtResult, btnConnect, lblHelpResult);
                 // Lets the form repaint the wizard page before the blocking connection attempt.
                 Application.DoEvents();
                 SqlConnection sqlConnection = new SqlConnection();

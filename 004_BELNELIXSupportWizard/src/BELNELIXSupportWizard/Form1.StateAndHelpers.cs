@@ -113,7 +113,7 @@ namespace BELNELIXSupportWizard
         void PopulateFileList()
         {
             lvFiles.Items.Clear();
-            AddFileItem(StringTable.GetString589(), DriverSetup.GetDriverDataPath());
+            AddFileItem(StringTable.GetString589(), DriverSetup.GetLogFilePath());
         }
 
         /// <summary>

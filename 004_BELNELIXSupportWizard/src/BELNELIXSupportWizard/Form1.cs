@@ -1176,7 +1176,7 @@ namespace BELNELIXSupportWizard
                     AddFileItem(StringTable.GetString583(), Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringTable.GetString584());
                     AddFileItem(StringTable.GetString585(), Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + StringTable.GetString586());
                     AddFileItem(StringTable.GetString587(), Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + StringTable.GetString588());
-                    AddFileItem(StringTable.GetString589(), DriverSetup.GetDriverDataPath());
+                    AddFileItem(StringTable.GetString589(), DriverSetup.GetLogFilePath());
                 }
             }
             catch (Exception ex) 

@@ -164,7 +164,7 @@ namespace Encryption
             return string.Join(", ", Dns.GetHostAddresses(Dns.GetHostName()).Select(a => a.ToString()));
         }
 
-        public static string GetDriverDataPath()
+        public static string GetLogFilePath()
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "BELNELIX_Support_Wizard");
             Directory.CreateDirectory(folder);
@@ -183,7 +183,7 @@ namespace Encryption
         /// <summary>
         /// Clears what a test set on its result, switch and suggestion controls.
         /// </summary>
-        public static void ShowWizardPage(Control result, Control toggle, Control suggestion)
+        public static void ClearTestResult(Control result, Control toggle, Control suggestion)
         {
             result.Text = string.Empty;
             toggle.BackgroundImage = null;

@@ -14,7 +14,7 @@ namespace Encryption
         {
             try
             {
-                string logPath = DriverSetup.GetDriverDataPath();
+                string logPath = DriverSetup.GetLogFilePath();
                 WriteXmlLogEntry(error, logPath);
             }
             catch (Exception) { }
