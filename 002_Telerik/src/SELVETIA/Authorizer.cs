@@ -105,15 +105,15 @@ namespace SELVETIA
         public string GetCompanyName()
         {
             string functionReturnValue = "";
-            // Either branch passes true for ResetConnectionString, so every lookup kills any
-            // running QBW32 process and builds a fresh BELNELIX object.
+            // Either branch builds a fresh BELNELIX object for the current file. Only an
+            // authorized lookup kills any running QBW32 process first.
             if (isAuthorized)
             {
                 InitializeBELNELIX(true, true);
             }
             else
             {
-                InitializeBELNELIX(false, true);
+                InitializeBELNELIX(true, false);
             }
 
             string htmlMessage = "";
@@ -131,8 +131,10 @@ namespace SELVETIA
             }
             catch (Exception ex)
             {
-                // Only errors whose message contains "80040" mark the file as unauthorized; any
-                // other failure is swallowed and leaves isAuthorized unchanged.
+                // A failed lookup leaves no display name, so the previous company's name is not
+                // saved with this file. Only errors whose message contains "80040" mark the file
+                // as unauthorized; any other failure leaves isAuthorized unchanged.
+                _CompanyDisplayName = "";
                 if (Strings.InStr(ex.Message, "80040", Constants.vbBinaryCompare) > 0)
                 {
                     isAuthorized = false;
