@@ -182,6 +182,13 @@ namespace SELVETIA.Tests
             // After a single sync: the e-mail report of the grid and the memory in use.
             Assert.Contains("<td>Customer</td>", File.ReadAllText(Path.Combine((string)Get(T("modLogging"), "BitFactoryLogFilePath"), "SyncReport.html")));
             Assert.NotEqual("", ((Control)Get(main, "lblMemoryUsage")).Text);
+
+            // A 16-bit integer column is copied with the rest.
+            Sql(dfq, "ALTER TABLE Customer ADD COLUMN Sublevel SMALLINT; INSERT INTO Customer VALUES ('800010-1', '2025-04-01 10:00:00', '2025-04-01 10:00:00', 'Sub', 1, 1, 2);");
+            var mirror = new DAL.SQLServer { ConnectionString = "Data Source=localhost;Initial Catalog=" + database + ";" };
+            mirror.ExecuteNonQuery("ALTER TABLE [dbo].[Customer] ADD [Sublevel] [smallint] NULL");
+            Call(sync, "Sync_Click");
+            Assert.Equal("2", Convert.ToString(mirror.GetDataTable("SELECT Sublevel FROM Customer WHERE ListID = '800010-1'").Rows[0][0]));
             main.Close();
         }
 

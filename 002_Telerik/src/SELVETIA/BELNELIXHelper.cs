@@ -735,8 +735,9 @@ namespace SELVETIA
 						numericScale = NewLateBinding.LateIndexGet(schemaRow, new object[] { schemaColumn }, null).ToString();
 					}
 				}
-				// Only String, DateTime, Boolean, Int32, Decimal and Double columns produce a
-				// value. Any other type is dropped here but still appears in the column list.
+				// Only String, DateTime, Boolean, integer, Decimal, Double and Single columns
+				// produce a value. Any other type is dropped here but still appears in the column
+				// list.
 				if (Operators.CompareString(dataType, "System.String", false) == 0)
 				{
 					// The first schema row gets no leading comma. If that row is excluded by
@@ -783,7 +784,7 @@ namespace SELVETIA
 						result = result + "SQL &=  \", \" & ConvertBitFlag(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 					}
 				}
-				else if (Operators.CompareString(dataType, "System.Int32", false) == 0)
+				else if (Operators.CompareString(dataType, "System.Int32", false) == 0 || Operators.CompareString(dataType, "System.Int16", false) == 0 || Operators.CompareString(dataType, "System.Int64", false) == 0)
 				{
 					if (schemaRowIndex == 0)
 					{
@@ -797,7 +798,7 @@ namespace SELVETIA
 						result = result + "SQL &=  \", \" & FixInt32Value(myRow(\"" + Strings.Trim(columnName) + "\").ToString)\r\n";
 					}
 				}
-				else if (Operators.CompareString(dataType, "System.Decimal", false) == 0 || Operators.CompareString(dataType, "System.Double", false) == 0)
+				else if (Operators.CompareString(dataType, "System.Decimal", false) == 0 || Operators.CompareString(dataType, "System.Double", false) == 0 || Operators.CompareString(dataType, "System.Single", false) == 0)
 				{
 					if (schemaRowIndex == 0)
 					{
