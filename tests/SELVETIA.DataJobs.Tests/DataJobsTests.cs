@@ -110,11 +110,11 @@ namespace SELVETIA.Tests
         private static string Tables(string server, string db) => ScalarIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", server, db + ".sqlite"), "SELECT group_concat(name, ',') FROM (SELECT name FROM sqlite_master WHERE type IN ('table', 'view', 'index') AND name NOT LIKE 'sqlite%' ORDER BY name)");
 
         /// <summary>New Database on the SQL tab: authorize picks the company file, then both databases and the connection are made.</summary>
-        private static (string dfq, string server, string db, string cn) NewDatabase(MainForm main, string serverPrefix = "test_")
+        private static (string dfq, string server, string db, string cn) NewDatabase(MainForm main, string serverPrefix = "test_", string db = null)
         {
             string dfq = SampleCompany("Sample Rock Castle " + Guid.NewGuid().ToString("N").Substring(0, 6));
             string server = serverPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
-            string db = "Rock" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            db = db ?? "Rock" + Guid.NewGuid().ToString("N").Substring(0, 6);
             CompanyFile = dfq;
             try
             {
@@ -160,6 +160,11 @@ namespace SELVETIA.Tests
             Assert.Equal("Data Source=" + masterServer + ";Initial Catalog=SELVETIA;Integrated Security=True;", Call("SELVETIA.modLicenseCommon", "DecryptConnectionString", Settings("SELECT SELVETIAConnection FROM LastUsedConnection WHERE ConnectionFileName = '" + masterCn + "'")));
             Assert.Contains("SELVETIA_Status", Tables(masterServer, masterDb).Split(','));
             Assert.Contains("SELVETIAStatus", Tables(masterServer, "SELVETIA").Split(','));
+
+            // An empty database name stops at its warning: nothing is saved for the picked file.
+            var (emptyDfq, _, _, emptyCn) = NewDatabase(main, "test_", "");
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, emptyCn)));
+            Assert.Equal("0", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE CompanyFileName = '" + emptyDfq + "'"));
             main.Close();
             answer.Dispose();
         }

@@ -379,8 +379,7 @@ namespace SELVETIA
 		}
 
 		/// <summary>
-		/// The validation messages do not stop the flow. File selection still runs even when the
-		/// database name is empty.
+		/// A missing database name stops the flow at its warning, before the file is picked.
 		/// </summary>
 		private void btnAuthhorize_Click(object sender, EventArgs e)
 		{
@@ -389,10 +388,12 @@ namespace SELVETIA
 			if (txtDatabaseNameNew.Text.Length == 0 && rbCreate.IsChecked)
 			{
 				modTelerikHelper.ShowMessageBox(MyProject.Forms.MainForm, "Database Credentials Not Complete", @"<html><span style=color:#0000FF;font-family:Arial;><size=10>Please complete all database credentials including the name of the database for your company file.</span></html>", 400, 16, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+				return;
 			}
 			else if (cboDatabases.Text.Length == 0 && rbConnect.IsChecked)
 			{
 				modTelerikHelper.ShowMessageBox(MyProject.Forms.MainForm, "Database Credentials Not Complete", @"<html><span style=color:#0000FF;font-family:Arial;><size=10>Please complete all database credentials. Select the name of the database for your company file from the dropdown.</span></html>", 400, 16, MessageBoxButtons.OK, RadMessageIcon.Exclamation);
+				return;
 			}
 
 			if (!SelectCompanyFile())
