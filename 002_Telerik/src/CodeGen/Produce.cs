@@ -2044,6 +2044,7 @@ namespace CodeGen
            
 
             result = result + "Do While _QBFromDate <= sMaxTimeCreatedDateFromQBTable" + "\r\n";
+            result = result + "Dim windowFrom As String = _QBFromDate" + "\r\n";
             result = result + "UpdateGridRow(orgvTableLastStatus, GridFields.SQL, GetRecordCountFromSQLTable())" + "\r\n";
             result = result + "UpdateGridRow(orgvTableLastStatus, GridFields.RecordsInserted, iTotalRowsProcessed)" + "\r\n";
             result = result + "Try" + "\r\n";
@@ -2146,8 +2147,8 @@ namespace CodeGen
             // therefore do not overlap, given that the QB filter runs from 00:00:00 to 23:59:59.
             result = result + "_QBToDate = DateAdd(DateInterval.Day, 1, _QBToDate)" + "\r\n";
             result = result + "_QBToDate = _QBToDate.ToShortDateString & StartDateSuffix" + "\r\n";
-            // Advancing _QBFromDate is what ends the Do While loop. If an exception escaped before
-            // this point, the same window would repeat.
+            // Advancing _QBFromDate is what ends the Do While loop. A pass that throws before this
+            // point moves it forward in its catch, so the loop goes on to the next window.
             result = result + "_QBFromDate = _QBToDate" + "\r\n";
             result = result + "_QBDataTable = Nothing" + "\r\n";
             result = result + "pbMinor.value1 = 0" + "\r\n";
@@ -2155,6 +2156,11 @@ namespace CodeGen
             result = result + "" + "\r\n";
             result = result + "Catch ex As Exception" + "\r\n";
             result = result + "WriteToLogFile(Reflection.MethodBase.GetCurrentMethod().ToString, ex.ToString)" + "\r\n";
+            result = result + "If _QBFromDate = windowFrom Then" + "\r\n";
+            result = result + "_QBToDate = DateAdd(DateInterval.Day, 1, _QBToDate)" + "\r\n";
+            result = result + "_QBToDate = _QBToDate.ToShortDateString & StartDateSuffix" + "\r\n";
+            result = result + "_QBFromDate = _QBToDate" + "\r\n";
+            result = result + "End If" + "\r\n";
             result = result + "End Try" + "\r\n";
             result = result + "" + "\r\n";
             result = result + "Catch ex As Exception" + "\r\n";
