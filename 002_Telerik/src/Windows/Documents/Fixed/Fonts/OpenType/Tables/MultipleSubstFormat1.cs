@@ -117,9 +117,9 @@ namespace Telerik.Windows.Documents.Fixed.Fonts.OpenType.Tables
 
         public override void Write(FontWriter writer)
         {
-            this.Coverage.Write(writer);
-
             writer.WriteUShort(Format);
+
+            this.Coverage.Write(writer);
             writer.WriteUShort((ushort)this.Sequences.Length);
 
             for (int i = 0; i < this.Sequences.Length; i++)
