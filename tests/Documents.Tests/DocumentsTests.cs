@@ -1,8 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
 using System.Text;
 using Telerik.Documents.Core.Fonts;
 using Telerik.Documents.Primitives;
@@ -18,6 +22,10 @@ using Telerik.Windows.Documents.Spreadsheet.Model;
 using Telerik.Windows.Documents.Spreadsheet.Model.ConditionalFormattings;
 using Telerik.Windows.Zip;
 using Xunit;
+using CrossReferenceReader = Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Utilities.CrossReferenceCollectionReader;
+using PdfTypes = Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Types;
+using DocumentStructure = Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.DocumentStructure;
+using MarkedContent = Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Elements.MarkedContent;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -320,5 +328,37 @@ public class BarcodeFormTests
         FormSource bars = FormSource.FromBarcode(Symbology1DType.Code128, "12345", 200, 60, false);
         Assert.True(bars.Size.Width > 0);
         Assert.NotEmpty(bars.Content);
+    }
+}
+
+public class PdfTests
+{
+    [Fact]
+    public void StructureAttributeDictionaryIsConvertedByTheAttributeConverter()
+    {
+        var dictionary = new PdfTypes.PdfDictionary { PdfObjectDescriptorProvider = new DescriptorsByType() };
+        MethodInfo convert = typeof(Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Converters.StructAttributesConverter).GetMethod("ConvertFromDictionary", BindingFlags.NonPublic | BindingFlags.Instance);
+        // The attribute made by the converter is cast to StructAttributeObject on its way into the collection.
+        object attributes = convert.Invoke(new Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Converters.StructAttributesConverter(), new object[] { typeof(MarkedContent.StructAttributesObject), null, null, dictionary });
+        Assert.IsType<MarkedContent.StructAttributesObject>(attributes);
+    }
+
+    internal class DescriptorsByType : Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.IPdfObjectDescriptorProvider
+    {
+        public PdfTypes.PdfObjectDescriptor GetPdfObjectDescriptor(PdfTypes.IPdfPrimitive pdfObject) { throw new NotSupportedException(); }
+
+        public PdfTypes.PdfObjectDescriptor GetPdfObjectDescriptor(Type type) { throw new NotSupportedException(); }
+
+        public PdfTypes.PdfObjectDescriptor GetPdfObjectDescriptor<T>() { return new PdfTypes.PdfObjectDescriptor { Converter = new MakesItsOwnType(typeof(T)) }; }
+    }
+
+    // A converter that makes an object of the type whose descriptor holds it.
+    public class MakesItsOwnType
+    {
+        private readonly Type type;
+
+        public MakesItsOwnType(Type type) { this.type = type; }
+
+        public object Convert(Type type, object reader, object context, object item) { return FormatterServices.GetUninitializedObject(this.type); }
     }
 }

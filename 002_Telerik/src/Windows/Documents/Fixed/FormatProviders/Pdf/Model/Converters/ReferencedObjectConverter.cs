@@ -157,10 +157,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Converters
 
         private static IPdfPrimitive ConvertInternal(PostScriptReader reader, IPdfImportContext context, IPdfPrimitive item)
         {
-            // The converter comes from the descriptor registered for
-            // ObjectRefereneDictionaryObject, while the target type passed to it is
-            // StructAttributeObject.
-            var converter = item.PdfObjectDescriptorProvider.GetPdfObjectDescriptor<Elements.MarkedContent.ObjectRefereneDictionaryObject>().Converter;
+            var converter = item.PdfObjectDescriptorProvider.GetPdfObjectDescriptor<Elements.MarkedContent.StructAttributeObject>().Converter;
 
             var result = converter.Convert(typeof(Elements.MarkedContent.StructAttributeObject), reader, context, item);
             return result;
