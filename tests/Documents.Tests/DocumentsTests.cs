@@ -343,6 +343,21 @@ public class PdfTests
         Assert.IsType<MarkedContent.StructAttributesObject>(attributes);
     }
 
+    [Fact]
+    public void IncrementalCrossReferenceTablesAreListedNewestFirst()
+    {
+        MethodInfo build = typeof(CrossReferenceReader).GetMethod("BuildLinkedNodes", BindingFlags.NonPublic | BindingFlags.Static);
+        var tables = new List<CrossReferenceReader.CrossReferenceNode> { Table(300, 200), Table(200, 100), Table(100, null) };
+        var linked = (LinkedList<CrossReferenceReader.CrossReferenceNode>)build.Invoke(null, new object[] { tables });
+        Assert.Equal(new long[] { 300, 200, 100 }, linked.Select(n => n.Offset));
+    }
+
+    private static CrossReferenceReader.CrossReferenceNode Table(long offset, long? prev)
+    {
+        var trailer = new DocumentStructure.Trailer { Prev = prev == null ? null : new StrongBox<long>(prev.Value) };
+        return new CrossReferenceReader.CrossReferenceNode(offset, new Dictionary<int, DocumentStructure.CrossReferenceEntry>(), trailer);
+    }
+
     internal class DescriptorsByType : Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.IPdfObjectDescriptorProvider
     {
         public PdfTypes.PdfObjectDescriptor GetPdfObjectDescriptor(PdfTypes.IPdfPrimitive pdfObject) { throw new NotSupportedException(); }

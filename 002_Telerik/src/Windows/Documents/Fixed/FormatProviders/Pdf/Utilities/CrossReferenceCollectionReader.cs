@@ -497,7 +497,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Utilities
         }
 
         /// <summary>
-        /// A table with no Prev goes to the front. If the table named by its Prev is still pending,
+        /// A table with no Prev goes to the end. If the table named by its Prev is still pending,
         /// this one is appended and that one is placed next. Otherwise it is placed relative to the
         /// tables already listed.
         /// </summary>
@@ -506,7 +506,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Utilities
             LinkedListNode<CrossReferenceNode> nodeToAdd = new LinkedListNode<CrossReferenceNode>(node);
             if (node.Trailer.Prev == null)
             {
-                linkedNodes.AddFirst(nodeToAdd);
+                linkedNodes.AddLast(nodeToAdd);
                 return;
             }
 
