@@ -23,8 +23,8 @@ namespace Telerik.Windows.Documents.Fixed.Model.Resources
         public RadSize MeasureString(string text)
         {
             Block block = new Block();
-            block.InsertText(text);
             block.TextProperties.Font = this.font;
+            block.InsertText(text);
 
             Size size = block.Measure();
 
