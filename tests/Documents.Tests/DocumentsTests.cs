@@ -352,6 +352,30 @@ public class PdfTests
         Assert.Equal(new long[] { 300, 200, 100 }, linked.Select(n => n.Offset));
     }
 
+    [Fact]
+    public void EncryptionPasswordGivesTheSameBytesWhenSavingAndOpening()
+    {
+        PropertyInfo saslPrep = typeof(PdfTypes.StandardEncryptBase).GetProperty("SASLprep", BindingFlags.NonPublic | BindingFlags.Static);
+        object previous = saslPrep.GetValue(null);
+        saslPrep.SetValue(null, new UnchangedByPreparation());
+        try
+        {
+            Type revision5 = typeof(Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption.StandardEncryptRevision5);
+            MethodInfo opening = revision5.GetMethod("GetUtf8Password", BindingFlags.NonPublic | BindingFlags.Static);
+            MethodInfo saving = revision5.GetMethod("GetPasswordAsBytes", BindingFlags.NonPublic | BindingFlags.Static);
+            foreach (string password in new[] { "p\u00e4ssw\u00f6rd", new string('x', 130) })
+            {
+                byte[] expected = Encoding.UTF8.GetBytes(password).Take(127).ToArray();
+                Assert.Equal(expected, ((IEnumerable<byte>)opening.Invoke(null, new object[] { password })).ToArray());
+                Assert.Equal(expected, (byte[])saving.Invoke(null, new object[] { password }));
+            }
+        }
+        finally
+        {
+            saslPrep.SetValue(null, previous);
+        }
+    }
+
     private static CrossReferenceReader.CrossReferenceNode Table(long offset, long? prev)
     {
         var trailer = new DocumentStructure.Trailer { Prev = prev == null ? null : new StrongBox<long>(prev.Value) };
@@ -375,5 +399,10 @@ public class PdfTests
         public MakesItsOwnType(Type type) { this.type = type; }
 
         public object Convert(Type type, object reader, object context, object item) { return FormatterServices.GetUninitializedObject(this.type); }
+    }
+
+    public class UnchangedByPreparation
+    {
+        public string Query(string password) { return password; }
     }
 }

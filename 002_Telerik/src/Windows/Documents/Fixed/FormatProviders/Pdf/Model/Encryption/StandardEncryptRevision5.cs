@@ -323,7 +323,7 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption
             // give the same bytes.
             string normalizedPassword = SASLprep.Query(password);
             string utf8Password = StandardEncryptRevision5.UnicodeToUTF8(normalizedPassword);
-            byte[] utf8Bytes = !string.IsNullOrEmpty(utf8Password) ? Encoding.UTF8.GetBytes(utf8Password) : new byte[0];
+            byte[] utf8Bytes = !string.IsNullOrEmpty(utf8Password) ? utf8Password.Select(c => (byte)c).ToArray() : new byte[0];
 
             IEnumerable<byte> password127 = utf8Bytes;
             // Only the first 127 bytes of the password take part in hashing. Bytes beyond that
@@ -505,12 +505,12 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption
         }
 
         /// <summary>
-        /// Plain UTF-8 bytes without normalization or the 127-byte limit. A null or empty password
-        /// gives an empty array.
+        /// Plain UTF-8 bytes without normalization, cut to the first 127 bytes as in
+        /// GetUtf8Password. A null or empty password gives an empty array.
         /// </summary>
         private static byte[] GetPasswordAsBytes(string password)
         {
-            byte[] passwordBytes = !string.IsNullOrEmpty(password) ? Encoding.UTF8.GetBytes(password) : new byte[0];
+            byte[] passwordBytes = !string.IsNullOrEmpty(password) ? Encoding.UTF8.GetBytes(password).Take(127).ToArray() : new byte[0];
             return passwordBytes;
         }
     }
