@@ -46,7 +46,21 @@ namespace WinControls.Tests
                 Assert.Equal(10f, price.TrackBarElement.Ranges[0].Start);
                 Assert.Contains("[Price] >= 10", target.FilterDescriptors.Expression);
                 Assert.Contains("[InStock] = True", target.FilterDescriptors.Expression);
+
+                // A cleared editor sets no bound.
+                price.MinValueSpinEditor.NullableValue = null;
+                Assert.Equal("[InStock] = True", target.FilterDescriptors.Expression);
             }
+        }
+
+        [Fact]
+        public void DateCategoryWithoutUsableDatesSetsNoFilter()
+        {
+            FilterViewDateTimeCategoryElement shipped = new FilterViewDateTimeCategoryElement("Shipped");
+            shipped.CreateItems(new object[] { "n/a", null });
+
+            Assert.False(shipped.IsFilterChanged);
+            Assert.Null(shipped.GetFilter());
         }
 
         [Fact]

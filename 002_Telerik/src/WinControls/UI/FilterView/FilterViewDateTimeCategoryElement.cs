@@ -132,10 +132,9 @@ namespace Telerik.WinControls.UI.FilterView
         {
             get
             {
-                // A null editor value differs from any DateTime, so an empty picker counts as
-                // changed.
-                bool minValueChanged = this.minValue != this.GetMinEditorValue();
-                bool maxValueChanged = this.maxValue != this.GetMaxEditorValue();
+                // An empty picker sets no bound, so it does not count as changed.
+                bool minValueChanged = this.GetMinEditorValue().HasValue && this.minValue != this.GetMinEditorValue();
+                bool maxValueChanged = this.GetMaxEditorValue().HasValue && this.maxValue != this.GetMaxEditorValue();
                 return minValueChanged || maxValueChanged;
             }
         }
@@ -331,9 +330,9 @@ namespace Telerik.WinControls.UI.FilterView
         /// </summary>
         public override FilterDescriptor GetFilter()
         {
-            bool minValueChanged = this.minValue != this.GetMinEditorValue();
+            bool minValueChanged = this.GetMinEditorValue().HasValue && this.minValue != this.GetMinEditorValue();
 
-            bool maxValueChanged = this.maxValue != this.GetMaxEditorValue();
+            bool maxValueChanged = this.GetMaxEditorValue().HasValue && this.maxValue != this.GetMaxEditorValue();
             if (minValueChanged && maxValueChanged)
             {
                 CompositeFilterDescriptor result = new CompositeFilterDescriptor();

@@ -248,15 +248,15 @@ namespace Telerik.WinControls.UI.FilterView
         }
 
         /// <summary>
-        /// Compares each nullable editor value with the data range, so an editor cleared to null
-        /// also counts as a change.
+        /// Compares each nullable editor value with the data range; an editor cleared to null sets
+        /// no bound, so it does not count as a change.
         /// </summary>
         public override bool IsFilterChanged
         {
             get
             {
-                bool isMinValueChanged = this.minValue != this.GetMinEditorValue();
-                bool isMaxValueChanged = this.maxValue != this.GetMaxEditorValue();
+                bool isMinValueChanged = this.GetMinEditorValue().HasValue && this.minValue != this.GetMinEditorValue();
+                bool isMaxValueChanged = this.GetMaxEditorValue().HasValue && this.maxValue != this.GetMaxEditorValue();
 
                 return isMinValueChanged || isMaxValueChanged;
             }
@@ -547,8 +547,8 @@ namespace Telerik.WinControls.UI.FilterView
         /// </summary>
         public override FilterDescriptor GetFilter()
         {
-            bool isMinValueChanged = this.minValue != this.GetMinEditorValue();
-            bool isMaxValueChanged = this.maxValue != this.GetMaxEditorValue();
+            bool isMinValueChanged = this.GetMinEditorValue().HasValue && this.minValue != this.GetMinEditorValue();
+            bool isMaxValueChanged = this.GetMaxEditorValue().HasValue && this.maxValue != this.GetMaxEditorValue();
 
             if (isMinValueChanged && isMaxValueChanged)
             {
@@ -691,8 +691,6 @@ namespace Telerik.WinControls.UI.FilterView
 
         protected virtual FilterDescriptor CreateMinFilter()
         {
-            // Passes the nullable editor value, so a cleared editor produces a condition with a
-            // null value.
             FilterDescriptor minDescriptor = new FilterDescriptor(this.PropertyName, FilterOperator.IsGreaterThanOrEqualTo, this.GetMinEditorValue());
             return minDescriptor;
         }
