@@ -23,10 +23,6 @@ namespace Telerik.WinControls.UIAutomation.Edit
         public TextBoxItemUIAutomationProvider(RadTextBoxItem owner)
             : this(null, owner)
         {
-            // Only this constructor subscribes to TextChanged; an instance built through the
-            // parent/owner constructor raises no text-change events, yet Disconnect still
-            // unsubscribes, which is harmless when no handler was attached.
-            this.Owner.TextChanged += new EventHandler(this.Owner_TextChanged);
         }
 
         /// <summary>
@@ -48,6 +44,7 @@ namespace Telerik.WinControls.UIAutomation.Edit
         public TextBoxItemUIAutomationProvider(IRadRawElementProviderFragment parent, RadTextBoxItem owner)
             : base(parent, owner)
         {
+            this.Owner.TextChanged += new EventHandler(this.Owner_TextChanged);
         }
 
         /// <summary>
