@@ -357,15 +357,15 @@ public class PdfTests
     {
         PropertyInfo saslPrep = typeof(PdfTypes.StandardEncryptBase).GetProperty("SASLprep", BindingFlags.NonPublic | BindingFlags.Static);
         object previous = saslPrep.GetValue(null);
-        saslPrep.SetValue(null, new UnchangedByPreparation());
+        saslPrep.SetValue(null, new ComposedByPreparation());
         try
         {
             Type revision5 = typeof(Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption.StandardEncryptRevision5);
             MethodInfo opening = revision5.GetMethod("GetUtf8Password", BindingFlags.NonPublic | BindingFlags.Static);
             MethodInfo saving = revision5.GetMethod("GetPasswordAsBytes", BindingFlags.NonPublic | BindingFlags.Static);
-            foreach (string password in new[] { "p\u00e4ssw\u00f6rd", new string('x', 130) })
+            foreach (string password in new[] { "p\u00e4ssw\u00f6rd", "pa\u0308ssword", new string('x', 130) })
             {
-                byte[] expected = Encoding.UTF8.GetBytes(password).Take(127).ToArray();
+                byte[] expected = Encoding.UTF8.GetBytes(password.Normalize(NormalizationForm.FormKC)).Take(127).ToArray();
                 Assert.Equal(expected, ((IEnumerable<byte>)opening.Invoke(null, new object[] { password })).ToArray());
                 Assert.Equal(expected, (byte[])saving.Invoke(null, new object[] { password }));
             }
@@ -401,8 +401,9 @@ public class PdfTests
         public object Convert(Type type, object reader, object context, object item) { return FormatterServices.GetUninitializedObject(this.type); }
     }
 
-    public class UnchangedByPreparation
+    // Composes Unicode forms, as the password preparation does.
+    public class ComposedByPreparation
     {
-        public string Query(string password) { return password; }
+        public string Query(string password) { return password.Normalize(NormalizationForm.FormKC); }
     }
 }

@@ -505,12 +505,12 @@ namespace Telerik.Windows.Documents.Fixed.FormatProviders.Pdf.Model.Encryption
         }
 
         /// <summary>
-        /// Plain UTF-8 bytes without normalization, cut to the first 127 bytes as in
-        /// GetUtf8Password. A null or empty password gives an empty array.
+        /// The bytes of GetUtf8Password, normalized and cut to the first 127, so saving hashes
+        /// what opening hashes. A null or empty password gives an empty array.
         /// </summary>
         private static byte[] GetPasswordAsBytes(string password)
         {
-            byte[] passwordBytes = !string.IsNullOrEmpty(password) ? Encoding.UTF8.GetBytes(password).Take(127).ToArray() : new byte[0];
+            byte[] passwordBytes = !string.IsNullOrEmpty(password) ? StandardEncryptRevision5.GetUtf8Password(password).ToArray() : new byte[0];
             return passwordBytes;
         }
     }
