@@ -372,8 +372,8 @@ namespace SELVETIA
                 // This matches on the old name, not on id, so every LastUsedConnection row that
                 // shared the old file is moved, not just the one being edited.
                 strSQL = string.Format("UPDATE LastUsedConnection SET ConnectionFileName = {0} WHERE ConnectionFileName = {1}", strNewFile, strOldFile);
-                // These statements do not check for errors and are not wrapped in a try block. An
-                // exception here escapes UpdateData and skips the closing and page switch below.
+                // These statements do not check for errors. The data layer keeps a failing
+                // statement's message in oVDB.Errors, and the next statement still runs.
                 modDatabase.oVDB.ExecuteNonQuery(strSQL);
                 strSQL = string.Format("UPDATE ConnectionToTables SET ConnectionStringFile = {0} WHERE ConnectionStringFile = {1}", strNewFile, strOldFile);
                 modDatabase.oVDB.ExecuteNonQuery(strSQL);

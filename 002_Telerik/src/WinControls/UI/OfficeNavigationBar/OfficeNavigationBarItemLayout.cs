@@ -144,7 +144,7 @@ namespace Telerik.WinControls.UI.OfficeNavigationBar
             RadOfficeNavigationBarOverflowItem overflowItem;
             if (this.OverflowItemPosition == OfficeNavigationBarOverflowItemPosition.Front)
             {
-                // The overflow child must be first at Start or last at End. Otherwise the cast
+                // The overflow child must be first at Front or last at End. Otherwise the cast
                 // gives null and ForcedLayoutSize throws.
                 overflowItem = this.Children[0] as RadOfficeNavigationBarOverflowItem;
                 // The overflow item takes index 0, so the index bound is raised by one to keep the
