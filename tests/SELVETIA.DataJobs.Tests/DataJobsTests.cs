@@ -110,9 +110,9 @@ namespace SELVETIA.Tests
         private static string Tables(string server, string db) => ScalarIn(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServer", server, db + ".sqlite"), "SELECT group_concat(name, ',') FROM (SELECT name FROM sqlite_master WHERE type IN ('table', 'view', 'index') AND name NOT LIKE 'sqlite%' ORDER BY name)");
 
         /// <summary>New Database on the SQL tab: authorize picks the company file, then both databases and the connection are made.</summary>
-        private static (string dfq, string server, string db, string cn) NewDatabase(MainForm main, string serverPrefix = "test_", string db = null)
+        private static (string dfq, string server, string db, string cn) NewDatabase(MainForm main, string serverPrefix = "test_", string db = null, string dfq = null)
         {
-            string dfq = SampleCompany("Sample Rock Castle " + Guid.NewGuid().ToString("N").Substring(0, 6));
+            dfq = dfq ?? SampleCompany("Sample Rock Castle " + Guid.NewGuid().ToString("N").Substring(0, 6));
             string server = serverPrefix + Guid.NewGuid().ToString("N").Substring(0, 8);
             db = db ?? "Rock" + Guid.NewGuid().ToString("N").Substring(0, 6);
             CompanyFile = dfq;
@@ -165,6 +165,13 @@ namespace SELVETIA.Tests
             var (emptyDfq, _, _, emptyCn) = NewDatabase(main, "test_", "");
             Assert.False(File.Exists(Path.Combine(Application.StartupPath, emptyCn)));
             Assert.Equal("0", Settings("SELECT COUNT(*) FROM LastUsedConnection WHERE CompanyFileName = '" + emptyDfq + "'"));
+
+            // A company file the driver cannot read stops at its error: no company tables are made, the sync page is not shown.
+            string unreadable = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".qbw");
+            File.WriteAllText(unreadable, "not a company file");
+            var (_, badServer, badDb, _) = NewDatabase(main, "test_", null, unreadable);
+            Assert.Equal("", Tables(badServer, badDb));
+            Assert.NotEqual("pageCompanySync", Get(main, "pageViewGlobal").SelectedPage.Name);
             main.Close();
             answer.Dispose();
         }

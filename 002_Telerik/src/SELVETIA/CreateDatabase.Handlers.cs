@@ -466,6 +466,12 @@ namespace SELVETIA
                 System.Windows.Forms.Application.DoEvents();
                 modActivity.SetCurrentActivity("Preparing Schema... Please Wait");
                 PopulateTables();
+                if (modClassInitization.oBELNELIXHelper.oBELNELIX.Errors.Count > 0)
+                {
+                    modActivity.KillActivityForm();
+                    modTelerikHelper.ShowMessageBox(My.MyProject.Forms.MainForm, "Company File Tables Could Not Be Read", "<html><span style=color:#0000FF;font-family:Arial;><size=10>The tables of the QuickBooks company file could not be read.<br>Ensure the company file is available and authorized.</span></html>", 400, 16, MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
+                    return;
+                }
                 this.oSQLMaster = new DAL.SQLServer();
                 this.oSQLMaster.ConnectionString = ConnectionStringToMaster;
 
@@ -597,6 +603,7 @@ namespace SELVETIA
             {
                 ProjectData.SetProjectError(ex);
                 Exception se = ex;
+                modLogging.Logger.Log(BitFactory.Logging.LogSeverity.Error, System.Reflection.MethodBase.GetCurrentMethod() + "\r\n" + se.ToString());
                 ProjectData.ClearProjectError();
             }
 
