@@ -232,6 +232,20 @@ namespace SELVETIA.Tests
                 Assert.Equal("1", selvetia.DBLookup("Count(*)", "BackOrdersLastRunTime", where.Substring(7)));
                 var grid = (RadGridView)Get(Get(main, "UcSync1"), "gridData");
                 Assert.Equal("Back Orders", grid.Rows[grid.Rows.Count - 1].Cells[2].Value);
+
+                // Customer 2 also has an order 6 (80), invoiced 30 by invoice 1003: it stays with its own item, Customer 1's order 6 still goes.
+                foreach (string sql in new[] {
+                    "INSERT INTO SalesOrder VALUES ('6', '800002-1', 'Customer 2', '2024-03-03', 80, 0, 0)",
+                    "INSERT INTO SalesOrderLine VALUES ('6', 'Customer 2', 'JD', 'Nut', 'Nut', 8, 80)",
+                    "INSERT INTO InvoiceLinkedTxn VALUES ('1003', '800002-1', '6')",
+                    "INSERT INTO Invoice VALUES ('1003', 30)",
+                    "INSERT INTO InvoiceLine VALUES ('1003', 'Nut', 3, 30)" })
+                    mirror.ExecuteNonQuery(sql);
+                Call(Get(T("modRibbonBarMaster"), "SyncGroup"), "Sync_Click");
+                orders = selvetia.GetDataTable("SELECT SaleOrderRefNumber, InvoiceRefNumber, CustomerRefFullName FROM BackOrders" + where + " ORDER BY SaleOrderRefNumber");
+                Assert.Equal(new[] { "5|1001|Customer 1", "6|1003|Customer 2" }, orders.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                items = selvetia.GetDataTable("SELECT RefNumber, CustomerRefFullName, SalesOrderLineItemRefFullName, InvoiceLineQuantity FROM BackOrderItems" + where + " ORDER BY RefNumber");
+                Assert.Equal(new[] { "5|Customer 1|Widget|6", "6|Customer 2|Nut|3" }, items.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
             }
             finally
             {

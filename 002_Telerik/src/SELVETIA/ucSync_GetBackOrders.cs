@@ -77,7 +77,7 @@ namespace SELVETIA
 
                 // The join returns one row per linked invoice, so one sales order can show up here
                 // several times. Only its first row is used, so each of its invoices is inserted
-                // once. The later loops therefore handle each order number only once.
+                // once. The later loops therefore handle each order number and customer only once.
                 System.Collections.Generic.HashSet<string> OrdersAlreadyAdded = new System.Collections.Generic.HashSet<string>();
                 foreach (DataRow drw in dt.Rows)
                 {
@@ -143,7 +143,7 @@ namespace SELVETIA
 
                 // BackOrders can hold several rows for one sales order, one for each invoice row
                 // inserted above.
-                SQL = "Select id, SaleOrderRefNumber, InvoiceRefNumber From BackOrders WHERE ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName);
+                SQL = "Select id, SaleOrderRefNumber, InvoiceRefNumber, CustomerRefFullName From BackOrders WHERE ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName);
                 string InvNumbers = "";
                 modDatabase.oSQL.ConnectionString = SELVETIADatabaseConnectionString;
                 DataTable dtgcount = modDatabase.oSQL.GetDataTable(SQL);
@@ -154,12 +154,13 @@ namespace SELVETIA
                 {
                     int id = Conversions.ToInteger(drw["id"]);
                     int RefNumber = Conversions.ToInteger(drw["SaleOrderRefNumber"]);
+                    string CustomerRefFullName = Conversions.ToString(drw["CustomerRefFullName"]);
 
-                    if (!arrRefNumbersAlreadyExcuted.Contains(RefNumber))
+                    if (!arrRefNumbersAlreadyExcuted.Contains(Conversions.ToString(RefNumber) + "|" + CustomerRefFullName))
                     {
                         // This rereads every invoice row for the order so the subtotal check
                         // covers all of its invoices together.
-                        DataTable invdt = modDatabase.oSQL.GetDataTable("Select InvoiceRefNumber From BackOrders Where SaleOrderRefNumber = " + Conversions.ToString(RefNumber) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
+                        DataTable invdt = modDatabase.oSQL.GetDataTable("Select InvoiceRefNumber From BackOrders Where SaleOrderRefNumber = " + Conversions.ToString(RefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
                         InvNumbers = "";
                         foreach (DataRow invdrw in invdt.Rows)
                         {
@@ -180,20 +181,20 @@ namespace SELVETIA
                             Application.DoEvents();
                         }
 
-                        bool stm = SubTotalsMatch(RefNumber, InvNumbers);
+                        bool stm = SubTotalsMatch(RefNumber, CustomerRefFullName, InvNumbers);
 
                         // When the invoiced subtotal equals the order subtotal, the order counts
                         // as fully billed. Every one of its rows is deleted, not just the current
                         // one.
                         if (stm == true)
                         {
-                            SQL = "Delete from BackOrders Where SaleOrderRefNumber = " + Conversions.ToString(RefNumber) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName);
+                            SQL = "Delete from BackOrders Where SaleOrderRefNumber = " + Conversions.ToString(RefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName);
                             modDatabase.oSQL.ExecuteNonQuery(SQL);
                         }
 
                         Application.DoEvents();
 
-                        arrRefNumbersAlreadyExcuted.Add(RefNumber);
+                        arrRefNumbersAlreadyExcuted.Add(Conversions.ToString(RefNumber) + "|" + CustomerRefFullName);
                     }
                 }
 
@@ -207,10 +208,11 @@ namespace SELVETIA
                 {
                     int id = Conversions.ToInteger(drw["id"]);
                     int RefNumber = Conversions.ToInteger(drw["SaleOrderRefNumber"]);
+                    string CustomerRefFullName = Conversions.ToString(drw["CustomerRefFullName"]);
 
-                    if (!arrGetBackOrderItemsAlreadyExcuted.Contains(RefNumber))
+                    if (!arrGetBackOrderItemsAlreadyExcuted.Contains(Conversions.ToString(RefNumber) + "|" + CustomerRefFullName))
                     {
-                        DataTable invdt = modDatabase.oSQL.GetDataTable("Select InvoiceRefNumber From BackOrders Where SaleOrderRefNumber = " + Conversions.ToString(RefNumber) + " AND  ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
+                        DataTable invdt = modDatabase.oSQL.GetDataTable("Select InvoiceRefNumber From BackOrders Where SaleOrderRefNumber = " + Conversions.ToString(RefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName) + " AND  ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
                         InvNumbers = "";
                         foreach (DataRow invdrw in invdt.Rows)
                         {
@@ -229,11 +231,11 @@ namespace SELVETIA
 
                         // Adds a BackOrderItems row for each item whose invoiced quantity differs
                         // from the ordered quantity.
-                        GetBackOrderItems(RefNumber, InvNumbers, SELVETIADatabaseConnectionString, LastUsedCNFile);
+                        GetBackOrderItems(RefNumber, CustomerRefFullName, InvNumbers, SELVETIADatabaseConnectionString, LastUsedCNFile);
 
                         Application.DoEvents();
 
-                        arrGetBackOrderItemsAlreadyExcuted.Add(RefNumber);
+                        arrGetBackOrderItemsAlreadyExcuted.Add(Conversions.ToString(RefNumber) + "|" + CustomerRefFullName);
                     }
                 }
 
@@ -298,7 +300,7 @@ namespace SELVETIA
         /// InvoiceRefNumber is the OR filter built by the caller, not a single number. Rows are
         /// written only where quantities differ, so a difference in amount alone adds nothing.
         /// </summary>
-        private void GetBackOrderItems(int SaleOrderRefNumber, string InvoiceRefNumber, string SELVETIADatabaseConnectionString, string LastUsedCNFile)
+        private void GetBackOrderItems(int SaleOrderRefNumber, string CustomerRefFullName, string InvoiceRefNumber, string SELVETIADatabaseConnectionString, string LastUsedCNFile)
         {
             string SQL = "";
             DAL.SQLServer oNewSQL = new DAL.SQLServer { ConnectionString = modDatabase._cnSQL };
@@ -309,7 +311,7 @@ namespace SELVETIA
                 // Grouping by item name gives one row per item, even when the order lists that
                 // item on several lines.
                 SQL = "Select SalesOrderLineItemRefFullName ";
-                SQL = SQL + "From SalesOrderLine Where RefNumber = " + modDatabase.SQLText(Conversions.ToString(SaleOrderRefNumber)) + " ";
+                SQL = SQL + "From SalesOrderLine Where RefNumber = " + modDatabase.SQLText(Conversions.ToString(SaleOrderRefNumber)) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName) + " ";
                 SQL = SQL + "GROUP BY SalesOrderLineItemRefFullName ";
 
                 DataTable dt = oNewSQL.GetDataTable(SQL);
@@ -319,14 +321,14 @@ namespace SELVETIA
                     // This switches back to the accounting data each time, because the insert
                     // below leaves the connection pointed at the SELVETIA database.
                     oNewSQL.ConnectionString = modDatabase._cnSQL;
-                    string SalesOrderLineCustomerRefFullName = oNewSQL.DBLookup("CustomerRefFullName", "SalesOrderLine", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
+                    string SalesOrderLineCustomerRefFullName = oNewSQL.DBLookup("CustomerRefFullName", "SalesOrderLine", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName));
                     string SalesOrderLineItemRefFullName = drw["SalesOrderLineItemRefFullName"].ToString();
-                    string SalesOrderLineDesc = oNewSQL.DBLookup("SalesOrderLineDesc", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
+                    string SalesOrderLineDesc = oNewSQL.DBLookup("SalesOrderLineDesc", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName));
                     // The quantity and amount are summed over every line of this item on this
                     // order. For example, lines of 3 and 2 give 5.
-                    double SalesOrderLineQuantity = Conversions.ToDouble(oNewSQL.DBLookup("SUM(SalesOrderLineQuantity)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber)));
-                    double SalesOrderLineAmount = Conversions.ToDouble(oNewSQL.DBLookup("SUM(SalesOrderLineAmount)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber)));
-                    string SalesRepRefFullName = oNewSQL.DBLookup("SalesRepRefFullName", "SalesOrderLine", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
+                    double SalesOrderLineQuantity = Conversions.ToDouble(oNewSQL.DBLookup("SUM(SalesOrderLineQuantity)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName)));
+                    double SalesOrderLineAmount = Conversions.ToDouble(oNewSQL.DBLookup("SUM(SalesOrderLineAmount)", "SalesOrderLine", "SalesOrderLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName)));
+                    string SalesRepRefFullName = oNewSQL.DBLookup("SalesRepRefFullName", "SalesOrderLine", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName));
                     // The invoiced sums cover only the invoices in the filter. An item with no
                     // invoice lines gives "" and is treated as 0.
                     string InvoiceLineQuantity = oNewSQL.DBLookup("SUM(InvoiceLineQuantity)", "InvoiceLine", "InvoiceLineItemRefFullName = " + modDatabase.SQLText(SalesOrderLineItemRefFullName) + " And (" + InvoiceRefNumber + ")");
@@ -396,7 +398,7 @@ namespace SELVETIA
 
             try
             {
-                SQL = "Select id, SaleOrderRefNumber From BackOrders WHERE ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName);
+                SQL = "Select id, SaleOrderRefNumber, CustomerRefFullName From BackOrders WHERE ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName);
 
                 DataTable dt = oNewSQL.GetDataTable(SQL);
 
@@ -406,7 +408,7 @@ namespace SELVETIA
                     // row.
                     object id = drw["id"];
                     int SaleOrderRefNumber = Conversions.ToInteger(drw["SaleOrderRefNumber"]);
-                    string itemId = oNewSQL.DBLookup("id", "BackOrderItems", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
+                    string itemId = oNewSQL.DBLookup("id", "BackOrderItems", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(Conversions.ToString(drw["CustomerRefFullName"])) + " AND ConnectionFile = " + modDatabase.SQLText(LastUsedCNFile) + " AND ComputerName = " + modDatabase.SQLText(modCommon._ComputerName));
                     if (itemId == "")
                     {
                         oNewSQL.ExecuteNonQuery(Conversions.ToString(Operators.ConcatenateObject("Delete From BackOrders Where id = ", id)));
@@ -423,16 +425,17 @@ namespace SELVETIA
 
         /// <summary>
         /// Returns true when the subtotals are equal, which tells the caller to delete the order.
-        /// InvoiceRefNumbers is used as the whole WHERE clause.
+        /// The order is looked up by number and customer, as order numbers may repeat across
+        /// customers. InvoiceRefNumbers is used as the whole WHERE clause.
         /// </summary>
-        private bool SubTotalsMatch(int SaleOrderRefNumber, string InvoiceRefNumbers)
+        private bool SubTotalsMatch(int SaleOrderRefNumber, string CustomerRefFullName, string InvoiceRefNumbers)
         {
             bool SubTotalsMatch = true;
 
             DAL.SQLServer oSQL = new DAL.SQLServer { ConnectionString = modDatabase._cnSQL };
             oSQL.InitializeLogging(modLogging.ErrorLogFilePath);
 
-            string SOsubtotal = oSQL.DBLookup("SubTotal", "SalesOrder", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber));
+            string SOsubtotal = oSQL.DBLookup("SubTotal", "SalesOrder", "RefNumber = " + Conversions.ToString(SaleOrderRefNumber) + " AND CustomerRefFullName = " + modDatabase.SQLText(CustomerRefFullName));
             string IVsubtotal = oSQL.DBLookup("Sum(SubTotal)", "Invoice", InvoiceRefNumbers);
 
             oSQL = null;
